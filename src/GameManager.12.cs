@@ -1,0 +1,243 @@
+using System.Numerics;
+using UnityEngine;
+using UnityEngine.Analytics;
+using Vector3 = UnityEngine.Vector3;
+
+public partial class GameManager : MonoBehaviour
+{
+    /// <summary>
+    /// Applies whichever upgrade flags are set. Each block checks and clears only its own flag, so
+    /// if several flags were set, all of them would be charged and applied in one click.
+    /// </summary>
+    public void BongMenuYesClick()
+    {
+        if (bongMenu1Bool == true)
+        {
+            // The cost is read before the price is raised below, so the player pays the price that
+            // was shown. Example: total 30 and price 10 leave total 20 and price 15.
+            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue0");
+            PlayerPrefs.SetInt("totalbongs", x);
+            bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
+            int y = PlayerPrefs.GetInt("bongPriceValue0") + 5;
+            PlayerPrefs.SetInt("bongPriceValue0", y);
+            PrestigePrice[0].text = PlayerPrefs.GetInt("bongPriceValue0").ToString();
+            // The bonus rises by 5 percentage points per purchase, in step with the price.
+            int z = PlayerPrefs.GetInt("bongPercentageValue0") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue0", z);
+            PrestigeLevelPercent[0].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue0").ToString()+"%";
+            // Turning the bar off and on again reruns its OnDisable/OnEnable handlers, which
+            // restarts anything they drive.
+            PrestigeBar[0].gameObject.SetActive(false);
+            PrestigeBar[0].gameObject.SetActive(true);
+            PlayerPrefs.SetInt("bongBarValue0", PlayerPrefs.GetInt("bongBarValue0")+1);
+            // The bar's width is 35 units per level, so level 3 gives an x scale of 105.
+            PrestigeBar[0].transform.localScale = new Vector3(35 * (PlayerPrefs.GetInt("bongBarValue0")), 1, 1);
+            updateExtra();
+            // GetInt returns 0 for a key that was never set, so the event fires the first time a
+            // level is reached. Setting the flag to 1 afterwards stops it firing again for that
+            // level.
+            if(PlayerPrefs.GetInt("prestigemenu_1.earth_lvl_"+PlayerPrefs.GetInt("bongBarValue0")) == 0)
+            {
+                Analytics.CustomEvent("prestigemenu_1.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue0").ToString());
+                PlayerPrefs.SetInt("prestigemenu_1.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue0").ToString(), 1);
+            }
+            commonlabelterrotriesvalues();
+            bongMenu1Bool = false;
+        }
+        if (bongMenu2Bool == true)
+        {
+            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue1");
+            PlayerPrefs.SetInt("totalbongs", x);
+            bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
+            int y = PlayerPrefs.GetInt("bongPriceValue1") + 5;
+            PlayerPrefs.SetInt("bongPriceValue1", y);
+            PrestigePrice[1].text = PlayerPrefs.GetInt("bongPriceValue1").ToString();
+            int z = PlayerPrefs.GetInt("bongPercentageValue1") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue1", z);
+            PrestigeLevelPercent[1].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue1").ToString()+"%";
+            PrestigeBar[1].gameObject.SetActive(false);
+            PrestigeBar[1].gameObject.SetActive(true);
+            PlayerPrefs.SetInt("bongBarValue1", PlayerPrefs.GetInt("bongBarValue1") + 1);
+            PrestigeBar[1].transform.localScale = new Vector3(35 * (PlayerPrefs.GetInt("bongBarValue1")), 1, 1);
+            if (PlayerPrefs.GetInt("prestigemenu_2.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue1")) == 0)
+            {
+                Analytics.CustomEvent("prestigemenu_2.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue1").ToString());
+                PlayerPrefs.SetInt("prestigemenu_2.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue1").ToString(), 1);
+            }
+            bongMenu2Bool = false;
+        }
+        if (bongMenu3Bool == true)
+        {
+            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue2");
+            PlayerPrefs.SetInt("totalbongs", x);
+            bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
+            int y = PlayerPrefs.GetInt("bongPriceValue2") + 5;
+            PlayerPrefs.SetInt("bongPriceValue2", y);
+            PrestigePrice[2].text = PlayerPrefs.GetInt("bongPriceValue2").ToString();
+            int z = PlayerPrefs.GetInt("bongPercentageValue2") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue2", z);
+            PrestigeLevelPercent[2].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue2").ToString()+"%";
+            PrestigeBar[2].gameObject.SetActive(false);
+            PrestigeBar[2].gameObject.SetActive(true);
+            PlayerPrefs.SetInt("bongBarValue2", PlayerPrefs.GetInt("bongBarValue2") + 1);
+            PrestigeBar[2].transform.localScale = new Vector3(35 * (PlayerPrefs.GetInt("bongBarValue2")), 1, 1);
+            if (PlayerPrefs.GetInt("prestigemenu_3.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue2")) == 0)
+            {
+                Analytics.CustomEvent("prestigemenu_3.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue2").ToString());
+                PlayerPrefs.SetInt("prestigemenu_3.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue2").ToString(), 1);
+            }
+            bongMenu3Bool = false;
+        }
+        if (bongMenu4Bool == true)
+        
+        {
+            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue3");
+            PlayerPrefs.SetInt("totalbongs", x);
+            bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
+            int y = PlayerPrefs.GetInt("bongPriceValue3") + 5;
+            PlayerPrefs.SetInt("bongPriceValue3", y);
+            PrestigePrice[3].text = PlayerPrefs.GetInt("bongPriceValue3").ToString();
+            int z = PlayerPrefs.GetInt("bongPercentageValue3") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue3", z);
+            PrestigeLevelPercent[3].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue3").ToString() +"%";
+            PrestigeBar[3].gameObject.SetActive(false);
+            PrestigeBar[3].gameObject.SetActive(true);
+            PlayerPrefs.SetInt("bongBarValue3", PlayerPrefs.GetInt("bongBarValue3") + 1);
+
+            PrestigeBar[3].transform.localScale = new Vector3(35 * (PlayerPrefs.GetInt("bongBarValue3")), 1, 1);
+            FuntimerExtra();
+            if (PlayerPrefs.GetInt("prestigemenu_4.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue3")) == 0)
+            {
+                Analytics.CustomEvent("prestigemenu_4.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue3").ToString());
+                PlayerPrefs.SetInt("prestigemenu_4.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue3").ToString(), 1);
+            }
+            commonlabelterritoryvalues();
+            bongMenu4Bool = false;
+        }
+        if (bongMenu5Bool == true)
+        {
+            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue4");
+            PlayerPrefs.SetInt("totalbongs", x);
+            bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
+            int y = PlayerPrefs.GetInt("bongPriceValue4") + 5;
+            PlayerPrefs.SetInt("bongPriceValue4", y);
+            PrestigePrice[4].text = PlayerPrefs.GetInt("bongPriceValue4").ToString();
+            int z = PlayerPrefs.GetInt("bongPercentageValue4") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue4", z);
+            // Upgrades 5 to 7 show "- " because their percentage is a reduction. The label sign is
+            // the only difference in their display.
+            PrestigeLevelPercent[4].text ="- "+ PlayerPrefs.GetInt("bongPercentageValue4").ToString()+"%";
+            PrestigeBar[4].gameObject.SetActive(false);
+            PrestigeBar[4].gameObject.SetActive(true);
+            PlayerPrefs.SetInt("bongBarValue4", PlayerPrefs.GetInt("bongBarValue4") + 1);
+
+            PrestigeBar[4].transform.localScale = new Vector3(35 * (PlayerPrefs.GetInt("bongBarValue4")), 1, 1);
+            if (PlayerPrefs.GetInt("prestigemenu_5.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue4")) == 0)
+            {
+                Analytics.CustomEvent("prestigemenu_5.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue4").ToString());
+                PlayerPrefs.SetInt("prestigemenu_5.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue4").ToString(), 1);
+            }
+
+            // Each price is rebuilt from the stored base in "territoriesPriceBong" + i, not from
+            // the current price, so discounts never stack. The loop runs over indices 0 to 28, so
+            // territoriesPrice needs at least 29 entries, and both string keys must hold integers
+            // or Parse throws.
+            for (int i = 0; i < 29; i++)
+            {
+                BigInteger strTerr, strTerrPer, strTerrPerSum, strTerrPerSumMul;
+                // This reads the percentage already raised above, so the new discount level
+                // applies. Multiplying before dividing by 100 keeps precision. The division
+                // truncates, so the discount rounds down.
+                strTerr = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue4").ToString()));
+                strTerrPer = BigInteger.Divide(strTerr, BigInteger.Parse("100"));
+                strTerrPerSum = BigInteger.Parse(PlayerPrefs.GetString("territoriesPriceBong" + i)) - strTerrPer;
+                // The price doubles per territory level. Example: base 1000 at 15% gives
+                // 1000*15/100 = 150 off, so 850, and level 3 gives 850*8 = 6800.
+                strTerrPerSumMul = strTerrPerSum * BigInteger.Pow(BigInteger.Parse("2"), int.Parse(PlayerPrefs.GetString("territoriesLevel" + i)));
+                PlayerPrefs.SetString("territoriesPrice" + i, strTerrPerSumMul.ToString());
+                territoriesPrice[i].text = Calculations(PlayerPrefs.GetString("territoriesPrice" + i));
+            }
+            bongMenu5Bool = false;
+        }
+        if (bongMenu6Bool == true)
+        {
+            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue5");
+            PlayerPrefs.SetInt("totalbongs", x);
+            bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
+            int y = PlayerPrefs.GetInt("bongPriceValue5") + 5;
+            PlayerPrefs.SetInt("bongPriceValue5", y);
+            PrestigePrice[5].text = PlayerPrefs.GetInt("bongPriceValue5").ToString();
+            int z = PlayerPrefs.GetInt("bongPercentageValue5") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue5", z);
+            PrestigeLevelPercent[5].text = "- "+ PlayerPrefs.GetInt("bongPercentageValue5").ToString()+"%";
+            PrestigeBar[5].gameObject.SetActive(false);
+            PrestigeBar[5].gameObject.SetActive(true);
+            PlayerPrefs.SetInt("bongBarValue5", PlayerPrefs.GetInt("bongBarValue5") + 1);
+
+            PrestigeBar[5].transform.localScale = new Vector3(35 * (PlayerPrefs.GetInt("bongBarValue5")), 1, 1);
+            if (PlayerPrefs.GetInt("prestigemenu_6.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue5")) == 0)
+            {
+                Analytics.CustomEvent("prestigemenu_6.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue5").ToString());
+                PlayerPrefs.SetInt("prestigemenu_6.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue5").ToString(), 1);
+            }
+            reputationPlayerperfs();
+            bongMenu6Bool = false;
+        }
+        if (bongMenu7Bool == true)
+        {
+            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue6");
+            PlayerPrefs.SetInt("totalbongs", x);
+            bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
+            int y = PlayerPrefs.GetInt("bongPriceValue6") + 5;
+            PlayerPrefs.SetInt("bongPriceValue6", y);
+            PrestigePrice[6].text = PlayerPrefs.GetInt("bongPriceValue6").ToString();
+            int z = PlayerPrefs.GetInt("bongPercentageValue6") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue6", z);
+            PrestigeLevelPercent[6].text = "- " + PlayerPrefs.GetInt("bongPercentageValue6").ToString()+"%";
+            PrestigeBar[6].gameObject.SetActive(false);
+            PrestigeBar[6].gameObject.SetActive(true);
+            PlayerPrefs.SetInt("bongBarValue6", PlayerPrefs.GetInt("bongBarValue6") + 1);
+
+            PrestigeBar[6].transform.localScale = new Vector3(35 * (PlayerPrefs.GetInt("bongBarValue6")), 1, 1);
+            if (PlayerPrefs.GetInt("prestigemenu_7.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue6")) == 0)
+            {
+                Analytics.CustomEvent("prestigemenu_7.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue6").ToString());
+                PlayerPrefs.SetInt("prestigemenu_7.earth_lvl_" + PlayerPrefs.GetInt("bongBarValue6").ToString(), 1);
+            }
+            // This is the same rebuild as for territories, applied to operations: base
+            // "operationsPriceBong" + i, discount bongPercentageValue6, doubled per
+            // "operationsLevel" + i. OperationsPrice needs at least 29 entries.
+            for (int i = 0; i < 29; i++)
+            {
+                BigInteger strTerr, strTerrPer, strTerrPerSum, strTerrPerSumMul;
+                strTerr = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("operationsPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue6").ToString()));
+                strTerrPer = BigInteger.Divide(strTerr, BigInteger.Parse("100"));
+                strTerrPerSum = BigInteger.Parse(PlayerPrefs.GetString("operationsPriceBong" + i)) - strTerrPer;
+                strTerrPerSumMul = strTerrPerSum * BigInteger.Pow(BigInteger.Parse("2"), int.Parse(PlayerPrefs.GetString("operationsLevel" + i)));
+                PlayerPrefs.SetString("operationsPrice" + i, strTerrPerSumMul.ToString());
+                OperationsPrice[i].text = Calculations(PlayerPrefs.GetString("operationsPrice" + i));
+            }
+            bongMenu7Bool = false;
+        }
+        // The popup closes whether or not any flag was set.
+        bongmenupopup.SetActive(false);
+
+    }
+    /// <summary>
+    /// Clears every pending choice, so a later Yes click applies nothing until a new upgrade is
+    /// selected.
+    /// </summary>
+    public void BongMenuNoClick()
+    {
+        bongMenu1Bool = false;
+        bongMenu2Bool = false;
+        bongMenu3Bool = false;
+        bongMenu4Bool = false;
+        bongMenu5Bool = false;
+        bongMenu6Bool = false;
+        bongMenu7Bool = false;
+        bongmenupopup.SetActive(false);
+
+    }
+
+}
