@@ -1,10 +1,9 @@
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using System.Collections;
 using System;
 using System.Collections.Generic;
 using System.Numerics;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 /// <summary>
 /// Adds one minute's share of "totalhrs" to the stored "earnedvalue" each minute, capped at
 /// "totalcapacity". It also credits whole minutes that passed while the app was paused.

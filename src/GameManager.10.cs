@@ -3,7 +3,6 @@ using UnityEngine.Analytics;
 using System.Numerics;
 
 using UnityEngine;
-using UnityEngine.UI;
 
 
 

@@ -1,6 +1,6 @@
 using System.Numerics;
 using UnityEngine;
-using UnityEngine.SceneManagement;
+using Vector3 = UnityEngine.Vector3;
 
 public partial class GameManager : MonoBehaviour 
 {

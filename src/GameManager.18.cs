@@ -1,7 +1,6 @@
 using System.Numerics;
 using UnityEngine;
 using System;
-using UnityEngine.Advertisements;
 
 public partial class GameManager : MonoBehaviour
 {

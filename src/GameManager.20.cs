@@ -1,11 +1,8 @@
-using P31RestKit;
 using UnityEngine;
 using numtype = System.Int64;
 using UnityEngine.Analytics;
 using System;
 using System.Numerics;
-using ArabicSupport;
-using UnityEngine.Advertisements;
 
 
 public partial class GameManager : MonoBehaviour {

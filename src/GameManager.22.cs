@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.Analytics;
-using UnityEngine.Advertisements;
 using System.Numerics;
 
 public partial class GameManager : MonoBehaviour

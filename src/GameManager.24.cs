@@ -1,5 +1,4 @@
 using UnityEngine;
-using VoxelBusters.NativePlugins;
 using System;
 using System.Numerics;
 

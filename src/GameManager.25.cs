@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.Analytics;
 using BigInteger = System.Numerics.BigInteger;
 public partial class GameManager : MonoBehaviour

@@ -1,6 +1,7 @@
 using System;
 using System.Numerics;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using Random = UnityEngine.Random;
 public partial class GameManager : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Numerics;
 using Prime31;
 using UnityEngine.Analytics;
-using Prime31.ZestKit;
 
 public partial class GameManager : MonoBehaviour {
 

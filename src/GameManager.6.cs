@@ -2,9 +2,7 @@ using UnityEngine;
 
 using UnityEngine.Analytics;
 
-using UnityEngine.SceneManagement;
 
-using UnityEngine.Advertisements;
 
 
 

@@ -1,16 +1,9 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
+using Vector3 = UnityEngine.Vector3;
+using Quaternion = UnityEngine.Quaternion;
 using System.Numerics;
 using System;
-using UnityEngine.Networking;
-using UnityEngine.UI.Extensions;
-using P31RestKit;
-using UnityEngine.UI.Extensions.Examples;
-using UnityEngine.Assertions;
-using UnityEngine.EventSystems;
 using UnityEngine.Analytics;
-using UnityEngine.Advertisements;
 
 
 

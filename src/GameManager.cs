@@ -2,6 +2,195 @@ using UnityEngine;
 
 public partial class GameManager : MonoBehaviour
 {
+    System.Numerics.BigInteger bongtempmynumber5 = 0;
+    System.Numerics.BigInteger calculatedvalueBelow = 0;
+    System.Numerics.BigInteger calculatedvalue = 0;
+    System.Numerics.BigInteger collectFarmmynumber3 = 0;
+    System.Numerics.BigInteger crazyBoost = 0;
+    System.Numerics.BigInteger doublefarmproductionPerSecond = 0;
+    System.Numerics.BigInteger doublefarmproductioncapacity = 0;
+    System.Numerics.BigInteger doublefarmproductionearnedvalue = 0;
+    System.Numerics.BigInteger extraBoost = 0;
+    System.Numerics.BigInteger mynumber = 0;
+    System.Numerics.BigInteger tempindicateearth = 0;
+    System.Numerics.BigInteger tempmynumber62 = 0;
+    System.Numerics.BigInteger tempmynumber64 = 0;
+    System.Numerics.BigInteger tempmynumbertemp3 = 0;
+    public Camera mycamera;
+    public static GameManager instance;
+    public GameObject[] BaneJacksonAniSpite;
+    public GameObject[] CelixTheCatAniSpite;
+    public GameObject[] ChewyClownAniSpite;
+    public GameObject[] CircleBobAniSpite;
+    public GameObject[] FemaleAniSpite;
+    public GameObject[] FriedLimestoneAniSpite;
+    public GameObject[] GreenManAniSpite;
+    public GameObject[] HerWomanAniSpite;
+    public GameObject[] HimMaleAniSpite;
+    public GameObject[] InsectManAniSpite;
+    public GameObject[] LeaderBoardObjects;
+    public GameObject[] LouisVuittomAniSpite;
+    public GameObject[] MaleAniSpite;
+    public GameObject[] MarinoAniSpite;
+    public GameObject[] OliveOilAniSpite;
+    public GameObject[] OperationsNormalObject;
+    public GameObject[] OperationsQuestionObject;
+    public GameObject[] PenelopBustopAniSpite;
+    public GameObject[] PineappleManAniSpite;
+    public GameObject[] PrestigepriceObjects;
+    public GameObject[] PrettyWoopAniSpite;
+    public GameObject[] QueenAniSpite;
+    public GameObject[] ReputationNormalObject;
+    public GameObject[] ReputationQuestionObject;
+    public GameObject[] SmartEyeAniSpite;
+    public GameObject[] StellaLimestoneAniSpite;
+    public GameObject[] StudManAniSpite;
+    public GameObject[] TeritoryNormalObject;
+    public GameObject[] TeritoryQuestionObject;
+    public GameObject[] WAniSpite;
+    public GameObject[] WhaleMaAniSpite;
+    public GameObject[] XWomanAniSpite;
+    public GameObject[] commonIAPPopupLables;
+    public GameObject[] customizeShowAdObjects;
+    public GameObject[] labels;
+    public GameObject[] specialDealPopUpLabel;
+    public GameObject ChannelnamePopUp;
+    public GameObject ClaimGift;
+    public GameObject FBIwaitPopUp;
+    public GameObject MagicBallPopUp;
+    public GameObject Musicoff;
+    public GameObject Musicon;
+    public GameObject Operations;
+    public GameObject QuitApplication;
+    public GameObject Reputation;
+    public GameObject Soundoff;
+    public GameObject Soundon;
+    public GameObject Territory;
+    public GameObject autoclickerPopUpAuto;
+    public GameObject autoclickerPopUp;
+    public GameObject bongPrestiage;
+    public GameObject bongmenupopup;
+    public GameObject character;
+    public GameObject claimgiftbenifit;
+    public GameObject commonIAPPopup;
+    public GameObject commonPopUp;
+    public GameObject customization;
+    public GameObject customizePopup;
+    public GameObject farmNotification;
+    public GameObject farmUnlockpopup;
+    public GameObject farmindicator;
+    public GameObject farm;
+    public GameObject fbiGreen;
+    public GameObject fbiRed;
+    public GameObject fbiclaimReward;
+    public GameObject fbi;
+    public GameObject inlinewebView;
+    public GameObject leaderboardScroll;
+    public GameObject leaderboardTabDown;
+    public GameObject leaderboardTabUp;
+    public GameObject luckySpinBonusPopup;
+    public GameObject luckySpinPopup;
+    public GameObject mileBonusPopup;
+    public GameObject moreGamesPopup;
+    public GameObject myObject1;
+    public GameObject myobjectpos2;
+    public GameObject noAdPopUpCommon;
+    public GameObject noAdPopUp;
+    public GameObject presstigePopUP;
+    public GameObject prestigeCompletePopup;
+    public GameObject resetgameCheatdeathpopUp;
+    public GameObject resetgamepopUp;
+    public GameObject restartGameYesNoPopUp;
+    public GameObject settingScroll;
+    public GameObject settingTabDown;
+    public GameObject settingTabUp;
+    public GameObject specialDealPopUpIAP;
+    public GameObject specialDealPopup;
+    public GameObject spinObjectBonusPopup;
+    public GameObject storePopUp;
+    public GameObject storeScroll;
+    public GameObject storeTabDown;
+    public GameObject storeTabUp;
+    public GameObject storewaitPopUp;
+    public GameObject store;
+    public GameObject tutorial1;
+    public GameObject tutorial2;
+    public GameObject tutorial3;
+    public GameObject tutorial;
+    public GameObject watchAdpopup;
+    public GameObject watchAnAdFarm;
+    public UILabel[] OperationsBenifit;
+    public UILabel[] OperationsLevel;
+    public UILabel[] OperationsPrice;
+    public UILabel[] PrestigeLevelPercent;
+    public UILabel[] PrestigePrice;
+    public UILabel[] claimgiftBenifitLabel;
+    public UILabel[] claimgiftLabel;
+    public UILabel[] leaderBoardRankLabels;
+    public UILabel[] reputationBenifit;
+    public UILabel[] reputationLevel;
+    public UILabel[] reputationPrice;
+    public UILabel[] territoriesPrice;
+    public UILabel BongsCoinsEarnedLabel;
+    public UILabel BongsEarnedLabel;
+    public UILabel OperationsCustmLabel;
+    public UILabel ReputationCustmLabel;
+    public UILabel TerritoryCustmLabel;
+    public UILabel bongTotalValueLabel;
+    public UILabel bongmenupicevalue;
+    public UILabel farmTotalCapacity;
+    public UILabel gameScoreLabel;
+    public UILabel leaderBoardPlayerScore;
+    public UILabel prestigelevelLabelflower;
+    public UILabel wildcardLabel;
+    public UISprite[] OperationsTransperntBox;
+    public UISprite[] PrestigeBar;
+    public UISprite[] PrestigeTransperntBox;
+    public UISprite[] TerritoryNotifyObjects;
+    public UISprite[] reputationLock;
+    public UISprite[] reputationTransperntBox;
+    public UISprite[] storeTransperntBox;
+    public UISprite[] territoriesCommentGray;
+    public UISprite[] territoriesCommentRed;
+    bool bongMenu1Bool;
+    bool bongMenu2Bool;
+    bool bongMenu3Bool;
+    bool bongMenu4Bool;
+    bool bongMenu5Bool;
+    bool bongMenu6Bool;
+    bool bongMenu7Bool;
+    bool calimGiftOnce;
+    string tatalreput;
+    string territorytotal;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    // Missing members, written by the issues that own their jobs. Until then each throws.
+    public void updateExtra() { throw new System.NotImplementedException(); }
+    public void commonlabelterrotriesvalues() { throw new System.NotImplementedException(); }
+
+    public void commonlabeloperationvalues() { throw new System.NotImplementedException(); }
+    public void OperationsClick() { throw new System.NotImplementedException(); }
+    public void CommonlevelCalucation() { throw new System.NotImplementedException(); }
+    public void levelCalucation() { throw new System.NotImplementedException(); }
+    public void totalSubscribersBonusCalculation() { throw new System.NotImplementedException(); }
+
+    public void FuntimerExtra() { throw new System.NotImplementedException(); }
+    public void commonlabelterritoryvalues() { throw new System.NotImplementedException(); }
+    public void reputationPlayerperfs() { throw new System.NotImplementedException(); }
+
+    public void resetGame() { throw new System.NotImplementedException(); }
+
+    public void commonClaimReward() { throw new System.NotImplementedException(); }
+    public void earthPropsActivate() { throw new System.NotImplementedException(); }
+    public void commonCharecter() { throw new System.NotImplementedException(); }
+
+    System.Collections.IEnumerator UICenterOnChildfunction() { throw new System.NotImplementedException(); }
+    // End of the missing members.
+
 
     /// <summary>
     /// Only deactivates the popup; it is not destroyed, so setting it active again shows it as
