@@ -351,8 +351,8 @@ public partial class GameManager : MonoBehaviour
 
             prestigelevelLabelflower.text = "YOUR PRESTIGE LEVEL " + PlayerPrefs.GetInt("prestigelevel").ToString();
 
-            // Slots 0 to 3 and 4 to 6 run the same body. PrestigePrice, PrestigeLevelPercent and
-            // PrestigeBar need at least 7 entries.
+            // Slots 0 to 3 show a bonus ("+ "), slots 4 to 6 a reduction ("- "), as BongMenuYesClick
+            // writes them. PrestigePrice, PrestigeLevelPercent and PrestigeBar need at least 7 entries.
             for (int i = 0; i < 4; i++)
             {
                 PrestigePrice[i].text = PlayerPrefs.GetInt("bongPriceValue" + i).ToString();
@@ -367,7 +367,7 @@ public partial class GameManager : MonoBehaviour
             {
                 PrestigePrice[i].text = PlayerPrefs.GetInt("bongPriceValue" + i).ToString();
 
-                PrestigeLevelPercent[i].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue" + i).ToString() + "%";
+                PrestigeLevelPercent[i].text = "- " + PlayerPrefs.GetInt("bongPercentageValue" + i).ToString() + "%";
 
                 PrestigeBar[i].transform.localScale = new Vector3(35 * PlayerPrefs.GetInt("bongBarValue" + i), 1, 1);
             }

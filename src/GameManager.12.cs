@@ -240,4 +240,39 @@ public partial class GameManager : MonoBehaviour
 
     }
 
+
+    /// <summary>
+    /// Shows the territory income with prestige upgrade 3's bonus, as commonlabelterritoryvalues
+    /// writes it.
+    /// </summary>
+    public UILabel territorytotalLabel;
+
+    /// <summary>
+    /// Recomputes the territory income with prestige upgrade 3 (bongPercentageValue3) and saves it
+    /// in "territorytotalExtra". The bonus is worked out afresh from territorytotal, the income
+    /// before any bonus, and never written back to it, so it is applied once and never compounds.
+    /// The callers save territorytotal and reload the field from it before this runs.
+    /// </summary>
+    public void FuntimerExtra()
+    {
+        // Multiplying before dividing by 100 keeps precision, and the division rounds down.
+        // Example: an income of 1000 at 15% gives 1000*15/100 = 150 more, so 1150.
+        BigInteger territoryvalue = BigInteger.Multiply(BigInteger.Parse(territorytotal), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue3").ToString()));
+        BigInteger territoryremainder = BigInteger.Divide(territoryvalue, BigInteger.Parse("100"));
+        BigInteger territoryExtra = BigInteger.Parse(territorytotal) + territoryremainder;
+        PlayerPrefs.SetString("territorytotalExtra", territoryExtra.ToString());
+    }
+
+    /// <summary>
+    /// Shows the territory income that FuntimerExtra saved and the saved price of each of the 29
+    /// territories on their labels.
+    /// </summary>
+    public void commonlabelterritoryvalues()
+    {
+        territorytotalLabel.text = "$ " + Calculations(PlayerPrefs.GetString("territorytotalExtra"));
+        for (int i = 0; i < 29; i++)
+        {
+            territoriesPrice[i].text = Calculations(PlayerPrefs.GetString("territoriesPrice" + i));
+        }
+    }
 }

@@ -691,4 +691,36 @@ BigInteger newPrice = basePrice * 2;
             PlayerPrefs.SetString("reputationPrice28", basePrice.ToString());
         }
     }
+
+    /// <summary>
+    /// Applies prestige upgrade 5 (bongPercentageValue5) to every reputation price, the way
+    /// BongMenuYesClick applies upgrades 4 and 6 to the territory and operation prices. Each price is
+    /// rebuilt from the rank's stored base in "reputationPriceBong" + i, not from the current price,
+    /// so discounts never stack. checkforreputationonlyonce then moves each rebuilt price up its
+    /// rank's ladder to the step its "...Click" key has reached (the base, double, five times, or
+    /// "-" once the rank is finished), as the handlers raise it, and the labels show the result.
+    /// </summary>
+    public void reputationPlayerperfs()
+    {
+        // Ranks 0 to 28, as in checkforreputationonlyonce. Every base key must hold an integer or
+        // Parse throws.
+        for (int i = 0; i < 29; i++)
+        {
+            BigInteger strRep, strRepPer, strRepPerSum;
+            // The discount rounds down, as for territories and operations. Example: base 400 at
+            // 15% gives 400*15/100 = 60 off, so 340, and Junkie's step 1 then doubles it to 680.
+            strRep = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue5").ToString()));
+            strRepPer = BigInteger.Divide(strRep, BigInteger.Parse("100"));
+            strRepPerSum = BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + i)) - strRepPer;
+            PlayerPrefs.SetString("reputationPrice" + i, strRepPerSum.ToString());
+        }
+        // Called once, right after every price was set back to its discounted base, so each
+        // ladder step is applied exactly once.
+        checkforreputationonlyonce();
+        for (int i = 0; i < 29; i++)
+        {
+            // Calculations returns the "-" of a finished rank unchanged.
+            reputationPrice[i].text = Calculations(PlayerPrefs.GetString("reputationPrice" + i));
+        }
+    }
 }

@@ -178,9 +178,6 @@ public partial class GameManager : MonoBehaviour
     public void levelCalucation() { throw new System.NotImplementedException(); }
     public void totalSubscribersBonusCalculation() { throw new System.NotImplementedException(); }
 
-    public void FuntimerExtra() { throw new System.NotImplementedException(); }
-    public void commonlabelterritoryvalues() { throw new System.NotImplementedException(); }
-    public void reputationPlayerperfs() { throw new System.NotImplementedException(); }
 
     public void resetGame() { throw new System.NotImplementedException(); }
 
