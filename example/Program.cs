@@ -42,7 +42,7 @@ public static class Program
 
     static bool Send(string method)
     {
-        bool answered = false;
+        bool answered = true;
         Run(() => answered = PlayerLoop.SendMessage(method));
         return answered;
     }
@@ -59,13 +59,18 @@ public static class Program
 
     static void Print(Dictionary<GameObject, (bool shown, string text)> before)
     {
+        var shown = new List<string>();
+        var hidden = new List<string>();
         foreach (var go in PlayerLoop.Objects)
         {
             before.TryGetValue(go, out var was);
             var text = go.GetComponent<UILabel>()?.text;
             if (text != null && text != was.text) Console.WriteLine(go.name + ": " + text.Replace("\n", "\\n"));
-            if (go.activeSelf != was.shown || !before.ContainsKey(go)) Console.WriteLine((go.activeSelf ? "shown: " : "hidden: ") + go.name);
+            if (go.activeSelf != was.shown || !before.ContainsKey(go)) (go.activeSelf ? shown : hidden).Add(go.name);
         }
-        foreach (var go in before.Keys.Where(g => !PlayerLoop.Objects.Contains(g))) Console.WriteLine("removed: " + go.name);
+        if (shown.Count > 0) Console.WriteLine("shown: " + string.Join(", ", shown));
+        if (hidden.Count > 0) Console.WriteLine("hidden: " + string.Join(", ", hidden));
+        var removed = before.Keys.Where(g => !PlayerLoop.Objects.Contains(g)).Select(g => g.name).ToList();
+        if (removed.Count > 0) Console.WriteLine("removed: " + string.Join(", ", removed));
     }
 }

@@ -26,8 +26,11 @@ public static class Scene
     {
         "Reputation", "Territory", "Operations", "customization", "farm", "store", "ClaimGift", "fbi", "inlinewebView",
         "fbiGreen", "fbiRed", "fbiclaimReward", "tutorial", "tutorial1", "tutorial2", "tutorial3", "QuitApplication",
-        "bongPrestiage", "character", "farmNotification", "claimgiftbenifit", "Deactive", "SpinWheelSubBonus",
+        "bongPrestiage", "character", "farmNotification", "watchAnAdFarm", "claimgiftbenifit", "Deactive", "SpinWheelSubBonus",
     };
+
+    /// <summary>Popups, the rows' highlight boxes and the territories' stock notices are hidden too.</summary>
+    static readonly string[] hiddenParts = { "popup", "TransperntBox", "NotifyObjects" };
 
     static readonly Type[] scripts =
     {
@@ -61,7 +64,7 @@ public static class Scene
         wheel.animationCurves = new List<AnimationCurve> { new AnimationCurve(new Keyframe(0, 0), new Keyframe(0.8f, 0.95f), new Keyframe(1, 1)) };
         Find("GameManager").GetComponent<CountDownTimerComment>().counterValue = new int[29];
         foreach (var go in PlayerLoop.Objects.ToList())
-            if (panels.Contains(go.name) || go.name.IndexOf("popup", StringComparison.OrdinalIgnoreCase) >= 0) go.SetActive(false);
+            if (panels.Contains(go.name) || hiddenParts.Any(part => go.name.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0)) go.SetActive(false);
     }
 
     // Gives every public reference field of the script its own object, named after the field.

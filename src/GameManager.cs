@@ -168,6 +168,123 @@ public partial class GameManager : MonoBehaviour
         instance = this;
     }
 
+    /// <summary>
+    /// A save without "gamescore" is a first run: it sets the values that only a new player gets
+    /// and writes the starting save through resetGame. Every later start shows the saved game.
+    /// </summary>
+    void Start()
+    {
+        if (PlayerPrefs.GetString("gamescore") == "")
+        {
+            // Rows are revealed group by group, and time away is credited from now on.
+            PlayerPrefs.SetInt("viewforthenewuser", 1);
+            PlayerPrefs.SetInt("timeronlyonce", 1);
+            PlayerPrefs.SetString("sysString", System.DateTime.Now.ToBinary().ToString());
+            PlayerPrefs.SetString("sysStringcomment", System.DateTime.Now.ToBinary().ToString());
+            // Each prestige upgrade starts at 5 bongs; BongMenuYesClick adds 5 after each purchase.
+            for (int i = 0; i < 7; i++)
+            {
+                PlayerPrefs.SetInt("bongPriceValue" + i, 5);
+            }
+            // The cash reward of a restart: finalprestigebongvalueN is a 1 followed by N zeros.
+            foreach (int n in new int[] { 9, 12, 15, 18, 21, 24, 27, 30, 33, 35 })
+            {
+                PlayerPrefs.SetString("finalprestigebongvalue" + n, System.Numerics.BigInteger.Pow(10, n).ToString());
+            }
+            resetGame();
+        }
+        else
+        {
+            showSavedGame();
+        }
+    }
+
+    /// <summary>
+    /// The step of each operation's benefit, as its handler adds it after each purchase. A new
+    /// operation's first benefit is its step.
+    /// </summary>
+    static readonly string[] operationsStep = { "200", "1500", "7000", "6000", "28000", "160000", "600000", "1200000", "3600000", "56000000", "1600000000", "40000000000", "40000000000", "2400000000000", "12000000000000", "12000000000000", "670000000000000", "7300000000000000", "12000000000000000", "67000000000000000", "880000000000000000", "220000000000000000000", "3000000000000000000000", "8800000000000000000000", "7770000000000000000000", "14000000000000000000000", "200000000000000000000000", "400000000000000000000000", "600000000000000000000000" };
+
+    /// <summary>The click-step keys of the reputation ranks 0 to 28, as their handlers read them.</summary>
+    static readonly string[] reputationSteps = { "StudentClick", "JunkieClick", "LocalHippyClick", "InternClick", "RunnerClick", "ThrusterClick", "DeliveryBoyClick", "CandymanClick", "PusherClick", "BagmanClick", "SchwagDealerClick", "StreetCornerSalesmanClick", "EliteSalesmanClick", "FriendlyStrangerClick", "SmallTimeGrowerClick", "EliteGrowerClick", "HustlerClick", "EnterprenurClick", "VeteranClick", "WeedConnoisseurClick", "HighRollerClick", "ProfessionalClick", "MainstreamSellerClick", "DrugTraffickerClick", "DopePeddlerClick", "FullTimeSupplierClick", "KingpinClick", "DrugLordClick", "DrugBaronClick" };
+
+    /// <summary>
+    /// Writes the run's progress back to the starting values and shows them. Bongs, prestige
+    /// upgrades, purchases and restart flags are not touched. The starting prices follow one rule:
+    /// row i of operations costs 100 * 10^i, of territories 1000 * 10^i and of reputation
+    /// 400 * 10^i, so the starting cash of 500 buys the first operation and the first Student level.
+    /// </summary>
+    public void resetGame()
+    {
+        PlayerPrefs.SetString("gamescore", "500");
+        PlayerPrefs.SetString("earnedvalue", "0");
+        // The farm starts with room, so an empty farm does not count as full.
+        PlayerPrefs.SetString("totalcapacity", "1000");
+        PlayerPrefs.SetString("totalhrs", "0");
+        PlayerPrefs.SetString("FBIscore", "0");
+        PlayerPrefs.SetString("levelindicate", "0");
+        for (int i = 0; i < 29; i++)
+        {
+            System.Numerics.BigInteger power = System.Numerics.BigInteger.Pow(10, i);
+            PlayerPrefs.SetString("operationsLevel" + i, "0");
+            PlayerPrefs.SetString("operationsPriceBong" + i, (100 * power).ToString());
+            PlayerPrefs.SetString("operationsPrice" + i, (100 * power).ToString());
+            PlayerPrefs.SetString("operationsBenifit" + i, operationsStep[i]);
+            PlayerPrefs.SetString("territoriesLevel" + i, "0");
+            PlayerPrefs.SetString("territoriesPriceBong" + i, (1000 * power).ToString());
+            PlayerPrefs.SetString("territoriesBenifit" + i, "10");
+            PlayerPrefs.SetString("doubleterritoriesBenifit" + i, "10");
+            // Only Student is open, at level 1 with its first benefit of 2; every other rank waits
+            // behind its lock until the rank before it is finished.
+            PlayerPrefs.SetString("reputationPrice" + i, (400 * power).ToString());
+            PlayerPrefs.SetString("reputationLevel" + i, i == 0 ? "1" : "0");
+            PlayerPrefs.SetString("reputationBenifit" + i, i == 0 ? "2" : "");
+            PlayerPrefs.SetInt(reputationSteps[i], 0);
+            PlayerPrefs.SetInt("reputationlock" + i, 0);
+        }
+        PlayerPrefs.SetString("tatalreput", "1");
+        PlayerPrefs.SetString("territorytotal", "0");
+        showSavedGame();
+    }
+
+    /// <summary>
+    /// Loads the tap value and the territory income into their fields and shows the saved score,
+    /// wildcards, operations and reputation ranks, and which rows are revealed.
+    /// </summary>
+    void showSavedGame()
+    {
+        tatalreput = PlayerPrefs.GetString("tatalreput");
+        territorytotal = PlayerPrefs.GetString("territorytotal");
+        if (PlayerPrefs.GetString("gamescore").Length <= 6)
+        {
+            gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
+        }
+        else
+        {
+            gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
+        }
+        wildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
+        for (int i = 0; i < 29; i++)
+        {
+            OperationsLevel[i].text = PlayerPrefs.GetString("operationsLevel" + i);
+            OperationsPrice[i].text = Calculations(PlayerPrefs.GetString("operationsPrice" + i));
+            OperationsBenifit[i].text = Calculations(PlayerPrefs.GetString("operationsBenifit" + i));
+            reputationLevel[i].text = PlayerPrefs.GetString("reputationLevel" + i);
+            reputationPrice[i].text = Calculations(PlayerPrefs.GetString("reputationPrice" + i));
+            // The benefit carries prestige upgrade 0's percentage, as the rank handlers write it.
+            string benefit = PlayerPrefs.GetString("reputationBenifit" + i);
+            int bar = PlayerPrefs.GetInt("bongBarValue0");
+            reputationBenifit[i].text = bar >= 1 && bar <= 4 && !benefit.Contains("Completed") ? benefit + " + " + (5 * bar) + " % " : benefit;
+            // A rank other than Student is open once the rank before it has set its lock key to 1.
+            bool open = i == 0 || PlayerPrefs.GetInt("reputationlock" + i) == 1;
+            reputationLock[i].gameObject.SetActive(!open);
+            reputationBenifit[i].gameObject.SetActive(open);
+        }
+        commonTerritories();
+        commonReputation();
+        commonOperations();
+    }
+
     // Missing members, written by the issues that own their jobs. Until then each throws.
     public void updateExtra() { throw new System.NotImplementedException(); }
     public void commonlabelterrotriesvalues() { throw new System.NotImplementedException(); }
@@ -181,8 +298,6 @@ public partial class GameManager : MonoBehaviour
     public void FuntimerExtra() { throw new System.NotImplementedException(); }
     public void commonlabelterritoryvalues() { throw new System.NotImplementedException(); }
     public void reputationPlayerperfs() { throw new System.NotImplementedException(); }
-
-    public void resetGame() { throw new System.NotImplementedException(); }
 
     public void commonClaimReward() { throw new System.NotImplementedException(); }
     public void earthPropsActivate() { throw new System.NotImplementedException(); }
