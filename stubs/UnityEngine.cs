@@ -149,7 +149,8 @@ namespace UnityEngine
     {
         internal IEnumerator routine;
         internal string name;
-        internal float resumeAt;
+        internal double resumeAt;
+        internal int resumeFrame;
     }
 
     public class WaitForSeconds
@@ -162,13 +163,13 @@ namespace UnityEngine
     {
         internal bool awake, started;
         internal List<Coroutine> coroutines = new List<Coroutine>();
-        internal List<(string method, float next, float rate)> invokes = new List<(string, float, float)>();
+        internal List<(string method, double next, float rate)> invokes = new List<(string, double, float)>();
 
         internal void ResetState()
         {
             awake = started = false;
             coroutines = new List<Coroutine>();
-            invokes = new List<(string, float, float)>();
+            invokes = new List<(string, double, float)>();
         }
 
         public Coroutine StartCoroutine(IEnumerator routine) => Begin(routine, null);
@@ -184,7 +185,7 @@ namespace UnityEngine
         public void StopAllCoroutines() => coroutines.Clear();
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
-            invokes.Add((methodName, Time.time + time, repeatRate));
+            invokes.Add((methodName, Time.clock + time, repeatRate));
 
         Coroutine Begin(IEnumerator routine, string name)
         {
@@ -201,7 +202,9 @@ namespace UnityEngine
             try { more = c.routine.MoveNext(); }
             catch { coroutines.Remove(c); throw; }
             if (!more) { coroutines.Remove(c); return; }
-            c.resumeAt = c.routine.Current is WaitForSeconds w ? Time.time + w.seconds : Time.time + 1e-6f;
+            // A WaitForSeconds resumes on the first frame at or past its time, anything else on the next frame.
+            c.resumeAt = Time.clock + (c.routine.Current is WaitForSeconds w ? w.seconds : 0);
+            c.resumeFrame = Time.frameCount + 1;
         }
 
         /// <summary>Calls a method by name, public or not, with or without the given arguments.</summary>
@@ -218,7 +221,9 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time { get; internal set; }
+        internal static double clock;
+        internal static int frameCount;
+        public static float time => (float)clock;
         public static float deltaTime { get; internal set; }
     }
 
@@ -241,7 +246,8 @@ namespace UnityEngine
         {
             scene.Clear();
             loaded = false;
-            Time.time = 0;
+            Time.clock = 0;
+            Time.frameCount = 0;
             Time.deltaTime = 0;
         }
 
@@ -280,7 +286,8 @@ namespace UnityEngine
         public static void Frame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
-            Time.time += deltaTime;
+            Time.clock += deltaTime;
+            Time.frameCount++;
             foreach (var mb in Scripts()) StartOnce(mb);
             foreach (var mb in Scripts()) if (!mb.destroyed && mb.gameObject.activeSelf) mb.Call("Update");
             foreach (var mb in scene.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
@@ -288,12 +295,12 @@ namespace UnityEngine
                 for (int i = 0; i < mb.invokes.Count; i++)
                 {
                     var (method, next, rate) = mb.invokes[i];
-                    if (next > Time.time) continue;
+                    if (next > Time.clock + 1e-6) continue;
                     mb.invokes[i] = (method, next + rate, rate);
                     mb.Call(method);
                 }
                 foreach (var c in mb.coroutines.ToList())
-                    if (mb.coroutines.Contains(c) && c.resumeAt <= Time.time && mb.gameObject.activeSelf) mb.Step(c);
+                    if (mb.coroutines.Contains(c) && c.resumeFrame <= Time.frameCount && c.resumeAt <= Time.clock + 1e-6 && mb.gameObject.activeSelf) mb.Step(c);
             }
         }
 
