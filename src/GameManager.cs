@@ -237,6 +237,7 @@ public partial class GameManager : MonoBehaviour
             // Only Student is open, at level 1 with its first benefit of 2; every other rank waits
             // behind its lock until the rank before it is finished.
             PlayerPrefs.SetString("reputationPrice" + i, (400 * power).ToString());
+            PlayerPrefs.SetString("reputationPriceBong" + i, (400 * power).ToString());
             PlayerPrefs.SetString("reputationLevel" + i, i == 0 ? "1" : "0");
             PlayerPrefs.SetString("reputationBenifit" + i, i == 0 ? "2" : "");
             PlayerPrefs.SetInt(reputationSteps[i], 0);
