@@ -633,4 +633,49 @@ public partial class GameManager : MonoBehaviour
         }
         PrestigeTransperntBox[6].gameObject.SetActive(true);
     }
+
+    /// <summary>
+    /// The tap value as it is earned: the saved rung "tatalreput" with prestige upgrade 0's
+    /// percentage added once. updateExtra recomputes it and commonlabelterrotriesvalues shows it.
+    /// </summary>
+    BigInteger perclickvalue = 0;
+
+    /// <summary>
+    /// The label that shows the tap value.
+    /// </summary>
+    public UILabel perclickvalueLabel;
+
+    /// <summary>
+    /// Recomputes the tap value from the saved rung "tatalreput" and prestige upgrade 0's
+    /// percentage bongPercentageValue0. The rung is read from the save and never written back, so
+    /// a second call gives the same value and a higher percentage replaces the old one instead of
+    /// compounding on it. It must not call perclickvalueOfprestiage, which calls this method.
+    /// </summary>
+    public void updateExtra()
+    {
+        // Integer division drops the fraction, as in perclickvalueOfprestiage. For example, a rung
+        // of 20 at 10 percent gives 200 / 100 = 2, so the tap value is 22. At 0 percent, the
+        // default for a missing key, the tap value is the rung itself.
+        BigInteger extrareputation = BigInteger.Divide(BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("tatalreput")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue0").ToString())), BigInteger.Parse("100"));
+
+        perclickvalue = BigInteger.Parse(PlayerPrefs.GetString("tatalreput")) + extrareputation;
+    }
+
+    /// <summary>
+    /// Shows the tap value that updateExtra last computed on perclickvalueLabel, formatted the way
+    /// the score is.
+    /// </summary>
+    public void commonlabelterrotriesvalues()
+    {
+        // Values of up to six characters go through CalculationBelow, longer ones through
+        // Calculations.
+        if (perclickvalue.ToString().Length <= 6)
+        {
+            perclickvalueLabel.text = "$ " + CalculationBelow(perclickvalue.ToString());
+        }
+        else
+        {
+            perclickvalueLabel.text = "$ " + Calculations(perclickvalue.ToString());
+        }
+    }
 }

@@ -320,7 +320,7 @@ public partial class GameManager : MonoBehaviour {
 					reducingcount = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5")) * 2;
 					PlayerPrefs.SetString ("reputationPrice5", reducingcount.ToString ());
 					reputationPrice [5].text = Calculations (PlayerPrefs.GetString ("reputationPrice5"));
-					PlayerPrefs.SetString ("reputationBenifit5", "20OK");
+					PlayerPrefs.SetString ("reputationBenifit5", "200K");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
 						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("Completed")) {
 							reputationBenifit [5].text = "Completed";

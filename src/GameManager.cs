@@ -169,8 +169,6 @@ public partial class GameManager : MonoBehaviour
     }
 
     // Missing members, written by the issues that own their jobs. Until then each throws.
-    public void updateExtra() { throw new System.NotImplementedException(); }
-    public void commonlabelterrotriesvalues() { throw new System.NotImplementedException(); }
 
     public void commonlabeloperationvalues() { throw new System.NotImplementedException(); }
     public void OperationsClick() { throw new System.NotImplementedException(); }
