@@ -248,13 +248,15 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the tap value and the territory income into their fields and shows the saved score,
+    /// Loads the tap value and the territory income into their fields and shows the tap value, the saved score,
     /// wildcards, operations and reputation ranks, and which rows are revealed.
     /// </summary>
     void showSavedGame()
     {
         tatalreput = PlayerPrefs.GetString("tatalreput");
         territorytotal = PlayerPrefs.GetString("territorytotal");
+        updateExtra();
+        commonlabelterrotriesvalues();
         if (PlayerPrefs.GetString("gamescore").Length <= 6)
         {
             gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
