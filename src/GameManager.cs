@@ -248,8 +248,8 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the tap value and the territory income into their fields and shows the tap value, the saved score,
-    /// wildcards, operations and reputation ranks, and which rows are revealed.
+    /// Loads the tap value and the territory income into their fields and shows the tap value, the
+    /// saved score, wildcards, operations and reputation ranks, and which rows are revealed.
     /// </summary>
     void showSavedGame()
     {
