@@ -249,13 +249,15 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the tap value and the territory income into their fields and shows the saved score,
-    /// wildcards, operations and reputation ranks, and which rows are revealed.
+    /// Loads the tap value and the territory income into their fields and shows the tap value, the
+    /// saved score, wildcards, operations and reputation ranks, and which rows are revealed.
     /// </summary>
     void showSavedGame()
     {
         tatalreput = PlayerPrefs.GetString("tatalreput");
         territorytotal = PlayerPrefs.GetString("territorytotal");
+        updateExtra();
+        commonlabelterrotriesvalues();
         if (PlayerPrefs.GetString("gamescore").Length <= 6)
         {
             gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -287,8 +289,6 @@ public partial class GameManager : MonoBehaviour
     }
 
     // Missing members, written by the issues that own their jobs. Until then each throws.
-    public void updateExtra() { throw new System.NotImplementedException(); }
-    public void commonlabelterrotriesvalues() { throw new System.NotImplementedException(); }
 
     public void commonlabeloperationvalues() { throw new System.NotImplementedException(); }
     public void OperationsClick() { throw new System.NotImplementedException(); }
