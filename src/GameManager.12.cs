@@ -242,34 +242,49 @@ public partial class GameManager : MonoBehaviour
 
 
     /// <summary>
-    /// Shows the territory income with prestige upgrade 3's bonus, as commonlabelterritoryvalues
-    /// writes it.
+    /// The territory income as it is earned: territorytotal with prestige upgrade 3's percentage
+    /// added once. FuntimerExtra recomputes it and commonlabelterritoryvalues shows it.
+    /// </summary>
+    BigInteger territoryincome = 0;
+
+    /// <summary>
+    /// The label that shows the territory income.
     /// </summary>
     public UILabel territorytotalLabel;
 
     /// <summary>
-    /// Recomputes the territory income with prestige upgrade 3 (bongPercentageValue3) and saves it
-    /// in "territorytotalExtra". The bonus is worked out afresh from territorytotal, the income
-    /// before any bonus, and never written back to it, so it is applied once and never compounds.
-    /// The callers save territorytotal and reload the field from it before this runs.
+    /// Recomputes the territory income from territorytotal, the income before any bonus, and
+    /// prestige upgrade 3's percentage bongPercentageValue3. territorytotal is never written back,
+    /// so a second call gives the same value and a higher percentage replaces the old one instead
+    /// of compounding on it. The callers save territorytotal and reload the field before this runs.
     /// </summary>
     public void FuntimerExtra()
     {
         // Multiplying before dividing by 100 keeps precision, and the division rounds down.
         // Example: an income of 1000 at 15% gives 1000*15/100 = 150 more, so 1150.
-        BigInteger territoryvalue = BigInteger.Multiply(BigInteger.Parse(territorytotal), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue3").ToString()));
-        BigInteger territoryremainder = BigInteger.Divide(territoryvalue, BigInteger.Parse("100"));
-        BigInteger territoryExtra = BigInteger.Parse(territorytotal) + territoryremainder;
-        PlayerPrefs.SetString("territorytotalExtra", territoryExtra.ToString());
+        BigInteger territoryremainder = BigInteger.Divide(BigInteger.Multiply(BigInteger.Parse(territorytotal), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue3").ToString())), BigInteger.Parse("100"));
+
+        territoryincome = BigInteger.Parse(territorytotal) + territoryremainder;
     }
 
     /// <summary>
-    /// Shows the territory income that FuntimerExtra saved and the saved price of each of the 29
-    /// territories on their labels.
+    /// Shows the territory income that FuntimerExtra last computed on territorytotalLabel, formatted
+    /// the way the score is, and the saved price of each of the 29 territories on its label.
     /// </summary>
     public void commonlabelterritoryvalues()
     {
-        territorytotalLabel.text = "$ " + Calculations(PlayerPrefs.GetString("territorytotalExtra"));
+        // Values of up to six characters go through CalculationBelow, longer ones through
+        // Calculations.
+        if (territoryincome.ToString().Length <= 6)
+        {
+            territorytotalLabel.text = "$ " + CalculationBelow(territoryincome.ToString());
+        }
+        else
+        {
+            territorytotalLabel.text = "$ " + Calculations(territoryincome.ToString());
+        }
+        // A territory price is saved once prestige upgrade 4 has rebuilt it; until then the key
+        // is empty and so is the label.
         for (int i = 0; i < 29; i++)
         {
             territoriesPrice[i].text = Calculations(PlayerPrefs.GetString("territoriesPrice" + i));

@@ -258,6 +258,9 @@ public partial class GameManager : MonoBehaviour
         territorytotal = PlayerPrefs.GetString("territorytotal");
         updateExtra();
         commonlabelterrotriesvalues();
+        // The territory income with prestige upgrade 3's percentage, and the territory prices.
+        FuntimerExtra();
+        commonlabelterritoryvalues();
         if (PlayerPrefs.GetString("gamescore").Length <= 6)
         {
             gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));

@@ -119,11 +119,11 @@ public class PrestigeTests
         Scene.Load();
 
         // Upgrade 3 adds its percentage to the income, worked out from the income each time.
+        Assert.Equal("$ 1,000", Scene.Label("territorytotalLabel").text);
         Buy("HighDemand");
-        Assert.Equal("1050", PlayerPrefs.GetString("territorytotalExtra"));
-        Assert.Equal("$ 1.05K", Scene.Label("territorytotalLabel").text);
+        Assert.Equal("$ 1,050", Scene.Label("territorytotalLabel").text);
         Buy("HighDemand");
-        Assert.Equal("1100", PlayerPrefs.GetString("territorytotalExtra"));
+        Assert.Equal("$ 1,100", Scene.Label("territorytotalLabel").text);
         Assert.Equal("1000", PlayerPrefs.GetString("territorytotal"));
 
         // Upgrade 4 takes its percentage off each base price, which doubles per territory level.
@@ -176,9 +176,11 @@ public class PrestigeTests
     [Fact]
     public void ConfirmedRestartStageResetsTheRunAndPaysItsBongsAndReward()
     {
-        var gm = NewSave(3);
+        NewSave(3);
         PlayerPrefs.SetString("gamescore", "99999");
         PlayerPrefs.SetString("operationsLevel0", "4");
+        PlayerPrefs.SetString("territorytotal", "1000");
+        var gm = Scene.Load();
 
         // Stage 3 has no block in ResetYesClick: its confirmation changes nothing.
         gm.restart3Click();
@@ -192,6 +194,7 @@ public class PrestigeTests
         gm.restart35Click();
         gm.ResetYesClick();
         Assert.Equal("0", PlayerPrefs.GetString("operationsLevel0"));
+        Assert.Equal("$ 0", Scene.Label("territorytotalLabel").text);
         Assert.Equal(13, PlayerPrefs.GetInt("totalbongs"));
         Assert.Equal("10", Scene.Label("BongsEarnedLabel").text);
         Assert.Equal("1.00B", Scene.Label("BongsCoinsEarnedLabel").text);
