@@ -60,6 +60,8 @@ public static class Scene
         wheel.prize = new List<int> { 10, 90, 80, 70, 60, 50, 40, 30, 20 };
         wheel.animationCurves = new List<AnimationCurve> { new AnimationCurve(new Keyframe(0, 0), new Keyframe(0.8f, 0.95f), new Keyframe(1, 1)) };
         Find("GameManager").GetComponent<CountDownTimerComment>().counterValue = new int[29];
+        // The player's leaderboard row carries the centering that leaderboardTabClick switches on.
+        Find("LeaderBoardObjects[60]").AddComponent<UICenterOnChild>().enabled = false;
         foreach (var go in PlayerLoop.Objects.ToList())
             if (panels.Contains(go.name) || go.name.IndexOf("popup", StringComparison.OrdinalIgnoreCase) >= 0) go.SetActive(false);
     }

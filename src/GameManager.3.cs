@@ -967,4 +967,22 @@ public partial class GameManager : MonoBehaviour
         StartCoroutine(UICenterOnChildfunction());
     }
 
+    /// <summary>
+    /// Switches the centering on the player's row off again once it has brought that row into view.
+    /// leaderboardTabClick enables the UICenterOnChild on LeaderBoardObjects[60] right after
+    /// leaderBoardCalculation returns, and enabling it is what centres the list on the player. Left
+    /// on, it would pull the list back to the player after every drag, and the next opening of the
+    /// tab would not centre again, since enabling a component that is already enabled does nothing.
+    /// Nothing runs before the wait, so the enable in leaderboardTabClick comes first; half a
+    /// second later the component is off, the list scrolls freely and the next opening centres it
+    /// anew.
+    /// </summary>
+    System.Collections.IEnumerator UICenterOnChildfunction()
+    {
+        yield return new WaitForSeconds(0.5f);
+        // LeaderBoardObjects[60] must carry a UICenterOnChild, the same component that
+        // leaderboardTabClick enables.
+        LeaderBoardObjects[60].transform.GetComponent<UICenterOnChild>().enabled = false;
+    }
+
 }

@@ -188,7 +188,6 @@ public partial class GameManager : MonoBehaviour
     public void earthPropsActivate() { throw new System.NotImplementedException(); }
     public void commonCharecter() { throw new System.NotImplementedException(); }
 
-    System.Collections.IEnumerator UICenterOnChildfunction() { throw new System.NotImplementedException(); }
     // End of the missing members.
 
 
