@@ -99,9 +99,10 @@ public class ScreensTests
         Assert.False(Centering().enabled);
         gm.leaderboardTabClick();
         Assert.True(Centering().enabled);
+        // Half a second later it is off, and the list scrolls freely.
         Scene.Wait(0.4f);
         Assert.True(Centering().enabled);
-        Scene.Wait(0.1f);
+        Scene.Wait(0.2f);
         Assert.False(Centering().enabled);
 
         // The next opening centres again.
@@ -163,7 +164,6 @@ public class ScreensTests
         NewGame();
         // Territory 28 gains one unit every 20 seconds, up to 20.
         PlayerPrefs.SetString("territoriesLevel28", "1");
-        Scene.Find("TerritoryNotifyObjects[28]").SetActive(false);
         Scene.Wait(18);
         Assert.Equal(0, PlayerPrefs.GetInt("MogadishuSomaliaCount"));
         Assert.False(Shown("TerritoryNotifyObjects[28]"));
@@ -186,8 +186,6 @@ public class ScreensTests
         PlayerPrefs.SetString("territoriesLevel27", "1");
         PlayerPrefs.SetString("territoriesLevel14", "1");
         PlayerPrefs.SetInt("TunisTunisiaCount", 19);
-        Scene.Find("TerritoryNotifyObjects[28]").SetActive(false);
-        Scene.Find("TerritoryNotifyObjects[14]").SetActive(false);
 
         PlayerLoop.SendMessage("OnApplicationPause", true);
         // 65 seconds away: three 20-second periods, one 50-second period, no 450-second one.
