@@ -210,4 +210,60 @@ public partial class GameManager : MonoBehaviour {
 	{
 		commonIAPPopup.SetActive (false);
 	}
+
+	/// <summary>
+	/// Shows the claim-gift rows as the save holds them. The gift of level n (1 to 30) counts as
+	/// claimed once its key "currentlevel" + n holds 1, and row n - 1 of claimgiftLabel and
+	/// claimgiftBenifitLabel belongs to it. Only the row of the first level still to claim shows,
+	/// its label and its benefit. Once all 30 are claimed only the last label, claimgiftLabel [29],
+	/// stays, and no benefit shows: the benefit object claimgiftbenifit is hidden as well.
+	/// </summary>
+	public void commonClaimReward ()
+	{
+		// The first level whose key is not 1, or 31 when every level is claimed.
+		int level = 1;
+		while (level < 31 && PlayerPrefs.GetInt ("currentlevel" + level) == 1) {
+			level++;
+		}
+		for (var i = 0; i < claimgiftLabel.Length; i++) {
+			claimgiftLabel [i].gameObject.SetActive (false);
+		}
+		for (var i = 0; i < claimgiftBenifitLabel.Length; i++) {
+			claimgiftBenifitLabel [i].gameObject.SetActive (false);
+		}
+		if (level < 31) {
+			claimgiftLabel [level - 1].gameObject.SetActive (true);
+			claimgiftBenifitLabel [level - 1].gameObject.SetActive (true);
+		} else {
+			// Nothing is left to claim, so there is no benefit to show.
+			claimgiftLabel [29].gameObject.SetActive (true);
+			claimgiftbenifit.SetActive (false);
+		}
+	}
+
+	/// <summary>
+	/// Activates the customization props that the save has unlocked. Prop i (0 to 25) is unlocked
+	/// once its key "tempCustBtn" + i holds 1; then its watch-an-ad cover customizeShowAdObjects [i]
+	/// is hidden. A prop still locked keeps its cover shown.
+	/// </summary>
+	public void earthPropsActivate ()
+	{
+		for (var i = 0; i < customizeShowAdObjects.Length; i++) {
+			customizeShowAdObjects [i].SetActive (PlayerPrefs.GetInt ("tempCustBtn" + i) != 1);
+		}
+	}
+
+	/// <summary>
+	/// Shows the characters as the save holds them. Once "unlockAllCharacter" holds 1 (the
+	/// characters product, bought or restored, which also marks the four watch-an-ad unlocks
+	/// watchad1 to watchad4 as done) every character is unlocked and stands on its first frame:
+	/// AnimZeroActivateSprite shows frame 0 of each *AniSpite array and hides frames 1 and 2.
+	/// Before that the characters keep the frames they show.
+	/// </summary>
+	public void commonCharecter ()
+	{
+		if (PlayerPrefs.GetInt ("unlockAllCharacter") == 1) {
+			AnimZeroActivateSprite ();
+		}
+	}
 }

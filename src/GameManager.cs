@@ -184,9 +184,6 @@ public partial class GameManager : MonoBehaviour
 
     public void resetGame() { throw new System.NotImplementedException(); }
 
-    public void commonClaimReward() { throw new System.NotImplementedException(); }
-    public void earthPropsActivate() { throw new System.NotImplementedException(); }
-    public void commonCharecter() { throw new System.NotImplementedException(); }
 
     System.Collections.IEnumerator UICenterOnChildfunction() { throw new System.NotImplementedException(); }
     // End of the missing members.
