@@ -163,7 +163,7 @@ public class PurchaseTests
             Scene.Find("specialDealPopup").SetActive(true);
             gm.starterPackNoAutoClickerClick();
             Assert.Equal("6000500", PlayerPrefs.GetString("gamescore"));
-            Assert.Equal("$ " + gm.Calculations("6000500"), Scene.Label("gameScoreLabel").text);
+            Assert.Equal("$ 6.00M", Scene.Label("gameScoreLabel").text);
             Assert.False(Shown("specialDealPopup"));
             Assert.True(Shown("specialDealPopUpIAP"));
             OnlyShown("specialDealPopUpLabel", 7, 2);
@@ -199,7 +199,7 @@ public class PurchaseTests
             var gm = PreparedGame(("territorytotal", "50"), ("totalhrs", "60"), ("earnedvalue", "30"));
             gm.bestDealNoAutoClickerClick();
             Assert.Equal("1000000500", PlayerPrefs.GetString("gamescore"));
-            Assert.Equal("$ " + gm.Calculations("1000000500"), Scene.Label("gameScoreLabel").text);
+            Assert.Equal("$ 1.00B", Scene.Label("gameScoreLabel").text);
             Assert.Equal("20", PlayerPrefs.GetString("territoriesBenifit28"));
             Assert.Equal("20", PlayerPrefs.GetString("doubleterritoriesBenifit0"));
             Assert.Equal("100", PlayerPrefs.GetString("territorytotal"));
