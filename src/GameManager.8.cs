@@ -576,4 +576,98 @@ public partial class GameManager : MonoBehaviour
     }
 
 		#endregion
+
+    /// <summary>
+    /// Refreshes the farm's label from the saved totals: "$ earned / capacity", and while prestige
+    /// upgrade 1 is bought the collect bonus of its level, the same text collectFarmClick writes.
+    /// Callers save totalcapacity, totalhrs or earnedvalue first, so the label shows the stored
+    /// values.
+    /// </summary>
+    public void commonlabeloperationvalues()
+    {
+        // As in collectFarmClick, the percent text is fixed per bongBarValue1 level, 1 to 4
+        // mapping to 5, 10, 15 and 20, and any other level shows no suffix.
+        if (PlayerPrefs.GetInt("bongBarValue1") == 4)
+        {
+            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 20 % ";
+        }
+        else
+        if (PlayerPrefs.GetInt("bongBarValue1") == 3)
+        {
+            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 15 % ";
+        }
+        else
+        if (PlayerPrefs.GetInt("bongBarValue1") == 2)
+        {
+            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 10 % ";
+        }
+        else
+        if (PlayerPrefs.GetInt("bongBarValue1") == 1)
+        {
+            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 5 % ";
+        }
+        else
+        {
+            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity"));
+        }
+    }
+
+    /// <summary>
+    /// Opens the operations view the way FarmClick opens the farm: only when no panel or popup is
+    /// showing. The rows are then revealed from the saved levels by commonOperations.
+    /// </summary>
+    public void OperationsClick()
+    {
+        // The same list of panels and popups as in FarmClick and RankingClick. increaseFarmClick
+        // hides the farm before it calls this, so the farm does not block it.
+        if (!Reputation.activeSelf && !Territory.activeSelf && !Operations.activeSelf && !customization.activeSelf && !farm.activeSelf && !store.activeSelf && !ClaimGift.activeSelf && !fbi.activeSelf && !commonPopUp.activeSelf && !MagicBallPopUp.activeSelf && !inlinewebView.activeSelf && !autoclickerPopUp.activeSelf && !farmUnlockpopup.activeSelf && !fbiGreen.activeSelf && !fbiRed.activeSelf && !fbiclaimReward.activeSelf && !tutorial.activeSelf && !tutorial1.activeSelf && !tutorial2.activeSelf && !tutorial3.activeSelf && !QuitApplication.activeSelf && !specialDealPopup.activeSelf && !bongPrestiage.activeSelf && !presstigePopUP.activeSelf && !character.activeSelf && !storePopUp.activeSelf && !resetgameCheatdeathpopUp.activeSelf && !restartGameYesNoPopUp.activeSelf && !resetgamepopUp.activeSelf && !customizePopup.activeSelf && !ChannelnamePopUp.activeSelf && !moreGamesPopup.activeSelf && !autoclickerPopUpAuto.activeSelf && !watchAdpopup.activeSelf && !luckySpinPopup.activeSelf && !luckySpinBonusPopup.activeSelf && !customizePopup.activeSelf && !noAdPopUp.activeSelf && !noAdPopUpCommon.activeSelf && !moreGamesPopup.activeSelf && !mileBonusPopup.activeSelf)
+        {
+            Operations.SetActive(true);
+            commonOperations();
+        }
+    }
+
+    /// <summary>
+    /// Starts the level sums of a collect. collectFarmClick has just counted the two extras,
+    /// tempmynumbertemp3 and tempmynumber62, into levelindicate, so both are cleared here and each
+    /// is counted by one collect only. levelCalucation and totalSubscribersBonusCalculation then
+    /// set them again from this collect's earnings, for the next collect to count.
+    /// </summary>
+    public void CommonlevelCalucation()
+    {
+        // An extra whose prestige upgrade is not bought stays 0, rather than keeping an old value
+        // as tempmynumber3 in CountDownTimer does.
+        tempmynumbertemp3 = 0;
+        tempmynumber62 = 0;
+    }
+
+    /// <summary>
+    /// The level extra of prestige upgrade 2, the farm's minute bonus: bongPercentageValue2 percent
+    /// of the earnings just collected, kept in tempmynumbertemp3. Runs while earnedvalue still
+    /// holds those earnings; collectFarmClick empties it afterwards.
+    /// </summary>
+    public void levelCalucation()
+    {
+        if (PlayerPrefs.GetInt("bongBarValue2") > 0)
+        {
+            // Truncated like the other percentages. Example: earned 1050 at 10 gives 10500 / 100
+            // = 105.
+            BigInteger levelPercentmynumber2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
+            tempmynumbertemp3 = BigInteger.Divide(levelPercentmynumber2, BigInteger.Parse("100"));
+        }
+    }
+
+    /// <summary>
+    /// The level extra of prestige upgrade 1, the bonus that the collect adds to the total score:
+    /// bongPercentageValue1 percent of the earnings just collected, kept in tempmynumber62. It is
+    /// worked out afresh here, so the level never counts an old collectFarmmynumber3.
+    /// </summary>
+    public void totalSubscribersBonusCalculation()
+    {
+        if (PlayerPrefs.GetInt("bongBarValue1") > 0)
+        {
+            BigInteger subscribersPercentmynumber61 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue1").ToString()));
+            tempmynumber62 = BigInteger.Divide(subscribersPercentmynumber61, BigInteger.Parse("100"));
+        }
+    }
 }

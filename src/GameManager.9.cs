@@ -676,6 +676,7 @@ public partial class GameManager : MonoBehaviour
                     // just bought is what gets credited.
                     BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit13"));
                     PlayerPrefs.SetString("totalcapacity", newTotal.ToString());
+                    commonlabeloperationvalues();
                     
                     BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit13")) + BigInteger.Parse("2400000000000");
                     PlayerPrefs.SetString("operationsBenifit13", newBenefit.ToString());

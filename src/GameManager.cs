@@ -172,12 +172,6 @@ public partial class GameManager : MonoBehaviour
     public void updateExtra() { throw new System.NotImplementedException(); }
     public void commonlabelterrotriesvalues() { throw new System.NotImplementedException(); }
 
-    public void commonlabeloperationvalues() { throw new System.NotImplementedException(); }
-    public void OperationsClick() { throw new System.NotImplementedException(); }
-    public void CommonlevelCalucation() { throw new System.NotImplementedException(); }
-    public void levelCalucation() { throw new System.NotImplementedException(); }
-    public void totalSubscribersBonusCalculation() { throw new System.NotImplementedException(); }
-
     public void FuntimerExtra() { throw new System.NotImplementedException(); }
     public void commonlabelterritoryvalues() { throw new System.NotImplementedException(); }
     public void reputationPlayerperfs() { throw new System.NotImplementedException(); }
