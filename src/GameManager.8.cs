@@ -587,29 +587,8 @@ public partial class GameManager : MonoBehaviour
     {
         // As in collectFarmClick, the percent text is fixed per bongBarValue1 level, 1 to 4
         // mapping to 5, 10, 15 and 20, and any other level shows no suffix.
-        if (PlayerPrefs.GetInt("bongBarValue1") == 4)
-        {
-            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 20 % ";
-        }
-        else
-        if (PlayerPrefs.GetInt("bongBarValue1") == 3)
-        {
-            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 15 % ";
-        }
-        else
-        if (PlayerPrefs.GetInt("bongBarValue1") == 2)
-        {
-            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 10 % ";
-        }
-        else
-        if (PlayerPrefs.GetInt("bongBarValue1") == 1)
-        {
-            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + " + 5 % ";
-        }
-        else
-        {
-            farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity"));
-        }
+        int farmbonuslevel = PlayerPrefs.GetInt("bongBarValue1");
+        farmTotalCapacity.text = "$ " + Calculations(PlayerPrefs.GetString("earnedvalue")) + " / " + Calculations(PlayerPrefs.GetString("totalcapacity")) + (farmbonuslevel >= 1 && farmbonuslevel <= 4 ? " + " + (5 * farmbonuslevel) + " % " : "");
     }
 
     /// <summary>

@@ -249,7 +249,8 @@ public partial class GameManager : MonoBehaviour
 
     /// <summary>
     /// Loads the tap value and the territory income into their fields and shows the tap value, the
-    /// saved score, wildcards, operations and reputation ranks, and which rows are revealed.
+    /// farm, the saved score, wildcards, operations and reputation ranks, and which rows are
+    /// revealed.
     /// </summary>
     void showSavedGame()
     {
@@ -257,6 +258,7 @@ public partial class GameManager : MonoBehaviour
         territorytotal = PlayerPrefs.GetString("territorytotal");
         updateExtra();
         commonlabelterrotriesvalues();
+        commonlabeloperationvalues();
         if (PlayerPrefs.GetString("gamescore").Length <= 6)
         {
             gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
