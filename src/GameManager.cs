@@ -248,13 +248,17 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the tap value and the territory income into their fields and shows the saved score,
-    /// wildcards, operations and reputation ranks, and which rows are revealed.
+    /// Loads the tap value and the territory income into their fields and shows the tap value, the
+    /// farm, the saved score, wildcards, operations and reputation ranks, and which rows are
+    /// revealed.
     /// </summary>
     void showSavedGame()
     {
         tatalreput = PlayerPrefs.GetString("tatalreput");
         territorytotal = PlayerPrefs.GetString("territorytotal");
+        updateExtra();
+        commonlabelterrotriesvalues();
+        commonlabeloperationvalues();
         if (PlayerPrefs.GetString("gamescore").Length <= 6)
         {
             gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -286,21 +290,12 @@ public partial class GameManager : MonoBehaviour
     }
 
     // Missing members, written by the issues that own their jobs. Until then each throws.
-    public void updateExtra() { throw new System.NotImplementedException(); }
-    public void commonlabelterrotriesvalues() { throw new System.NotImplementedException(); }
-
-    public void commonlabeloperationvalues() { throw new System.NotImplementedException(); }
-    public void OperationsClick() { throw new System.NotImplementedException(); }
-    public void CommonlevelCalucation() { throw new System.NotImplementedException(); }
-    public void levelCalucation() { throw new System.NotImplementedException(); }
-    public void totalSubscribersBonusCalculation() { throw new System.NotImplementedException(); }
 
     public void FuntimerExtra() { throw new System.NotImplementedException(); }
     public void commonlabelterritoryvalues() { throw new System.NotImplementedException(); }
     public void reputationPlayerperfs() { throw new System.NotImplementedException(); }
 
 
-    System.Collections.IEnumerator UICenterOnChildfunction() { throw new System.NotImplementedException(); }
     // End of the missing members.
 
 
