@@ -144,6 +144,7 @@ public class PurchaseTests
             Assert.Equal("2000", PlayerPrefs.GetString("totalcapacity"));
             Assert.Equal("120", PlayerPrefs.GetString("totalhrs"));
             Assert.Equal("60", PlayerPrefs.GetString("earnedvalue"));
+            Assert.Equal("$ 60 / 2.00K", Scene.Label("farmTotalCapacity").text);
             Assert.Equal(1, PlayerPrefs.GetInt("purchasednoads"));
             Assert.True(Shown("commonIAPPopup"));
             OnlyShown("commonIAPPopupLables", 18, 7);
