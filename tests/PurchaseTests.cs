@@ -107,7 +107,7 @@ public class PurchaseTests
         finally { Unmark("fivepcswildcardsocialbook", "twentypcswildcardsocialbook"); }
     }
 
-    [Fact]
+    [Fact(Skip = "Blocked until main has FuntimerExtra and commonlabelterritoryvalues (issue 6)")]
     public void DoubleMoneyPerSecondDoublesTheTerritoryIncomeAndItsPopupCloses()
     {
         Mark("doublesubscriberspersecondsocialbook");
@@ -191,7 +191,7 @@ public class PurchaseTests
         finally { Unmark("starterpacksocialbook"); }
     }
 
-    [Fact]
+    [Fact(Skip = "Blocked until main has FuntimerExtra and commonlabelterritoryvalues (issue 6)")]
     public void BestDealAddsItsBandAndDoublesTerritoriesAndFarm()
     {
         Mark("bestdealsocialbook");
@@ -221,7 +221,7 @@ public class PurchaseTests
         finally { Unmark("bestdealsocialbook"); }
     }
 
-    [Fact]
+    [Fact(Skip = "Blocked until main has FuntimerExtra and commonlabelterritoryvalues (issue 6)")]
     public void AmazingDoubleDealDoublesScoreTerritoriesAndFarm()
     {
         Mark("amazingdoubledealsocialtycoon");
