@@ -250,7 +250,8 @@ public partial class GameManager : MonoBehaviour
 
     /// <summary>
     /// Loads the tap value and the territory income into their fields and shows the tap value, the
-    /// saved score, wildcards, operations and reputation ranks, and which rows are revealed.
+    /// farm, the saved score, wildcards, operations and reputation ranks, and which rows are
+    /// revealed.
     /// </summary>
     void showSavedGame()
     {
@@ -258,6 +259,7 @@ public partial class GameManager : MonoBehaviour
         territorytotal = PlayerPrefs.GetString("territorytotal");
         updateExtra();
         commonlabelterrotriesvalues();
+        commonlabeloperationvalues();
         // The territory income with prestige upgrade 3's percentage, and the territory prices.
         FuntimerExtra();
         commonlabelterritoryvalues();
@@ -293,16 +295,7 @@ public partial class GameManager : MonoBehaviour
 
     // Missing members, written by the issues that own their jobs. Until then each throws.
 
-    public void commonlabeloperationvalues() { throw new System.NotImplementedException(); }
-    public void OperationsClick() { throw new System.NotImplementedException(); }
-    public void CommonlevelCalucation() { throw new System.NotImplementedException(); }
-    public void levelCalucation() { throw new System.NotImplementedException(); }
-    public void totalSubscribersBonusCalculation() { throw new System.NotImplementedException(); }
 
-
-    public void commonClaimReward() { throw new System.NotImplementedException(); }
-    public void earthPropsActivate() { throw new System.NotImplementedException(); }
-    public void commonCharecter() { throw new System.NotImplementedException(); }
 
     // End of the missing members.
 
