@@ -160,9 +160,9 @@ public class PrestigeTests
     }
 
     [Fact]
-    public void FarmUpgradeAddsItsPercentToEachMinute()
+    public void FarmUpgradesAddTheirPercentToEachMinuteAndToTheCollect()
     {
-        NewSave(5);
+        var gm = NewSave(10);
         PlayerPrefs.SetString("totalcapacity", "100000");
         PlayerPrefs.SetString("totalhrs", "600");
         PlayerPrefs.SetString("earnedvalue", "1000");
@@ -171,6 +171,11 @@ public class PrestigeTests
         Buy("WeedLegalization");
         Scene.Wait(61);
         Assert.Equal("1060", PlayerPrefs.GetString("earnedvalue"));
+
+        // Upgrade 1: collecting pays 5% on top of what the farm holds.
+        Buy("BudFarmersClub");
+        gm.collectFarmClick();
+        Assert.Equal("1613", PlayerPrefs.GetString("gamescore"));
     }
 
     [Fact]
