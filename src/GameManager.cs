@@ -213,6 +213,7 @@ public partial class GameManager : MonoBehaviour
     /// upgrades, purchases and restart flags are not touched. The starting prices follow one rule:
     /// row i of operations costs 100 * 10^i, of territories 1000 * 10^i and of reputation
     /// 400 * 10^i, so the starting cash of 500 buys the first operation and the first Student level.
+    /// Prestige upgrades 4 to 6 stay bought, so their reductions are taken off the new prices.
     /// </summary>
     public void resetGame()
     {
@@ -228,15 +229,15 @@ public partial class GameManager : MonoBehaviour
             System.Numerics.BigInteger power = System.Numerics.BigInteger.Pow(10, i);
             PlayerPrefs.SetString("operationsLevel" + i, "0");
             PlayerPrefs.SetString("operationsPriceBong" + i, (100 * power).ToString());
-            PlayerPrefs.SetString("operationsPrice" + i, (100 * power).ToString());
+            PlayerPrefs.SetString("operationsPrice" + i, (100 * power - 100 * power * PlayerPrefs.GetInt("bongPercentageValue6") / 100).ToString());
             PlayerPrefs.SetString("operationsBenifit" + i, operationsStep[i]);
             PlayerPrefs.SetString("territoriesLevel" + i, "0");
             PlayerPrefs.SetString("territoriesPriceBong" + i, (1000 * power).ToString());
+            PlayerPrefs.SetString("territoriesPrice" + i, (1000 * power - 1000 * power * PlayerPrefs.GetInt("bongPercentageValue4") / 100).ToString());
             PlayerPrefs.SetString("territoriesBenifit" + i, "10");
             PlayerPrefs.SetString("doubleterritoriesBenifit" + i, "10");
             // Only Student is open, at level 1 with its first benefit of 2; every other rank waits
             // behind its lock until the rank before it is finished.
-            PlayerPrefs.SetString("reputationPrice" + i, (400 * power).ToString());
             PlayerPrefs.SetString("reputationPriceBong" + i, (400 * power).ToString());
             PlayerPrefs.SetString("reputationLevel" + i, i == 0 ? "1" : "0");
             PlayerPrefs.SetString("reputationBenifit" + i, i == 0 ? "2" : "");
@@ -245,6 +246,7 @@ public partial class GameManager : MonoBehaviour
         }
         PlayerPrefs.SetString("tatalreput", "1");
         PlayerPrefs.SetString("territorytotal", "0");
+        reputationPlayerperfs();
         showSavedGame();
     }
 
@@ -292,13 +294,6 @@ public partial class GameManager : MonoBehaviour
         commonReputation();
         commonOperations();
     }
-
-    // Missing members, written by the issues that own their jobs. Until then each throws.
-
-
-
-    // End of the missing members.
-
 
     /// <summary>
     /// Only deactivates the popup; it is not destroyed, so setting it active again shows it as

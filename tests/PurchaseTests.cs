@@ -107,7 +107,7 @@ public class PurchaseTests
         finally { Unmark("fivepcswildcardsocialbook", "twentypcswildcardsocialbook"); }
     }
 
-    [Fact(Skip = "Blocked until main has FuntimerExtra and commonlabelterritoryvalues (issue 6)")]
+    [Fact]
     public void DoubleMoneyPerSecondDoublesTheTerritoryIncomeAndItsPopupCloses()
     {
         Mark("doublesubscriberspersecondsocialbook");
@@ -191,7 +191,7 @@ public class PurchaseTests
         finally { Unmark("starterpacksocialbook"); }
     }
 
-    [Fact(Skip = "Blocked until main has FuntimerExtra and commonlabelterritoryvalues (issue 6)")]
+    [Fact]
     public void BestDealAddsItsBandAndDoublesTerritoriesAndFarm()
     {
         Mark("bestdealsocialbook");
@@ -221,7 +221,7 @@ public class PurchaseTests
         finally { Unmark("bestdealsocialbook"); }
     }
 
-    [Fact(Skip = "Blocked until main has FuntimerExtra and commonlabelterritoryvalues (issue 6)")]
+    [Fact]
     public void AmazingDoubleDealDoublesScoreTerritoriesAndFarm()
     {
         Mark("amazingdoubledealsocialtycoon");

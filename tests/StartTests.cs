@@ -45,6 +45,7 @@ public class StartTests
         PlayerPrefs.SetInt("StudentClick", 2);
         PlayerPrefs.SetInt("totalbongs", 7);
         PlayerPrefs.SetInt("bongBarValue0", 2);
+        PlayerPrefs.SetInt("bongPercentageValue6", 10);
 
         gm.restart1Click();
         Assert.True(Scene.Find("restartGameYesNoPopUp").activeSelf);
@@ -57,6 +58,8 @@ public class StartTests
         Assert.Equal(0, PlayerPrefs.GetInt("StudentClick"));
         Assert.Equal(67, PlayerPrefs.GetInt("totalbongs"));
         Assert.Equal(2, PlayerPrefs.GetInt("bongBarValue0"));
+        // The operation discount stays bought, so the new run's prices carry it.
+        Assert.Equal("90", PlayerPrefs.GetString("operationsPrice0"));
         Assert.Equal("60", Scene.Label("BongsEarnedLabel").text);
         Assert.Equal(2, PlayerPrefs.GetInt("restartYes1Click"));
         // The restart flags stay, so a second Yes pays nothing.
