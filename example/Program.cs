@@ -7,8 +7,9 @@ using UnityEngine;
 /// Plays Unity's part for the scripts: loads the save, builds the scene, starts it, then reads one
 /// command a line: a public method name (sent to the scene's objects, as a button's click is),
 /// "wait N" (N seconds of frames), "pause" and "resume" (the app sent away and brought back), or
-/// "show NAME" (an object shown by the scene itself, as a button wired to it does). After each
-/// line it prints the labels whose text changed and the objects shown or hidden.
+/// "show NAME" and "hide NAME" (an object shown or hidden by the scene itself, as a button wired to
+/// it does, such as a popup's close button that no script handles). After each line it prints
+/// the labels whose text changed and the objects shown or hidden.
 /// </summary>
 public static class Program
 {
@@ -31,7 +32,7 @@ public static class Program
             if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], out var seconds)) Run(() => Scene.Wait(seconds));
             else if (words[0] == "pause") Run(() => PlayerLoop.SendMessage("OnApplicationPause", true));
             else if (words[0] == "resume") Run(() => PlayerLoop.SendMessage("OnApplicationFocus", true));
-            else if (words[0] == "show" && words.Length == 2 && Scene.Find(words[1]) != null) Run(() => Scene.Find(words[1]).SetActive(true));
+            else if ((words[0] == "show" || words[0] == "hide") && words.Length == 2 && Scene.Find(words[1]) != null) Run(() => Scene.Find(words[1]).SetActive(words[0] == "show"));
             else if (words.Length == 1) { if (!Send(words[0])) Console.WriteLine("nothing answers " + words[0]); }
             else Console.WriteLine("nothing answers " + line.Trim());
             Print(before);
