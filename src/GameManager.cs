@@ -274,6 +274,7 @@ public partial class GameManager : MonoBehaviour
             gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
         }
         wildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
+        int bar = PlayerPrefs.GetInt("bongBarValue0");
         for (int i = 0; i < 29; i++)
         {
             OperationsLevel[i].text = PlayerPrefs.GetString("operationsLevel" + i);
@@ -283,7 +284,6 @@ public partial class GameManager : MonoBehaviour
             reputationPrice[i].text = Calculations(PlayerPrefs.GetString("reputationPrice" + i));
             // The benefit carries prestige upgrade 0's percentage, as the rank handlers write it.
             string benefit = PlayerPrefs.GetString("reputationBenifit" + i);
-            int bar = PlayerPrefs.GetInt("bongBarValue0");
             reputationBenifit[i].text = bar >= 1 && bar <= 4 && !benefit.Contains("Completed") ? benefit + " + " + (5 * bar) + " % " : benefit;
             // A rank other than Student is open once the rank before it has set its lock key to 1.
             bool open = i == 0 || PlayerPrefs.GetInt("reputationlock" + i) == 1;

@@ -339,7 +339,6 @@ namespace UnityEngine
         public static void SetString(string key, string value) => values[key] = value;
         public static int GetInt(string key) => values.TryGetValue(key, out var v) && v is int i ? i : 0;
         public static void SetInt(string key, int value) => values[key] = value;
-        public static bool HasKey(string key) => values.ContainsKey(key);
         public static void DeleteAll() => values.Clear();
 
         /// <summary>Reads a save written by Save: one key a line, "key=i:number" or "key=s:text".</summary>
