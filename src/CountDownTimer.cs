@@ -24,6 +24,9 @@ public class CountDownTimer : MonoBehaviour
      BigInteger tempmynumber4 = 0;
      BigInteger tempmynumber5=0;
     public bool newGamePopupNoValue;
+    // True while time away is still to be credited: from launch, for the time since the last
+    // session, and again from each pause. A focus that follows no pause credits nothing.
+    bool awayToCredit = true;
     void Awake()
     {
         instance = this;
@@ -102,8 +105,7 @@ public class CountDownTimer : MonoBehaviour
                   if(PlayerPrefs.GetInt("bongBarValue2") >0)
                     {
                         // Bonus is a percentage of the current stored value, for example 1000 at
-                        // 10 percent gives 100. If the bar value is zero, tempmynumber3 keeps its
-                        // last value.
+                        // 10 percent gives 100. If the bar value is zero, there is no bonus.
                         tempmynumber2=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
                         tempmynumber3=BigInteger.Divide(tempmynumber2,BigInteger.Parse("100"));
                     }
@@ -160,14 +162,17 @@ public class CountDownTimer : MonoBehaviour
     {
        // Stores local time as a binary long, read back on resume to measure time away.
        PlayerPrefs.SetString("sysString", System.DateTime.Now.ToBinary().ToString());
+       awayToCredit = true;
     }
 
         public void GoToMaximize()
         {
             // This is skipped until "timeronlyonce" is set and while the new-game popup flag is
-            // set. In that case the timestamp is not refreshed either.
-            if (PlayerPrefs.GetInt("timeronlyonce") >= 1 && !newGamePopupNoValue)
+            // set, and when no pause came since the last credit. In that case the timestamp is not
+            // refreshed either.
+            if (PlayerPrefs.GetInt("timeronlyonce") >= 1 && !newGamePopupNoValue && awayToCredit)
             {
+                    awayToCredit = false;
                     currentDate = System.DateTime.Now;
                     long temp = Convert.ToInt64(PlayerPrefs.GetString("sysString"));
                     oldDate = DateTime.FromBinary(temp);

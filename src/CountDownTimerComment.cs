@@ -38,6 +38,12 @@ public class CountDownTimerComment : MonoBehaviour
     /// </summary>
     public bool newGamePopupNoValueComment;
 
+    /// <summary>
+    /// True while time away is still to be credited: from launch, for the time since the last
+    /// session, and again from each pause. A focus that follows no pause credits nothing.
+    /// </summary>
+    private bool awayToCredit = true;
+
     private void Awake()
     {
         instance = this;
@@ -436,6 +442,7 @@ public class CountDownTimerComment : MonoBehaviour
     {
 
         PlayerPrefs.SetString("sysStringcomment", System.DateTime.Now.ToBinary().ToString());
+        awayToCredit = true;
     }
 
     /// <summary>
@@ -446,10 +453,11 @@ public class CountDownTimerComment : MonoBehaviour
     public void GoToMaximize()
     {
         // The offline credit runs only when the "timeronlyonce" pref is at least 1 and
-        // newGamePopupNoValueComment is not true. Otherwise nothing is read, and the saved
-        // timestamp stays as it is.
-        if (PlayerPrefs.GetInt("timeronlyonce") >= 1 && newGamePopupNoValueComment != true)
+        // newGamePopupNoValueComment is not true, and only once after each pause. Otherwise
+        // nothing is read, and the saved timestamp stays as it is.
+        if (PlayerPrefs.GetInt("timeronlyonce") >= 1 && newGamePopupNoValueComment != true && awayToCredit)
         {
+            awayToCredit = false;
             currentDate = System.DateTime.Now;
             // Convert.ToInt64 requires "sysStringcomment" to hold the number written by
             // GoToMinimize. Text that does not parse as a number throws here, before any territory
@@ -460,9 +468,8 @@ public class CountDownTimerComment : MonoBehaviour
             System.DateTime oldDate = System.DateTime.FromBinary(oldTemp);
             System.TimeSpan difference = currentDate.Subtract(oldDate);
             // The elapsed time is cut to whole seconds, so 899.9 seconds becomes 899. A clock set
-            // back between pause and focus makes this negative, and then every divide below is 0
-            // or less.
-            totaltimeDivide = (int)difference.TotalSeconds;
+            // back between pause and focus counts as no time away.
+            totaltimeDivide = System.Math.Max(0, (int)difference.TotalSeconds);
 
             // A territory already at its cap is skipped entirely, so it gets no notice from this
             // pass.

@@ -303,12 +303,12 @@ public partial class GameManager : MonoBehaviour
 			// number, so change both together.
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 60);
 			BongsEarnedLabel.text = "60";
-			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue35"));
+			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue36"));
 
 			// The score and reward are decimal strings held as BigInteger so they can exceed the
 			// range of long. A missing or non-numeric string makes Parse throw, leaving the label
 			// and flag steps of this block undone after resetGame and the bonus have already run.
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue35")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue36")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
 			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
 
             // Scores of six characters or fewer go through CalculationBelow, and longer ones

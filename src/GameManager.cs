@@ -187,7 +187,7 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetInt("bongPriceValue" + i, 5);
             }
             // The cash reward of a restart: finalprestigebongvalueN is a 1 followed by N zeros.
-            foreach (int n in new int[] { 9, 12, 15, 18, 21, 24, 27, 30, 33, 35 })
+            foreach (int n in new int[] { 9, 12, 15, 18, 21, 24, 27, 30, 33, 36 })
             {
                 PlayerPrefs.SetString("finalprestigebongvalue" + n, System.Numerics.BigInteger.Pow(10, n).ToString());
             }

@@ -241,7 +241,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 		spinning = true;
 		
 		float timer = 0.0f;
-		float startAngle = transform.eulerAngles.z;
+		// The wheel is drawn at the negated angle, so its current angle is read back negated.
+		float startAngle = -transform.eulerAngles.z;
 		// maxAngle becomes relative to where the wheel already stands, so the final absolute angle
 		// is the target regardless of earlier spins.
 		maxAngle = maxAngle - startAngle;

@@ -175,8 +175,12 @@ public class OperationsTests
         PlayerLoop.SendMessage("OnApplicationFocus", true);
         Assert.Equal("20", PlayerPrefs.GetString("earnedvalue"));
 
-        // The reference is reset on resume, so a second resume adds nothing, nor does a minute or less.
+        // Focus lost and regained 150 seconds of play later, with no pause, adds nothing.
+        PlayerPrefs.SetString("sysString", DateTime.Now.AddSeconds(-150).ToBinary().ToString());
         PlayerLoop.SendMessage("OnApplicationFocus", true);
+        Assert.Equal("20", PlayerPrefs.GetString("earnedvalue"));
+        // Nor does a minute or less away.
+        PlayerLoop.SendMessage("OnApplicationPause", true);
         PlayerPrefs.SetString("sysString", DateTime.Now.AddSeconds(-59).ToBinary().ToString());
         PlayerLoop.SendMessage("OnApplicationFocus", true);
         Assert.Equal("20", PlayerPrefs.GetString("earnedvalue"));

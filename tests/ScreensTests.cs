@@ -197,6 +197,10 @@ public class ScreensTests
         Assert.Equal(20, PlayerPrefs.GetInt("TunisTunisiaCount"));
         Assert.Equal(0, PlayerPrefs.GetInt("ChristianiaDenmarkCount"));
         Assert.False(Shown("TerritoryNotifyObjects[14]"));
+
+        // Focus lost and regained with no pause credits the same time away no second time.
+        PlayerLoop.SendMessage("OnApplicationFocus", true);
+        Assert.Equal(3, PlayerPrefs.GetInt("MogadishuSomaliaCount"));
     }
 
     [Fact]

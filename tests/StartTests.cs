@@ -52,7 +52,7 @@ public class StartTests
         gm.ResetYesClick();
 
         Assert.False(Scene.Find("restartGameYesNoPopUp").activeSelf);
-        Assert.Equal((BigInteger.Pow(10, 35) + 500).ToString(), PlayerPrefs.GetString("gamescore"));
+        Assert.Equal((BigInteger.Pow(10, 36) + 500).ToString(), PlayerPrefs.GetString("gamescore"));
         Assert.Equal("0", PlayerPrefs.GetString("operationsLevel0"));
         Assert.Equal("0", Scene.Label("OperationsLevel[0]").text);
         Assert.Equal(0, PlayerPrefs.GetInt("StudentClick"));
