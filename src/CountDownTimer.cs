@@ -109,6 +109,10 @@ public class CountDownTimer : MonoBehaviour
                         tempmynumber2=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
                         tempmynumber3=BigInteger.Divide(tempmynumber2,BigInteger.Parse("100"));
                     }
+                    else
+                    {
+                        tempmynumber3=0;
+                    }
                     if (PlayerPrefs.GetInt("operationCapacityplusseventeen") == 1 || PlayerPrefs.GetInt("operationCapacityplusseven") == 1 || PlayerPrefs.GetInt("operationCapacityplustwo") == 1)
                     {
                          tempmynumber4=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse(PlayerPrefs.GetInt("operationCapacityvalue").ToString()));

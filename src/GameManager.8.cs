@@ -614,8 +614,8 @@ public partial class GameManager : MonoBehaviour
     /// </summary>
     public void CommonlevelCalucation()
     {
-        // An extra whose prestige upgrade is not bought stays 0, rather than keeping an old value
-        // as tempmynumber3 in CountDownTimer does.
+        // An extra whose prestige upgrade is not bought stays 0, as tempmynumber3 in CountDownTimer
+        // does.
         tempmynumbertemp3 = 0;
         tempmynumber62 = 0;
     }

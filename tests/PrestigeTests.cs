@@ -176,6 +176,12 @@ public class PrestigeTests
         Buy("BudFarmersClub");
         gm.collectFarmClick();
         Assert.Equal("1613", PlayerPrefs.GetString("gamescore"));
+
+        // With upgrade 2's bar back at zero, the minute adds no bonus.
+        PlayerPrefs.SetInt("bongBarValue2", 0);
+        PlayerPrefs.SetString("earnedvalue", "1000");
+        Scene.Wait(60);
+        Assert.Equal("1010", PlayerPrefs.GetString("earnedvalue"));
     }
 
     [Fact]
