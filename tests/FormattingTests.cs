@@ -3,7 +3,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The shared number formatting that every label goes through (GameManager.26.cs).</summary>
+/// <summary>The shared number formatting that every label goes through (GameManager.NumberFormat.cs).</summary>
 public class FormattingTests
 {
     static GameManager Manager()

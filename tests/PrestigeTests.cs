@@ -2,7 +2,10 @@ using System.Numerics;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Prestige: the bong panel, its seven upgrades (GameManager.11/12.cs) and the restart (GameManager.14.cs).</summary>
+/// <summary>
+/// Prestige: the bong panel, its seven upgrades (GameManager.LastOperationsAndPrestige.cs and
+/// GameManager.PrestigeUpgrades.cs) and the restart (GameManager.Restart.cs).
+/// </summary>
 public class PrestigeTests
 {
     // A new save with the given bongs, as a player has them after a restart.

@@ -4,8 +4,10 @@ using UnityEngine.Analytics;
 using Xunit;
 
 /// <summary>
-/// The in-app purchases and the restore (GameManager.4/5/6/7.cs) behind the billing stand-in: it
-/// answers unpaid unless a test marks the product as bought, and each test takes its marks back.
+/// The in-app purchases and the restore (GameManager.DoublingPurchases.cs,
+/// AmazingDealAndStarterPack.cs, BestDeal.cs and RestoreAndFbiCards.cs) behind the billing
+/// stand-in: it answers unpaid unless a test marks the product as bought, and each test takes its
+/// marks back.
 /// </summary>
 public class PurchaseTests
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The reputation ranks (GameManager.15-25.cs) and the tap value they set (updateExtra, commonlabelterrotriesvalues).</summary>
+/// <summary>The reputation ranks (GameManager.Reputation*.cs) and the tap value they set (updateExtra, commonlabelterrotriesvalues).</summary>
 public class ReputationTests
 {
     // A new save, with the cash the purchases need where a test gives it.
