@@ -138,7 +138,7 @@ public class CountDownTimer : MonoBehaviour
                        // The bar scale runs from 0 to 125 as earned value goes from 0 to capacity.
                        // For example, 400 of 1000 gives 50. int.Parse throws if the ratio exceeds
                        // int range.
-                       GameManager.instance.farmindicator.transform.localScale = new Vector3((int)(int.Parse( valueedone.ToString())), 1, 1);  
+                       GameManager.instance.farmindicator.transform.localScale = new Vector3(int.Parse( valueedone.ToString()), 1, 1);  
 
                  
                 counterValue = 0;

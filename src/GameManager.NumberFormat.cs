@@ -20,7 +20,7 @@ public partial class GameManager : MonoBehaviour
 
 		// The length goes into an instance field that each call overwrites. A null argument throws
 		// NullReferenceException here.
-		calculatedvalueBelow = (BigInteger)givenValueBelow.Length;
+		calculatedvalueBelow = givenValueBelow.Length;
 
 
 
@@ -42,21 +42,21 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalueBelow == (BigInteger)4) {
+			if (calculatedvalueBelow == 4) {
 
 				// "1234" gives "1,234".
 				return abc [0] + "," + abc [1] +  abc [2] + abc [3];
 
 
 
-			} else if (calculatedvalueBelow == (BigInteger)5) {
+			} else if (calculatedvalueBelow == 5) {
 
 				// "12345" gives "12,345".
 				return abc [0] + abc [1] + "," + abc [2] + abc [3] + abc [4];
 
 
 
-			} else if (calculatedvalueBelow == (BigInteger)6) {
+			} else if (calculatedvalueBelow == 6) {
 
 				// "123456" gives "123,456". Seven or more characters get no comma at all, since
 				// the outer check stops at six.
@@ -98,7 +98,7 @@ public partial class GameManager : MonoBehaviour
 
 		// The length is stored in an instance field that every call overwrites, so it only holds
 		// the latest input's length. A null argument throws NullReferenceException here.
-		calculatedvalue = (BigInteger)givenValue.Length;
+		calculatedvalue = givenValue.Length;
 
 
 
@@ -131,7 +131,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)4) {
+			if (calculatedvalue == 4) {
 
 				// Digits past the third are dropped, not rounded, so "1999" gives "1.99K" and
 				// "9999" gives "9.99K".
@@ -139,14 +139,14 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			} else if (calculatedvalue == (BigInteger)5) {
+			} else if (calculatedvalue == 5) {
 
 				// With five digits two come before the point: "12345" gives "12.34K".
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "K";
 
 
 
-			} else if (calculatedvalue == (BigInteger)6) {
+			} else if (calculatedvalue == 6) {
 
 				// Six digits fill all three places, so no point is added: "123456" gives "123K".
 				return abc [0] + abc [1] + abc [2]  + "K";
@@ -175,20 +175,20 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)7) {
+			if (calculatedvalue == 7) {
 
 				// Seven digits: "1234567" gives "1.23M".
 				return abc [0] + "." + abc [1] +  abc [2] + "M";
 
 
 
-			} else if (calculatedvalue == (BigInteger)8) {
+			} else if (calculatedvalue == 8) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "M";
 
 
 
-			} else if (calculatedvalue == (BigInteger)9) {
+			} else if (calculatedvalue == 9) {
 
 				return abc [0] + abc [1] + abc [2]  + "M";
 
@@ -216,20 +216,20 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)10) {
+			if (calculatedvalue == 10) {
 
 				// Ten digits: "1234567890" gives "1.23B".
 				return abc [0] + "." + abc [1] +  abc [2] + "B";
 
 
 
-			} else if (calculatedvalue == (BigInteger)11) {
+			} else if (calculatedvalue == 11) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "B";
 
 
 
-			} else if (calculatedvalue == (BigInteger)12) {
+			} else if (calculatedvalue == 12) {
 
 				return abc [0] + abc [1] + abc [2]  + "B";
 
@@ -257,20 +257,20 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)13) {
+			if (calculatedvalue == 13) {
 
 				// Thirteen digits: "1234567890123" gives "1.23T".
 				return abc [0] + "." + abc [1] +  abc [2] + "T";
 
 
 
-			} else if (calculatedvalue == (BigInteger)14) {
+			} else if (calculatedvalue == 14) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "T";
 
 
 
-			} else if (calculatedvalue == (BigInteger)15) {
+			} else if (calculatedvalue == 15) {
 
 				return abc [0] + abc [1] + abc [2]  + "T";
 
@@ -300,19 +300,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)16) {
+			if (calculatedvalue == 16) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AA";
 
 
 
-			} else if (calculatedvalue == (BigInteger)17) {
+			} else if (calculatedvalue == 17) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AA";
 
 
 
-			} else if (calculatedvalue == (BigInteger)18) {
+			} else if (calculatedvalue == 18) {
 
 				return abc [0] + abc [1] + abc [2]  + "AA";
 
@@ -340,19 +340,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)19) {
+			if (calculatedvalue == 19) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AB";
 
 
 
-			} else if (calculatedvalue == (BigInteger)20) {
+			} else if (calculatedvalue == 20) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AB";
 
 
 
-			} else if (calculatedvalue == (BigInteger)21) {
+			} else if (calculatedvalue == 21) {
 
 				return abc [0] + abc [1] + abc [2]  + "AB";
 
@@ -380,19 +380,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)22) {
+			if (calculatedvalue == 22) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AC";
 
 
 
-			} else if (calculatedvalue == (BigInteger)23) {
+			} else if (calculatedvalue == 23) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AC";
 
 
 
-			} else if (calculatedvalue == (BigInteger)24) {
+			} else if (calculatedvalue == 24) {
 
 				return abc [0] + abc [1] + abc [2]  + "AC";
 
@@ -420,19 +420,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)25) {
+			if (calculatedvalue == 25) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AD";
 
 
 
-			} else if (calculatedvalue == (BigInteger)26) {
+			} else if (calculatedvalue == 26) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AD";
 
 
 
-			} else if (calculatedvalue == (BigInteger)27) {
+			} else if (calculatedvalue == 27) {
 
 				return abc [0] + abc [1] + abc [2]  + "AD";
 
@@ -460,19 +460,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)28) {
+			if (calculatedvalue == 28) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AE";
 
 
 
-			} else if (calculatedvalue == (BigInteger)29) {
+			} else if (calculatedvalue == 29) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AE";
 
 
 
-			} else if (calculatedvalue == (BigInteger)30) {
+			} else if (calculatedvalue == 30) {
 
 				return abc [0] + abc [1] + abc [2]  + "AE";
 
@@ -500,19 +500,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)31) {
+			if (calculatedvalue == 31) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AF";
 
 
 
-			} else if (calculatedvalue == (BigInteger)32) {
+			} else if (calculatedvalue == 32) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AF";
 
 
 
-			} else if (calculatedvalue == (BigInteger)33) {
+			} else if (calculatedvalue == 33) {
 
 				return abc [0] + abc [1] + abc [2]  + "AF";
 
@@ -540,19 +540,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)34) {
+			if (calculatedvalue == 34) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AG";
 
 
 
-			} else if (calculatedvalue == (BigInteger)35) {
+			} else if (calculatedvalue == 35) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AG";
 
 
 
-			} else if (calculatedvalue == (BigInteger)36) {
+			} else if (calculatedvalue == 36) {
 
 				return abc [0] + abc [1] + abc [2]  + "AG";
 
@@ -580,19 +580,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)37) {
+			if (calculatedvalue == 37) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AH";
 
 
 
-			} else if (calculatedvalue == (BigInteger)38) {
+			} else if (calculatedvalue == 38) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AH";
 
 
 
-			} else if (calculatedvalue == (BigInteger)39) {
+			} else if (calculatedvalue == 39) {
 
 				return abc [0] + abc [1] + abc [2]  + "AH";
 
@@ -620,19 +620,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)40) {
+			if (calculatedvalue == 40) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AI";
 
 
 
-			} else if (calculatedvalue == (BigInteger)41) {
+			} else if (calculatedvalue == 41) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AI";
 
 
 
-			} else if (calculatedvalue == (BigInteger)42) {
+			} else if (calculatedvalue == 42) {
 
 				return abc [0] + abc [1] + abc [2]  + "AI";
 
@@ -660,19 +660,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)43) {
+			if (calculatedvalue == 43) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AJ";
 
 
 
-			} else if (calculatedvalue == (BigInteger)44) {
+			} else if (calculatedvalue == 44) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AJ";
 
 
 
-			} else if (calculatedvalue == (BigInteger)45) {
+			} else if (calculatedvalue == 45) {
 
 				return abc [0] + abc [1] + abc [2]  + "AJ";
 
@@ -700,19 +700,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)46) {
+			if (calculatedvalue == 46) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AK";
 
 
 
-			} else if (calculatedvalue == (BigInteger)47) {
+			} else if (calculatedvalue == 47) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AK";
 
 
 
-			} else if (calculatedvalue == (BigInteger)48) {
+			} else if (calculatedvalue == 48) {
 
 				return abc [0] + abc [1] + abc [2]  + "AK";
 
@@ -740,19 +740,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)49) {
+			if (calculatedvalue == 49) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AL";
 
 
 
-			} else if (calculatedvalue == (BigInteger)50) {
+			} else if (calculatedvalue == 50) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AL";
 
 
 
-			} else if (calculatedvalue == (BigInteger)51) {
+			} else if (calculatedvalue == 51) {
 
 				return abc [0] + abc [1] + abc [2]  + "AL";
 
@@ -780,19 +780,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)52) {
+			if (calculatedvalue == 52) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AM";
 
 
 
-			} else if (calculatedvalue == (BigInteger)53) {
+			} else if (calculatedvalue == 53) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AM";
 
 
 
-			} else if (calculatedvalue == (BigInteger)54) {
+			} else if (calculatedvalue == 54) {
 
 				return abc [0] + abc [1] + abc [2]  + "AM";
 
@@ -820,19 +820,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)55) {
+			if (calculatedvalue == 55) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AN";
 
 
 
-			} else if (calculatedvalue == (BigInteger)56) {
+			} else if (calculatedvalue == 56) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AN";
 
 
 
-			} else if (calculatedvalue == (BigInteger)57) {
+			} else if (calculatedvalue == 57) {
 
 				return abc [0] + abc [1] + abc [2]  + "AN";
 
@@ -860,19 +860,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)58) {
+			if (calculatedvalue == 58) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AO";
 
 
 
-			} else if (calculatedvalue == (BigInteger)59) {
+			} else if (calculatedvalue == 59) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AO";
 
 
 
-			} else if (calculatedvalue == (BigInteger)60) {
+			} else if (calculatedvalue == 60) {
 
 				return abc [0] + abc [1] + abc [2]  + "AO";
 
@@ -900,19 +900,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)61) {
+			if (calculatedvalue == 61) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AP";
 
 
 
-			} else if (calculatedvalue == (BigInteger)62) {
+			} else if (calculatedvalue == 62) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AP";
 
 
 
-			} else if (calculatedvalue == (BigInteger)63) {
+			} else if (calculatedvalue == 63) {
 
 				return abc [0] + abc [1] + abc [2]  + "AP";
 
@@ -940,19 +940,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)64) {
+			if (calculatedvalue == 64) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AQ";
 
 
 
-			} else if (calculatedvalue == (BigInteger)65) {
+			} else if (calculatedvalue == 65) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AQ";
 
 
 
-			} else if (calculatedvalue == (BigInteger)66) {
+			} else if (calculatedvalue == 66) {
 
 				return abc [0] + abc [1] + abc [2]  + "AQ";
 
@@ -980,19 +980,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)67) {
+			if (calculatedvalue == 67) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AR";
 
 
 
-			} else if (calculatedvalue == (BigInteger)68) {
+			} else if (calculatedvalue == 68) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AR";
 
 
 
-			} else if (calculatedvalue == (BigInteger)69) {
+			} else if (calculatedvalue == 69) {
 
 				return abc [0] + abc [1] + abc [2]  + "AR";
 
@@ -1020,19 +1020,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)70) {
+			if (calculatedvalue == 70) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AS";
 
 
 
-			} else if (calculatedvalue == (BigInteger)71) {
+			} else if (calculatedvalue == 71) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AS";
 
 
 
-			} else if (calculatedvalue == (BigInteger)72) {
+			} else if (calculatedvalue == 72) {
 
 				return abc [0] + abc [1] + abc [2]  + "AS";
 
@@ -1060,19 +1060,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)73) {
+			if (calculatedvalue == 73) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AT";
 
 
 
-			} else if (calculatedvalue == (BigInteger)74) {
+			} else if (calculatedvalue == 74) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AT";
 
 
 
-			} else if (calculatedvalue == (BigInteger)75) {
+			} else if (calculatedvalue == 75) {
 
 				return abc [0] + abc [1] + abc [2]  + "AT";
 
@@ -1100,19 +1100,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)76) {
+			if (calculatedvalue == 76) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AU";
 
 
 
-			} else if (calculatedvalue == (BigInteger)77) {
+			} else if (calculatedvalue == 77) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AU";
 
 
 
-			} else if (calculatedvalue == (BigInteger)78) {
+			} else if (calculatedvalue == 78) {
 
 				return abc [0] + abc [1] + abc [2]  + "AU";
 
@@ -1140,19 +1140,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)79) {
+			if (calculatedvalue == 79) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AV";
 
 
 
-			} else if (calculatedvalue == (BigInteger)80) {
+			} else if (calculatedvalue == 80) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AV";
 
 
 
-			} else if (calculatedvalue == (BigInteger)81) {
+			} else if (calculatedvalue == 81) {
 
 				return abc [0] + abc [1] + abc [2]  + "AV";
 
@@ -1180,19 +1180,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)82) {
+			if (calculatedvalue == 82) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AW";
 
 
 
-			} else if (calculatedvalue == (BigInteger)83) {
+			} else if (calculatedvalue == 83) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AW";
 
 
 
-			} else if (calculatedvalue == (BigInteger)84) {
+			} else if (calculatedvalue == 84) {
 
 				return abc [0] + abc [1] + abc [2]  + "AW";
 
@@ -1220,19 +1220,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)85) {
+			if (calculatedvalue == 85) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AX";
 
 
 
-			} else if (calculatedvalue == (BigInteger)86) {
+			} else if (calculatedvalue == 86) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AX";
 
 
 
-			} else if (calculatedvalue == (BigInteger)87) {
+			} else if (calculatedvalue == 87) {
 
 				return abc [0] + abc [1] + abc [2]  + "AX";
 
@@ -1260,19 +1260,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)88) {
+			if (calculatedvalue == 88) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AY";
 
 
 
-			} else if (calculatedvalue == (BigInteger)89) {
+			} else if (calculatedvalue == 89) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AY";
 
 
 
-			} else if (calculatedvalue == (BigInteger)90) {
+			} else if (calculatedvalue == 90) {
 
 				return abc [0] + abc [1] + abc [2]  + "AY";
 
@@ -1300,19 +1300,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)91) {
+			if (calculatedvalue == 91) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AZ";
 
 
 
-			} else if (calculatedvalue == (BigInteger)92) {
+			} else if (calculatedvalue == 92) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AZ";
 
 
 
-			} else if (calculatedvalue == (BigInteger)93) {
+			} else if (calculatedvalue == 93) {
 
 				return abc [0] + abc [1] + abc [2]  + "AZ";
 
@@ -1342,19 +1342,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)94) {
+			if (calculatedvalue == 94) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BA";
 
 
 
-			} else if (calculatedvalue == (BigInteger)95) {
+			} else if (calculatedvalue == 95) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BA";
 
 
 
-			} else if (calculatedvalue == (BigInteger)96) {
+			} else if (calculatedvalue == 96) {
 
 				return abc [0] + abc [1] + abc [2]  + "BA";
 
@@ -1382,19 +1382,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)97) {
+			if (calculatedvalue == 97) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BB";
 
 
 
-			} else if (calculatedvalue == (BigInteger)98) {
+			} else if (calculatedvalue == 98) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BB";
 
 
 
-			} else if (calculatedvalue == (BigInteger)99) {
+			} else if (calculatedvalue == 99) {
 
 				return abc [0] + abc [1] + abc [2]  + "BB";
 
@@ -1422,19 +1422,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)100) {
+			if (calculatedvalue == 100) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BC";
 
 
 
-			} else if (calculatedvalue == (BigInteger)101) {
+			} else if (calculatedvalue == 101) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BC";
 
 
 
-			} else if (calculatedvalue == (BigInteger)102) {
+			} else if (calculatedvalue == 102) {
 
 				return abc [0] + abc [1] + abc [2]  + "BC";
 
@@ -1462,19 +1462,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)103) {
+			if (calculatedvalue == 103) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BD";
 
 
 
-			} else if (calculatedvalue == (BigInteger)104) {
+			} else if (calculatedvalue == 104) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BD";
 
 
 
-			} else if (calculatedvalue == (BigInteger)105) {
+			} else if (calculatedvalue == 105) {
 
 				return abc [0] + abc [1] + abc [2]  + "BD";
 
@@ -1502,19 +1502,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)106) {
+			if (calculatedvalue == 106) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BE";
 
 
 
-			} else if (calculatedvalue == (BigInteger)107) {
+			} else if (calculatedvalue == 107) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BE";
 
 
 
-			} else if (calculatedvalue == (BigInteger)108) {
+			} else if (calculatedvalue == 108) {
 
 				return abc [0] + abc [1] + abc [2]  + "BE";
 
@@ -1542,19 +1542,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)109) {
+			if (calculatedvalue == 109) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BF";
 
 
 
-			} else if (calculatedvalue == (BigInteger)110) {
+			} else if (calculatedvalue == 110) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BF";
 
 
 
-			} else if (calculatedvalue == (BigInteger)111) {
+			} else if (calculatedvalue == 111) {
 
 				return abc [0] + abc [1] + abc [2]  + "BF";
 
@@ -1582,19 +1582,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)112) {
+			if (calculatedvalue == 112) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BG";
 
 
 
-			} else if (calculatedvalue == (BigInteger)113) {
+			} else if (calculatedvalue == 113) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BG";
 
 
 
-			} else if (calculatedvalue == (BigInteger)114) {
+			} else if (calculatedvalue == 114) {
 
 				return abc [0] + abc [1] + abc [2]  + "BG";
 
@@ -1622,19 +1622,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)115) {
+			if (calculatedvalue == 115) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BH";
 
 
 
-			} else if (calculatedvalue == (BigInteger)116) {
+			} else if (calculatedvalue == 116) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BH";
 
 
 
-			} else if (calculatedvalue == (BigInteger)117) {
+			} else if (calculatedvalue == 117) {
 
 				return abc [0] + abc [1] + abc [2]  + "BH";
 
@@ -1663,19 +1663,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == (BigInteger)118) {
+			if (calculatedvalue == 118) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BI";
 
 
 
-			} else if (calculatedvalue == (BigInteger)119) {
+			} else if (calculatedvalue == 119) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BI";
 
 
 
-			} else if (calculatedvalue == (BigInteger)120) {
+			} else if (calculatedvalue == 120) {
 
 				return abc [0] + abc [1] + abc [2]  + "BI";
 

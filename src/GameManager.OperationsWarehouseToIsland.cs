@@ -33,12 +33,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             // The level is kept as a decimal string and shown unformatted on its label.
@@ -126,12 +126,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber15 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel15")) + BigInteger.Parse("1");
@@ -198,12 +198,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber16 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel16")) + BigInteger.Parse("1");
@@ -269,12 +269,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber17 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel17")) + BigInteger.Parse("1");
@@ -339,12 +339,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber18 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel18")) + BigInteger.Parse("1");
@@ -416,12 +416,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber19 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel19")) + BigInteger.Parse("1");
@@ -493,12 +493,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber20 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel20")) + BigInteger.Parse("1");
@@ -570,12 +570,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber21 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel21")) + BigInteger.Parse("1");
@@ -643,12 +643,12 @@ public partial class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
 
-                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
             }
 
             else
             {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore")).ToString();
+                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
             BigInteger mynumber22 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel22")) + BigInteger.Parse("1");

@@ -290,7 +290,7 @@ public partial class GameManager : MonoBehaviour
         {
             // A label spawns only when the ray from the cursor hits a collider. Nothing appears
             // otherwise.
-            myObject1 = Instantiate(labels[5], new Vector3(hit.point.x, hit.point.y, hit.point.z), Quaternion.identity) as GameObject;
+            myObject1 = Instantiate(labels[5], hit.point, Quaternion.identity) as GameObject;
             myObject1.transform.parent = myobjectpos2.transform;
             // Assigning transform.parent keeps world scale, so local scale is set back to 1 under
             // the new parent.

@@ -325,10 +325,9 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString("reputationLevel9","0");
 					reputationLevel[9].text=PlayerPrefs.GetString("reputationLevel9");
 					
-					// Multiplying by 1 leaves the price unchanged and writes it back in
-					// BigInteger's own string form. reputationPrice9 must already hold a number,
-					// or Parse throws.
-					var value1=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"))* 1;
+					// The price is written back unchanged, in BigInteger's own string form.
+					// reputationPrice9 must already hold a number, or Parse throws.
+					var value1=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));
 					PlayerPrefs.SetString("reputationPrice9",value1.ToString());
 					reputationPrice[9].text=Calculations(PlayerPrefs.GetString("reputationPrice9"));
 					
@@ -700,7 +699,7 @@ public partial class GameManager : MonoBehaviour
 					
 					// Rewrites tier 10's starting price unchanged. "reputationPrice10" must
 					// already hold a numeric string.
-					var value1=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"))* 1;
+					var value1=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
 					PlayerPrefs.SetString("reputationPrice10",value1.ToString());
 					reputationPrice[10].text=Calculations(PlayerPrefs.GetString("reputationPrice10"));
 					

@@ -119,7 +119,7 @@ public class ScreensTests
         // Shares of the score: 100, 2, 5, 15, 25, 35, 45, 55 and 70 percent, shortened and one
         // character a line.
         string[] expected = { "1000", "20", "50", "150", "250", "350", "450", "550", "700" };
-        for (int i = 0; i < 9; i++)
+        for (int i = 0; i < expected.Length; i++)
             Assert.Equal(expected[i], PlayerPrefs.GetString("spinwheel" + i));
         Assert.Equal("1\n.\n0\n0\nK", Scene.Label("spinLabels[0]").text);
         Assert.Equal("7\n0\n0", Scene.Label("spinLabels[8]").text);
