@@ -212,20 +212,20 @@ public partial class GameManager : MonoBehaviour {
 			
 			if( didSucceed ) {
 				if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) >= BigInteger.Parse ("0") && BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) <= BigInteger.Parse ("20000000000")) {
-					extraBoost = BigInteger.Parse ("6000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
-					PlayerPrefs.SetString ("gamescore", extraBoost.ToString ());
+					scoreWithStarterPack = BigInteger.Parse ("6000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
+					PlayerPrefs.SetString ("gamescore", scoreWithStarterPack.ToString ());
 				} else if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) > BigInteger.Parse ("20000000000") && BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) <= BigInteger.Parse ("20000000000000000")) {
-					extraBoost = BigInteger.Parse ("600000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
-					PlayerPrefs.SetString ("gamescore", extraBoost.ToString ());
+					scoreWithStarterPack = BigInteger.Parse ("600000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
+					PlayerPrefs.SetString ("gamescore", scoreWithStarterPack.ToString ());
 				} else if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) > BigInteger.Parse ("20000000000000000") && BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) <= BigInteger.Parse ("20000000000000000000000")) {
-					extraBoost = BigInteger.Parse ("600000000000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
-					PlayerPrefs.SetString ("gamescore", extraBoost.ToString ());
+					scoreWithStarterPack = BigInteger.Parse ("600000000000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
+					PlayerPrefs.SetString ("gamescore", scoreWithStarterPack.ToString ());
 				} else if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) > BigInteger.Parse ("20000000000000000000000") && BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) <= BigInteger.Parse ("20000000000000000000000000000")) {
-					extraBoost = BigInteger.Parse ("600000000000000000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
-					PlayerPrefs.SetString ("gamescore", extraBoost.ToString ());
+					scoreWithStarterPack = BigInteger.Parse ("600000000000000000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
+					PlayerPrefs.SetString ("gamescore", scoreWithStarterPack.ToString ());
 				} else if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) > BigInteger.Parse ("20000000000000000000000000000")) {
-					extraBoost = BigInteger.Parse ("600000000000000000000000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
-					PlayerPrefs.SetString ("gamescore", extraBoost.ToString ());
+					scoreWithStarterPack = BigInteger.Parse ("600000000000000000000000000000") + BigInteger.Parse (PlayerPrefs.GetString ("gamescore"));
+					PlayerPrefs.SetString ("gamescore", scoreWithStarterPack.ToString ());
 				}
 				if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 					gameScoreLabel.text = "$ "+CalculationBelow (PlayerPrefs.GetString ("gamescore"));

@@ -48,38 +48,38 @@ public partial class GameManager : MonoBehaviour
 				if((System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= System.Numerics.BigInteger.Parse("0")) && (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= System.Numerics.BigInteger.Parse("20000000000"))){//1billion
 
 					// Example: a saved score of 5000000000 becomes 6000000000.
-					crazyBoost = System.Numerics.BigInteger.Parse("1000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+					scoreWithBestDeal = System.Numerics.BigInteger.Parse("1000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
 
-					PlayerPrefs.SetString("gamescore", crazyBoost.ToString());
+					PlayerPrefs.SetString("gamescore", scoreWithBestDeal.ToString());
 
 				}else if((System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > System.Numerics.BigInteger.Parse("20000000000")) && (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= System.Numerics.BigInteger.Parse("20000000000000000"))){//1Quadrillion
 
 					// Example: a score of 30000000000 gets 1000000000000000 added, giving
 					// 1000030000000000.
-					crazyBoost = System.Numerics.BigInteger.Parse("1000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+					scoreWithBestDeal = System.Numerics.BigInteger.Parse("1000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
 
-					PlayerPrefs.SetString("gamescore", crazyBoost.ToString());
+					PlayerPrefs.SetString("gamescore", scoreWithBestDeal.ToString());
 
 				}else if((System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > System.Numerics.BigInteger.Parse("20000000000000000")) && (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= System.Numerics.BigInteger.Parse("20000000000000000000000"))){//100 Quintillion
 
-					crazyBoost = System.Numerics.BigInteger.Parse("100000000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+					scoreWithBestDeal = System.Numerics.BigInteger.Parse("100000000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
 
-					PlayerPrefs.SetString("gamescore", crazyBoost.ToString());
+					PlayerPrefs.SetString("gamescore", scoreWithBestDeal.ToString());
 
 				}else if((System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > System.Numerics.BigInteger.Parse("20000000000000000000000")) && (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= System.Numerics.BigInteger.Parse("20000000000000000000000000000"))){//100 Septillion
 
-					crazyBoost = System.Numerics.BigInteger.Parse("100000000000000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+					scoreWithBestDeal = System.Numerics.BigInteger.Parse("100000000000000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
 
-					PlayerPrefs.SetString("gamescore", crazyBoost.ToString());
+					PlayerPrefs.SetString("gamescore", scoreWithBestDeal.ToString());
 
 				}else if((System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > System.Numerics.BigInteger.Parse("20000000000000000000000000000"))){//100 Nonillion
 
 					// This last tier has no upper bound, so every score above
 					// 20000000000000000000000000000 takes it. BigInteger does not overflow, so the
 					// sum is always exact.
-					crazyBoost = System.Numerics.BigInteger.Parse("100000000000000000000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+					scoreWithBestDeal = System.Numerics.BigInteger.Parse("100000000000000000000000000000000") + System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
 
-					PlayerPrefs.SetString("gamescore", crazyBoost.ToString());
+					PlayerPrefs.SetString("gamescore", scoreWithBestDeal.ToString());
 
 				}
 

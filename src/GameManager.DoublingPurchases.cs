@@ -190,14 +190,14 @@ public partial class GameManager : MonoBehaviour {
 			if (didSucceed) {
 				PlayerPrefs.SetInt("purchasednoads",1);
 				AdMob.destroyBanner ();
-				doublefarmproductionPerSecond = BigInteger.Parse (PlayerPrefs.GetString ("totalcapacity")) + BigInteger.Parse (PlayerPrefs.GetString ("totalcapacity"));
-				PlayerPrefs.SetString ("totalcapacity", doublefarmproductionPerSecond.ToString ());
+				doubledTotalCapacity = BigInteger.Parse (PlayerPrefs.GetString ("totalcapacity")) + BigInteger.Parse (PlayerPrefs.GetString ("totalcapacity"));
+				PlayerPrefs.SetString ("totalcapacity", doubledTotalCapacity.ToString ());
 
-				doublefarmproductioncapacity = BigInteger.Parse (PlayerPrefs.GetString ("totalhrs")) + BigInteger.Parse (PlayerPrefs.GetString ("totalhrs"));
-				PlayerPrefs.SetString ("totalhrs", doublefarmproductioncapacity.ToString ());
+				doubledTotalHrs = BigInteger.Parse (PlayerPrefs.GetString ("totalhrs")) + BigInteger.Parse (PlayerPrefs.GetString ("totalhrs"));
+				PlayerPrefs.SetString ("totalhrs", doubledTotalHrs.ToString ());
 
-				doublefarmproductionearnedvalue = BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
-				PlayerPrefs.SetString ("earnedvalue", doublefarmproductionearnedvalue.ToString ());
+				doubledEarnedValue = BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
+				PlayerPrefs.SetString ("earnedvalue", doubledEarnedValue.ToString ());
 
 				PlayerPrefs.SetInt ("noFbiOnpurchase", 1);
 				storewaitPopUp.SetActive (false);

@@ -17,8 +17,8 @@ public partial class GameManager : MonoBehaviour
         {
             // This is called while the saved score still holds the pre-purchase amount.
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice23"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice23"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             // Scores of up to six characters, at most 999999, are formatted by CalculationBelow.
             // Longer ones are formatted by Calculations.
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -87,8 +87,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice24")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice24"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice24"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -140,8 +140,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice25")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice25"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice25"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -191,8 +191,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice26")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice26"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice26"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -244,8 +244,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice27")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice27"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice27"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -295,8 +295,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice28")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice28"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice28"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));

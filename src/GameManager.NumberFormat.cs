@@ -20,11 +20,11 @@ public partial class GameManager : MonoBehaviour
 
 		// The length goes into an instance field that each call overwrites. A null argument throws
 		// NullReferenceException here.
-		calculatedvalueBelow = givenValueBelow.Length;
+		valueLengthBelow = givenValueBelow.Length;
 
 
 
-		if (calculatedvalueBelow > 3 && calculatedvalueBelow < 7) {
+		if (valueLengthBelow > 3 && valueLengthBelow < 7) {
 
 			string[] abc = new string[givenValueBelow.Length];
 
@@ -42,21 +42,21 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalueBelow == 4) {
+			if (valueLengthBelow == 4) {
 
 				// "1234" gives "1,234".
 				return abc [0] + "," + abc [1] +  abc [2] + abc [3];
 
 
 
-			} else if (calculatedvalueBelow == 5) {
+			} else if (valueLengthBelow == 5) {
 
 				// "12345" gives "12,345".
 				return abc [0] + abc [1] + "," + abc [2] + abc [3] + abc [4];
 
 
 
-			} else if (calculatedvalueBelow == 6) {
+			} else if (valueLengthBelow == 6) {
 
 				// "123456" gives "123,456". Seven or more characters get no comma at all, since
 				// the outer check stops at six.
@@ -98,7 +98,7 @@ public partial class GameManager : MonoBehaviour
 
 		// The length is stored in an instance field that every call overwrites, so it only holds
 		// the latest input's length. A null argument throws NullReferenceException here.
-		calculatedvalue = givenValue.Length;
+		valueLength = givenValue.Length;
 
 
 
@@ -106,7 +106,7 @@ public partial class GameManager : MonoBehaviour
 		// mod 3 sets the decimal point: 1 puts it after the first digit, 2 after the second, 0
 		// leaves none. Only the length is checked, so a sign, separator or other non-digit
 		// character counts as a digit and is copied into the label.
-		if (calculatedvalue >3 && calculatedvalue < 7) {
+		if (valueLength >3 && valueLength < 7) {
 
 			
 
@@ -131,7 +131,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 4) {
+			if (valueLength == 4) {
 
 				// Digits past the third are dropped, not rounded, so "1999" gives "1.99K" and
 				// "9999" gives "9.99K".
@@ -139,14 +139,14 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			} else if (calculatedvalue == 5) {
+			} else if (valueLength == 5) {
 
 				// With five digits two come before the point: "12345" gives "12.34K".
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "K";
 
 
 
-			} else if (calculatedvalue == 6) {
+			} else if (valueLength == 6) {
 
 				// Six digits fill all three places, so no point is added: "123456" gives "123K".
 				return abc [0] + abc [1] + abc [2]  + "K";
@@ -157,7 +157,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 6 && calculatedvalue < 10) {
+		} else if (valueLength > 6 && valueLength < 10) {
 
 
 
@@ -175,20 +175,20 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 7) {
+			if (valueLength == 7) {
 
 				// Seven digits: "1234567" gives "1.23M".
 				return abc [0] + "." + abc [1] +  abc [2] + "M";
 
 
 
-			} else if (calculatedvalue == 8) {
+			} else if (valueLength == 8) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "M";
 
 
 
-			} else if (calculatedvalue == 9) {
+			} else if (valueLength == 9) {
 
 				return abc [0] + abc [1] + abc [2]  + "M";
 
@@ -198,7 +198,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 9 && calculatedvalue < 13) {
+		} else if (valueLength > 9 && valueLength < 13) {
 
 
 
@@ -216,20 +216,20 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 10) {
+			if (valueLength == 10) {
 
 				// Ten digits: "1234567890" gives "1.23B".
 				return abc [0] + "." + abc [1] +  abc [2] + "B";
 
 
 
-			} else if (calculatedvalue == 11) {
+			} else if (valueLength == 11) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "B";
 
 
 
-			} else if (calculatedvalue == 12) {
+			} else if (valueLength == 12) {
 
 				return abc [0] + abc [1] + abc [2]  + "B";
 
@@ -239,7 +239,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 12 && calculatedvalue < 16) {
+		} else if (valueLength > 12 && valueLength < 16) {
 
 
 
@@ -257,20 +257,20 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 13) {
+			if (valueLength == 13) {
 
 				// Thirteen digits: "1234567890123" gives "1.23T".
 				return abc [0] + "." + abc [1] +  abc [2] + "T";
 
 
 
-			} else if (calculatedvalue == 14) {
+			} else if (valueLength == 14) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "T";
 
 
 
-			} else if (calculatedvalue == 15) {
+			} else if (valueLength == 15) {
 
 				return abc [0] + abc [1] + abc [2]  + "T";
 
@@ -280,7 +280,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 15 && calculatedvalue < 19) {
+		} else if (valueLength > 15 && valueLength < 19) {
 
 
 
@@ -300,19 +300,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 16) {
+			if (valueLength == 16) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AA";
 
 
 
-			} else if (calculatedvalue == 17) {
+			} else if (valueLength == 17) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AA";
 
 
 
-			} else if (calculatedvalue == 18) {
+			} else if (valueLength == 18) {
 
 				return abc [0] + abc [1] + abc [2]  + "AA";
 
@@ -322,7 +322,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 18 && calculatedvalue < 22) {
+		} else if (valueLength > 18 && valueLength < 22) {
 
 
 
@@ -340,19 +340,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 19) {
+			if (valueLength == 19) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AB";
 
 
 
-			} else if (calculatedvalue == 20) {
+			} else if (valueLength == 20) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AB";
 
 
 
-			} else if (calculatedvalue == 21) {
+			} else if (valueLength == 21) {
 
 				return abc [0] + abc [1] + abc [2]  + "AB";
 
@@ -362,7 +362,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 21 && calculatedvalue < 25) {
+		} else if (valueLength > 21 && valueLength < 25) {
 
 
 
@@ -380,19 +380,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 22) {
+			if (valueLength == 22) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AC";
 
 
 
-			} else if (calculatedvalue == 23) {
+			} else if (valueLength == 23) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AC";
 
 
 
-			} else if (calculatedvalue == 24) {
+			} else if (valueLength == 24) {
 
 				return abc [0] + abc [1] + abc [2]  + "AC";
 
@@ -402,7 +402,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 24 && calculatedvalue < 28) {
+		} else if (valueLength > 24 && valueLength < 28) {
 
 
 
@@ -420,19 +420,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 25) {
+			if (valueLength == 25) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AD";
 
 
 
-			} else if (calculatedvalue == 26) {
+			} else if (valueLength == 26) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AD";
 
 
 
-			} else if (calculatedvalue == 27) {
+			} else if (valueLength == 27) {
 
 				return abc [0] + abc [1] + abc [2]  + "AD";
 
@@ -442,7 +442,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 27 && calculatedvalue < 31) {
+		} else if (valueLength > 27 && valueLength < 31) {
 
 
 
@@ -460,19 +460,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 28) {
+			if (valueLength == 28) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AE";
 
 
 
-			} else if (calculatedvalue == 29) {
+			} else if (valueLength == 29) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AE";
 
 
 
-			} else if (calculatedvalue == 30) {
+			} else if (valueLength == 30) {
 
 				return abc [0] + abc [1] + abc [2]  + "AE";
 
@@ -482,7 +482,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 30 && calculatedvalue < 34) {
+		} else if (valueLength > 30 && valueLength < 34) {
 
 
 
@@ -500,19 +500,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 31) {
+			if (valueLength == 31) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AF";
 
 
 
-			} else if (calculatedvalue == 32) {
+			} else if (valueLength == 32) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AF";
 
 
 
-			} else if (calculatedvalue == 33) {
+			} else if (valueLength == 33) {
 
 				return abc [0] + abc [1] + abc [2]  + "AF";
 
@@ -522,7 +522,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 33 && calculatedvalue < 37) {
+		} else if (valueLength > 33 && valueLength < 37) {
 
 
 
@@ -540,19 +540,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 34) {
+			if (valueLength == 34) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AG";
 
 
 
-			} else if (calculatedvalue == 35) {
+			} else if (valueLength == 35) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AG";
 
 
 
-			} else if (calculatedvalue == 36) {
+			} else if (valueLength == 36) {
 
 				return abc [0] + abc [1] + abc [2]  + "AG";
 
@@ -562,7 +562,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 36 && calculatedvalue < 40) {
+		} else if (valueLength > 36 && valueLength < 40) {
 
 
 
@@ -580,19 +580,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 37) {
+			if (valueLength == 37) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AH";
 
 
 
-			} else if (calculatedvalue == 38) {
+			} else if (valueLength == 38) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AH";
 
 
 
-			} else if (calculatedvalue == 39) {
+			} else if (valueLength == 39) {
 
 				return abc [0] + abc [1] + abc [2]  + "AH";
 
@@ -602,7 +602,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 39 && calculatedvalue < 43) {
+		} else if (valueLength > 39 && valueLength < 43) {
 
 
 
@@ -620,19 +620,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 40) {
+			if (valueLength == 40) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AI";
 
 
 
-			} else if (calculatedvalue == 41) {
+			} else if (valueLength == 41) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AI";
 
 
 
-			} else if (calculatedvalue == 42) {
+			} else if (valueLength == 42) {
 
 				return abc [0] + abc [1] + abc [2]  + "AI";
 
@@ -642,7 +642,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 42 && calculatedvalue < 46) {
+		} else if (valueLength > 42 && valueLength < 46) {
 
 
 
@@ -660,19 +660,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 43) {
+			if (valueLength == 43) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AJ";
 
 
 
-			} else if (calculatedvalue == 44) {
+			} else if (valueLength == 44) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AJ";
 
 
 
-			} else if (calculatedvalue == 45) {
+			} else if (valueLength == 45) {
 
 				return abc [0] + abc [1] + abc [2]  + "AJ";
 
@@ -682,7 +682,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 45 && calculatedvalue < 49) {
+		} else if (valueLength > 45 && valueLength < 49) {
 
 
 
@@ -700,19 +700,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 46) {
+			if (valueLength == 46) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AK";
 
 
 
-			} else if (calculatedvalue == 47) {
+			} else if (valueLength == 47) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AK";
 
 
 
-			} else if (calculatedvalue == 48) {
+			} else if (valueLength == 48) {
 
 				return abc [0] + abc [1] + abc [2]  + "AK";
 
@@ -722,7 +722,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 48 && calculatedvalue < 52) {
+		} else if (valueLength > 48 && valueLength < 52) {
 
 
 
@@ -740,19 +740,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 49) {
+			if (valueLength == 49) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AL";
 
 
 
-			} else if (calculatedvalue == 50) {
+			} else if (valueLength == 50) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AL";
 
 
 
-			} else if (calculatedvalue == 51) {
+			} else if (valueLength == 51) {
 
 				return abc [0] + abc [1] + abc [2]  + "AL";
 
@@ -762,7 +762,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 51 && calculatedvalue < 55) {
+		} else if (valueLength > 51 && valueLength < 55) {
 
 
 
@@ -780,19 +780,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 52) {
+			if (valueLength == 52) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AM";
 
 
 
-			} else if (calculatedvalue == 53) {
+			} else if (valueLength == 53) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AM";
 
 
 
-			} else if (calculatedvalue == 54) {
+			} else if (valueLength == 54) {
 
 				return abc [0] + abc [1] + abc [2]  + "AM";
 
@@ -802,7 +802,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 54 && calculatedvalue < 58) {
+		} else if (valueLength > 54 && valueLength < 58) {
 
 
 
@@ -820,19 +820,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 55) {
+			if (valueLength == 55) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AN";
 
 
 
-			} else if (calculatedvalue == 56) {
+			} else if (valueLength == 56) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AN";
 
 
 
-			} else if (calculatedvalue == 57) {
+			} else if (valueLength == 57) {
 
 				return abc [0] + abc [1] + abc [2]  + "AN";
 
@@ -842,7 +842,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 57 && calculatedvalue < 61) {
+		} else if (valueLength > 57 && valueLength < 61) {
 
 
 
@@ -860,19 +860,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 58) {
+			if (valueLength == 58) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AO";
 
 
 
-			} else if (calculatedvalue == 59) {
+			} else if (valueLength == 59) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AO";
 
 
 
-			} else if (calculatedvalue == 60) {
+			} else if (valueLength == 60) {
 
 				return abc [0] + abc [1] + abc [2]  + "AO";
 
@@ -882,7 +882,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 60 && calculatedvalue < 64) {
+		} else if (valueLength > 60 && valueLength < 64) {
 
 
 
@@ -900,19 +900,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 61) {
+			if (valueLength == 61) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AP";
 
 
 
-			} else if (calculatedvalue == 62) {
+			} else if (valueLength == 62) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AP";
 
 
 
-			} else if (calculatedvalue == 63) {
+			} else if (valueLength == 63) {
 
 				return abc [0] + abc [1] + abc [2]  + "AP";
 
@@ -922,7 +922,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 63 && calculatedvalue < 67) {
+		} else if (valueLength > 63 && valueLength < 67) {
 
 
 
@@ -940,19 +940,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 64) {
+			if (valueLength == 64) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AQ";
 
 
 
-			} else if (calculatedvalue == 65) {
+			} else if (valueLength == 65) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AQ";
 
 
 
-			} else if (calculatedvalue == 66) {
+			} else if (valueLength == 66) {
 
 				return abc [0] + abc [1] + abc [2]  + "AQ";
 
@@ -962,7 +962,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 66 && calculatedvalue < 70) {
+		} else if (valueLength > 66 && valueLength < 70) {
 
 
 
@@ -980,19 +980,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 67) {
+			if (valueLength == 67) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AR";
 
 
 
-			} else if (calculatedvalue == 68) {
+			} else if (valueLength == 68) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AR";
 
 
 
-			} else if (calculatedvalue == 69) {
+			} else if (valueLength == 69) {
 
 				return abc [0] + abc [1] + abc [2]  + "AR";
 
@@ -1002,7 +1002,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 69 && calculatedvalue < 73) {
+		} else if (valueLength > 69 && valueLength < 73) {
 
 
 
@@ -1020,19 +1020,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 70) {
+			if (valueLength == 70) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AS";
 
 
 
-			} else if (calculatedvalue == 71) {
+			} else if (valueLength == 71) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AS";
 
 
 
-			} else if (calculatedvalue == 72) {
+			} else if (valueLength == 72) {
 
 				return abc [0] + abc [1] + abc [2]  + "AS";
 
@@ -1042,7 +1042,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 72 && calculatedvalue < 76) {
+		} else if (valueLength > 72 && valueLength < 76) {
 
 
 
@@ -1060,19 +1060,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 73) {
+			if (valueLength == 73) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AT";
 
 
 
-			} else if (calculatedvalue == 74) {
+			} else if (valueLength == 74) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AT";
 
 
 
-			} else if (calculatedvalue == 75) {
+			} else if (valueLength == 75) {
 
 				return abc [0] + abc [1] + abc [2]  + "AT";
 
@@ -1082,7 +1082,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 75 && calculatedvalue < 79) {
+		} else if (valueLength > 75 && valueLength < 79) {
 
 
 
@@ -1100,19 +1100,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 76) {
+			if (valueLength == 76) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AU";
 
 
 
-			} else if (calculatedvalue == 77) {
+			} else if (valueLength == 77) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AU";
 
 
 
-			} else if (calculatedvalue == 78) {
+			} else if (valueLength == 78) {
 
 				return abc [0] + abc [1] + abc [2]  + "AU";
 
@@ -1122,7 +1122,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 78 && calculatedvalue < 82) {
+		} else if (valueLength > 78 && valueLength < 82) {
 
 
 
@@ -1140,19 +1140,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 79) {
+			if (valueLength == 79) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AV";
 
 
 
-			} else if (calculatedvalue == 80) {
+			} else if (valueLength == 80) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AV";
 
 
 
-			} else if (calculatedvalue == 81) {
+			} else if (valueLength == 81) {
 
 				return abc [0] + abc [1] + abc [2]  + "AV";
 
@@ -1162,7 +1162,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 81 && calculatedvalue < 85) {
+		} else if (valueLength > 81 && valueLength < 85) {
 
 
 
@@ -1180,19 +1180,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 82) {
+			if (valueLength == 82) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AW";
 
 
 
-			} else if (calculatedvalue == 83) {
+			} else if (valueLength == 83) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AW";
 
 
 
-			} else if (calculatedvalue == 84) {
+			} else if (valueLength == 84) {
 
 				return abc [0] + abc [1] + abc [2]  + "AW";
 
@@ -1202,7 +1202,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 84 && calculatedvalue < 88) {
+		} else if (valueLength > 84 && valueLength < 88) {
 
 
 
@@ -1220,19 +1220,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 85) {
+			if (valueLength == 85) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AX";
 
 
 
-			} else if (calculatedvalue == 86) {
+			} else if (valueLength == 86) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AX";
 
 
 
-			} else if (calculatedvalue == 87) {
+			} else if (valueLength == 87) {
 
 				return abc [0] + abc [1] + abc [2]  + "AX";
 
@@ -1242,7 +1242,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 87 && calculatedvalue < 91) {
+		} else if (valueLength > 87 && valueLength < 91) {
 
 
 
@@ -1260,19 +1260,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 88) {
+			if (valueLength == 88) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AY";
 
 
 
-			} else if (calculatedvalue == 89) {
+			} else if (valueLength == 89) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AY";
 
 
 
-			} else if (calculatedvalue == 90) {
+			} else if (valueLength == 90) {
 
 				return abc [0] + abc [1] + abc [2]  + "AY";
 
@@ -1282,7 +1282,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 90 && calculatedvalue < 94) {
+		} else if (valueLength > 90 && valueLength < 94) {
 
 
 
@@ -1300,19 +1300,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 91) {
+			if (valueLength == 91) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "AZ";
 
 
 
-			} else if (calculatedvalue == 92) {
+			} else if (valueLength == 92) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AZ";
 
 
 
-			} else if (calculatedvalue == 93) {
+			} else if (valueLength == 93) {
 
 				return abc [0] + abc [1] + abc [2]  + "AZ";
 
@@ -1322,7 +1322,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 93 && calculatedvalue < 97) {
+		} else if (valueLength > 93 && valueLength < 97) {
 
 
 
@@ -1342,19 +1342,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 94) {
+			if (valueLength == 94) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BA";
 
 
 
-			} else if (calculatedvalue == 95) {
+			} else if (valueLength == 95) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BA";
 
 
 
-			} else if (calculatedvalue == 96) {
+			} else if (valueLength == 96) {
 
 				return abc [0] + abc [1] + abc [2]  + "BA";
 
@@ -1364,7 +1364,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 96 && calculatedvalue < 100) {
+		} else if (valueLength > 96 && valueLength < 100) {
 
 
 
@@ -1382,19 +1382,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 97) {
+			if (valueLength == 97) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BB";
 
 
 
-			} else if (calculatedvalue == 98) {
+			} else if (valueLength == 98) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BB";
 
 
 
-			} else if (calculatedvalue == 99) {
+			} else if (valueLength == 99) {
 
 				return abc [0] + abc [1] + abc [2]  + "BB";
 
@@ -1404,7 +1404,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 99 && calculatedvalue < 103) {
+		} else if (valueLength > 99 && valueLength < 103) {
 
 
 
@@ -1422,19 +1422,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 100) {
+			if (valueLength == 100) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BC";
 
 
 
-			} else if (calculatedvalue == 101) {
+			} else if (valueLength == 101) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BC";
 
 
 
-			} else if (calculatedvalue == 102) {
+			} else if (valueLength == 102) {
 
 				return abc [0] + abc [1] + abc [2]  + "BC";
 
@@ -1444,7 +1444,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 102 && calculatedvalue < 106) {
+		} else if (valueLength > 102 && valueLength < 106) {
 
 
 
@@ -1462,19 +1462,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 103) {
+			if (valueLength == 103) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BD";
 
 
 
-			} else if (calculatedvalue == 104) {
+			} else if (valueLength == 104) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BD";
 
 
 
-			} else if (calculatedvalue == 105) {
+			} else if (valueLength == 105) {
 
 				return abc [0] + abc [1] + abc [2]  + "BD";
 
@@ -1484,7 +1484,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 105 && calculatedvalue < 109) {
+		} else if (valueLength > 105 && valueLength < 109) {
 
 
 
@@ -1502,19 +1502,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 106) {
+			if (valueLength == 106) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BE";
 
 
 
-			} else if (calculatedvalue == 107) {
+			} else if (valueLength == 107) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BE";
 
 
 
-			} else if (calculatedvalue == 108) {
+			} else if (valueLength == 108) {
 
 				return abc [0] + abc [1] + abc [2]  + "BE";
 
@@ -1524,7 +1524,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 108 && calculatedvalue < 112) {
+		} else if (valueLength > 108 && valueLength < 112) {
 
 
 
@@ -1542,19 +1542,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 109) {
+			if (valueLength == 109) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BF";
 
 
 
-			} else if (calculatedvalue == 110) {
+			} else if (valueLength == 110) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BF";
 
 
 
-			} else if (calculatedvalue == 111) {
+			} else if (valueLength == 111) {
 
 				return abc [0] + abc [1] + abc [2]  + "BF";
 
@@ -1564,7 +1564,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 111 && calculatedvalue < 115) {
+		} else if (valueLength > 111 && valueLength < 115) {
 
 
 
@@ -1582,19 +1582,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 112) {
+			if (valueLength == 112) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BG";
 
 
 
-			} else if (calculatedvalue == 113) {
+			} else if (valueLength == 113) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BG";
 
 
 
-			} else if (calculatedvalue == 114) {
+			} else if (valueLength == 114) {
 
 				return abc [0] + abc [1] + abc [2]  + "BG";
 
@@ -1604,7 +1604,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 114 && calculatedvalue < 118) {
+		} else if (valueLength > 114 && valueLength < 118) {
 
 
 
@@ -1622,19 +1622,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 115) {
+			if (valueLength == 115) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BH";
 
 
 
-			} else if (calculatedvalue == 116) {
+			} else if (valueLength == 116) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BH";
 
 
 
-			} else if (calculatedvalue == 117) {
+			} else if (valueLength == 117) {
 
 				return abc [0] + abc [1] + abc [2]  + "BH";
 
@@ -1644,7 +1644,7 @@ public partial class GameManager : MonoBehaviour
 
 
 
-		} else if (calculatedvalue > 117 && calculatedvalue < 121) {
+		} else if (valueLength > 117 && valueLength < 121) {
 
 
 
@@ -1663,19 +1663,19 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			if (calculatedvalue == 118) {
+			if (valueLength == 118) {
 
 				return abc [0] + "." + abc [1] +  abc [2] + "BI";
 
 
 
-			} else if (calculatedvalue == 119) {
+			} else if (valueLength == 119) {
 
 				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BI";
 
 
 
-			} else if (calculatedvalue == 120) {
+			} else if (valueLength == 120) {
 
 				return abc [0] + abc [1] + abc [2]  + "BI";
 

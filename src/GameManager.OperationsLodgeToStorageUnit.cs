@@ -24,10 +24,10 @@ public partial class GameManager : MonoBehaviour
 
                 // The result can never be negative, because this branch is only entered when score
                 // >= price. For example, 1500000 - 400000 leaves 1100000.
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice5"));
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice5"));
                    // The score is written before the level and the other keys. If a later Parse
                    // throws, the deduction already stands and the remaining steps do not run.
-                   PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                   PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     // The formatter is chosen by digit count. Up to 6 digits (at most 999999) goes
                     // through CalculationBelow, and 7 or more through Calculations. The score here
                     // is never negative, so the length counts only digits.
@@ -130,8 +130,8 @@ public partial class GameManager : MonoBehaviour
 
                 commonCashMission();
                 
-                mynumber= BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice6"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase= BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice6"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -204,8 +204,8 @@ public partial class GameManager : MonoBehaviour
 
                 commonCashMission();
 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice7"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice7"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -280,8 +280,8 @@ public partial class GameManager : MonoBehaviour
 
                 commonCashMission();
 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice8"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice8"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -356,8 +356,8 @@ public partial class GameManager : MonoBehaviour
 
                 commonCashMission();
                 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice9"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice9"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -426,8 +426,8 @@ public partial class GameManager : MonoBehaviour
 
                 commonCashMission();
                 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice10"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice10"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -498,8 +498,8 @@ public partial class GameManager : MonoBehaviour
 
                 commonCashMission();
 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice11"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice11"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -573,8 +573,8 @@ public partial class GameManager : MonoBehaviour
                 
                 commonCashMission();
                 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice12"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice12"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -643,8 +643,8 @@ public partial class GameManager : MonoBehaviour
                 commonCashMission();
 
 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice13"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice13"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
                     gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));

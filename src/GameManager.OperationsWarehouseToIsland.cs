@@ -23,9 +23,9 @@ public partial class GameManager : MonoBehaviour {
         {
             // Runs before the deduction, while gamescore still holds the pre-purchase amount.
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("operationsPrice14"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("operationsPrice14"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
             // The score is non-negative here, so its string length is its digit count. Six digits
             // or fewer means under 1000000 and takes the CalculationBelow format; larger values go
@@ -118,9 +118,9 @@ public partial class GameManager : MonoBehaviour {
 
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice15"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice15"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -190,9 +190,9 @@ public partial class GameManager : MonoBehaviour {
         {
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice16"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice16"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -261,9 +261,9 @@ public partial class GameManager : MonoBehaviour {
 
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice17"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice17"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -331,9 +331,9 @@ public partial class GameManager : MonoBehaviour {
 
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice18"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice18"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -408,9 +408,9 @@ public partial class GameManager : MonoBehaviour {
 
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice19"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice19"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -485,9 +485,9 @@ public partial class GameManager : MonoBehaviour {
 
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice20"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice20"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -562,9 +562,9 @@ public partial class GameManager : MonoBehaviour {
 
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice21"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice21"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -635,9 +635,9 @@ public partial class GameManager : MonoBehaviour {
 
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice22"));
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice22"));
 
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
             if (PlayerPrefs.GetString("gamescore").Length <= 6)

@@ -202,16 +202,16 @@ public partial class GameManager : MonoBehaviour
         {
             // Bonus is earned * bongPercentageValue1 / 100, truncated. Example: earned 1050 at 15
             // gives 15750 / 100 = 157.
-            BigInteger tempPercentmynumber2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue1").ToString()));
-            collectFarmmynumber3 = BigInteger.Divide(tempPercentmynumber2, BigInteger.Parse("100"));
+            BigInteger earnedTimesPercent = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue1").ToString()));
+            collectBonus = BigInteger.Divide(earnedTimesPercent, BigInteger.Parse("100"));
 
         }
         // Cash and FBIscore both grow by the same earnings-plus-bonus amount.
-        BigInteger farmTotalValue = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + collectFarmmynumber3;
+        BigInteger farmTotalValue = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + collectBonus;
         PlayerPrefs.SetString("gamescore", farmTotalValue.ToString());
 
-        tempmynumber64 = BigInteger.Parse(PlayerPrefs.GetString("FBIscore")) + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + collectFarmmynumber3;
-        PlayerPrefs.SetString("FBIscore", tempmynumber64.ToString());
+        newFbiScore = BigInteger.Parse(PlayerPrefs.GetString("FBIscore")) + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + collectBonus;
+        PlayerPrefs.SetString("FBIscore", newFbiScore.ToString());
 
 
         // Scores of up to six characters go through CalculationBelow. Longer ones go through
@@ -227,12 +227,12 @@ public partial class GameManager : MonoBehaviour
         }
 
         // This must run before earnedvalue is reset below. levelindicate adds the raw earnings
-        // plus tempmynumbertemp3 and tempmynumber62. The percentage bonus in collectFarmmynumber3
+        // plus minuteBonusForLevel and collectBonusForLevel. The percentage bonus in collectBonus
         // is not part of it.
-        tempindicateearth = BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + BigInteger.Parse(PlayerPrefs.GetString("levelindicate")) + tempmynumbertemp3 + tempmynumber62;
+        newLevelIndicate = BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + BigInteger.Parse(PlayerPrefs.GetString("levelindicate")) + minuteBonusForLevel + collectBonusForLevel;
 
 
-        PlayerPrefs.SetString("levelindicate", tempindicateearth.ToString());
+        PlayerPrefs.SetString("levelindicate", newLevelIndicate.ToString());
 
         CommonlevelCalucation();
         levelCalucation();
@@ -305,8 +305,8 @@ public partial class GameManager : MonoBehaviour
             commonCashMission();
 
             // The guard above keeps the result at zero or more.
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice0"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice0"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -370,8 +370,8 @@ public partial class GameManager : MonoBehaviour
         {
             commonCashMission();
 
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice1"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice1"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -425,8 +425,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice2")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice2"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice2"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -476,8 +476,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice3")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice3"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice3"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -527,8 +527,8 @@ public partial class GameManager : MonoBehaviour
         if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("operationsPrice4")))
         {
             commonCashMission();
-            mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice4"));
-            PlayerPrefs.SetString("gamescore", mynumber.ToString());
+            scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("operationsPrice4"));
+            PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -608,21 +608,22 @@ public partial class GameManager : MonoBehaviour
 
     /// <summary>
     /// Starts the level sums of a collect. collectFarmClick has just counted the two extras,
-    /// tempmynumbertemp3 and tempmynumber62, into levelindicate, so both are cleared here and each
-    /// is counted by one collect only. levelCalucation and totalSubscribersBonusCalculation then
-    /// set them again from this collect's earnings, for the next collect to count.
+    /// minuteBonusForLevel and collectBonusForLevel, into levelindicate, so both are cleared here
+    /// and each is counted by one collect only. levelCalucation and
+    /// totalSubscribersBonusCalculation then set them again from this collect's earnings, for the
+    /// next collect to count.
     /// </summary>
     public void CommonlevelCalucation()
     {
         // An extra whose prestige upgrade is not bought stays 0, as tempmynumber3 in CountDownTimer
         // does.
-        tempmynumbertemp3 = 0;
-        tempmynumber62 = 0;
+        minuteBonusForLevel = 0;
+        collectBonusForLevel = 0;
     }
 
     /// <summary>
     /// The level extra of prestige upgrade 2, the farm's minute bonus: bongPercentageValue2 percent
-    /// of the earnings just collected, kept in tempmynumbertemp3. Runs while earnedvalue still
+    /// of the earnings just collected, kept in minuteBonusForLevel. Runs while earnedvalue still
     /// holds those earnings; collectFarmClick empties it afterwards.
     /// </summary>
     public void levelCalucation()
@@ -631,22 +632,22 @@ public partial class GameManager : MonoBehaviour
         {
             // Truncated like the other percentages. Example: earned 1050 at 10 gives 10500 / 100
             // = 105.
-            BigInteger levelPercentmynumber2 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
-            tempmynumbertemp3 = BigInteger.Divide(levelPercentmynumber2, BigInteger.Parse("100"));
+            BigInteger earnedTimesPercent = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
+            minuteBonusForLevel = BigInteger.Divide(earnedTimesPercent, BigInteger.Parse("100"));
         }
     }
 
     /// <summary>
     /// The level extra of prestige upgrade 1, the bonus that the collect adds to the total score:
-    /// bongPercentageValue1 percent of the earnings just collected, kept in tempmynumber62. It is
-    /// worked out afresh here, so the level never counts an old collectFarmmynumber3.
+    /// bongPercentageValue1 percent of the earnings just collected, kept in collectBonusForLevel. It
+    /// is worked out afresh here, so the level never counts an old collectBonus.
     /// </summary>
     public void totalSubscribersBonusCalculation()
     {
         if (PlayerPrefs.GetInt("bongBarValue1") > 0)
         {
-            BigInteger subscribersPercentmynumber61 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue1").ToString()));
-            tempmynumber62 = BigInteger.Divide(subscribersPercentmynumber61, BigInteger.Parse("100"));
+            BigInteger earnedTimesPercent = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue1").ToString()));
+            collectBonusForLevel = BigInteger.Divide(earnedTimesPercent, BigInteger.Parse("100"));
         }
     }
 }

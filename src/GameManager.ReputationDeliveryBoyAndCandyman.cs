@@ -23,8 +23,8 @@ public partial class GameManager : MonoBehaviour
                     // Runs before the deduction, so it sees gamescore as it was before this
                     // purchase.
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     // The balance cannot go negative because of the affordability check, so the
                     // string length is the digit count. Six digits or fewer means below 1,000,000,
                     // which is formatted with CalculationBelow; anything larger uses Calculations.
@@ -138,8 +138,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -241,8 +241,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -431,8 +431,8 @@ public partial class GameManager : MonoBehaviour
                     // Runs before the deduction, so it sees gamescore as it was before this
                     // purchase.
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -533,8 +533,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -635,8 +635,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));

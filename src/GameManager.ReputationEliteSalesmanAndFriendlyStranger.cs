@@ -27,8 +27,8 @@ public void EliteSalesmanClick()
                     // Runs only after the cash check passes, and before the balance is reduced.
                     commonCashMission();
                     // The result is never negative, thanks to the check above.
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     // For a non-negative balance, 6 digits or fewer means less than 1,000,000. So
                     // "999999" goes to CalculationBelow and "1000000" goes to Calculations. The
                     // balance cannot be negative here, because the purchase only runs when
@@ -151,8 +151,8 @@ public void EliteSalesmanClick()
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -263,8 +263,8 @@ public void EliteSalesmanClick()
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -462,8 +462,8 @@ public void EliteSalesmanClick()
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     // Under 1,000,000 (6 digits or fewer) the balance goes to CalculationBelow,
                     // and larger balances go to Calculations.
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -571,8 +571,8 @@ public void EliteSalesmanClick()
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -680,8 +680,8 @@ public void EliteSalesmanClick()
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));

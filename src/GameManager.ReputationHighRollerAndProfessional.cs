@@ -26,8 +26,8 @@ public partial class GameManager : MonoBehaviour
 
                 // The check above guarantees the balance stays zero or positive, so "gamescore"
                 // never gets a minus sign.
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                 // Balances of up to six digits (at most 999999) go through CalculationBelow.
                 // Longer strings go through Calculations.
@@ -146,8 +146,8 @@ public partial class GameManager : MonoBehaviour
             {
                 commonCashMission();
 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
@@ -250,8 +250,8 @@ public partial class GameManager : MonoBehaviour
             {
                 commonCashMission();
 
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
@@ -444,8 +444,8 @@ public partial class GameManager : MonoBehaviour
             {
                 commonCashMission();
                 // The check above guarantees this difference is never negative.
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
@@ -550,8 +550,8 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")))
             {
                 commonCashMission();
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {
@@ -651,8 +651,8 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")))
             {
                 commonCashMission();
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                 if (PlayerPrefs.GetString("gamescore").Length <= 6)
                 {

@@ -30,8 +30,8 @@ public partial class GameManager : MonoBehaviour
                     // Balance and price are read again here, after commonCashMission, rather than
                     // reusing the values compared above. The compare already passed with >=, so
                     // with unchanged prefs the result is zero or more.
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     // Balances of up to six characters go through CalculationBelow and longer ones
                     // through Calculations. The length is taken from the saved string, so any sign
@@ -157,8 +157,8 @@ public partial class GameManager : MonoBehaviour
                 {
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -265,8 +265,8 @@ public partial class GameManager : MonoBehaviour
                 {
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -460,8 +460,8 @@ public partial class GameManager : MonoBehaviour
                 {
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -566,8 +566,8 @@ public partial class GameManager : MonoBehaviour
                 {
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -670,8 +670,8 @@ public partial class GameManager : MonoBehaviour
                 {
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {

@@ -26,8 +26,8 @@ public partial class GameManager : MonoBehaviour
 
 					// The check above keeps the result at zero or more, so the stored score never
 					// gets a minus sign.
-					mynumber=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
-					PlayerPrefs.SetString("gamescore",mynumber.ToString());
+					scoreAfterPurchase=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
+					PlayerPrefs.SetString("gamescore",scoreAfterPurchase.ToString());
 					// This counts the digits of the stored score. Up to 6 digits (999999) use
 					// CalculationBelow, and longer scores use Calculations.
 					if (PlayerPrefs.GetString("gamescore").Length <= 6) {
@@ -117,8 +117,8 @@ public partial class GameManager : MonoBehaviour
 				if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"))) {
 					
 					commonCashMission();
-					mynumber=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
-					PlayerPrefs.SetString("gamescore",mynumber.ToString());
+					scoreAfterPurchase=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
+					PlayerPrefs.SetString("gamescore",scoreAfterPurchase.ToString());
 					
 					if (PlayerPrefs.GetString("gamescore").Length <= 6) {
 						gameScoreLabel.text="$ "  + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -195,8 +195,8 @@ public partial class GameManager : MonoBehaviour
 				if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"))) {
 					
 					commonCashMission();
-					mynumber=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
-					PlayerPrefs.SetString("gamescore",mynumber.ToString());
+					scoreAfterPurchase=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
+					PlayerPrefs.SetString("gamescore",scoreAfterPurchase.ToString());
 					
 					if (PlayerPrefs.GetString("gamescore").Length <= 6) {
 						gameScoreLabel.text="$ "  + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -342,8 +342,8 @@ public partial class GameManager : MonoBehaviour
 					
 					commonCashMission();
 					
-					mynumber=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
-					PlayerPrefs.SetString("gamescore",mynumber.ToString());
+					scoreAfterPurchase=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
+					PlayerPrefs.SetString("gamescore",scoreAfterPurchase.ToString());
 					
 					if (PlayerPrefs.GetString("gamescore").Length <= 6) {
 						gameScoreLabel.text="$ "  + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -416,8 +416,8 @@ public partial class GameManager : MonoBehaviour
 				if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"))) {
 					
 					commonCashMission();
-					mynumber=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
-					PlayerPrefs.SetString("gamescore",mynumber.ToString());
+					scoreAfterPurchase=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
+					PlayerPrefs.SetString("gamescore",scoreAfterPurchase.ToString());
 					
 					if (PlayerPrefs.GetString("gamescore").Length <= 6) {
 						gameScoreLabel.text="$ "  + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -495,8 +495,8 @@ public partial class GameManager : MonoBehaviour
 				if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"))) {
 					
 					commonCashMission();
-					mynumber=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
-					PlayerPrefs.SetString("gamescore",mynumber.ToString());
+					scoreAfterPurchase=BigInteger.Parse(PlayerPrefs.GetString("gamescore"))-BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
+					PlayerPrefs.SetString("gamescore",scoreAfterPurchase.ToString());
 					
 					if (PlayerPrefs.GetString("gamescore").Length <= 6) {
 						gameScoreLabel.text="$ "  + CalculationBelow(PlayerPrefs.GetString("gamescore"));

@@ -21,8 +21,8 @@ public partial class GameManager : MonoBehaviour
 				if(BigInteger.Parse(PlayerPrefs.GetString("gamescore"))>=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")))
 				{
 					commonCashMission();
-					mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));             
-					PlayerPrefs.SetString("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));             
+					PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString ());
 					// Length counts decimal digits, so balances up to 999,999 go to
 					// CalculationBelow and larger ones to Calculations. The balance cannot go
 					// negative here, because the subtraction only runs when cash is at least the
@@ -135,8 +135,8 @@ public partial class GameManager : MonoBehaviour
 				if(BigInteger.Parse(PlayerPrefs.GetString("gamescore"))>=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")))
 				{
 					commonCashMission();
-					mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));             
-					PlayerPrefs.SetString("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));             
+					PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString ());
 					if(PlayerPrefs.GetString("gamescore").Length <= 6){
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString("gamescore"));
 					}else{
@@ -232,8 +232,8 @@ public partial class GameManager : MonoBehaviour
 				if(BigInteger.Parse(PlayerPrefs.GetString("gamescore"))>=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")))
 				{
 					commonCashMission();
-					mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));             
-					PlayerPrefs.SetString("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));             
+					PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString ());
 					if(PlayerPrefs.GetString("gamescore").Length <= 6){
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString("gamescore"));
 					}else{
@@ -417,8 +417,8 @@ public partial class GameManager : MonoBehaviour
 				if(BigInteger.Parse(PlayerPrefs.GetString("gamescore"))>=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")))
 				{
 					commonCashMission();
-					mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));             
-					PlayerPrefs.SetString("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));             
+					PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString ());
 					if(PlayerPrefs.GetString("gamescore").Length <= 6){
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString("gamescore"));
 					}else{
@@ -510,8 +510,8 @@ public partial class GameManager : MonoBehaviour
 				if(BigInteger.Parse(PlayerPrefs.GetString("gamescore"))>=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")))
 				{
 					commonCashMission();
-					mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));             
-					PlayerPrefs.SetString("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));             
+					PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString ());
 					if(PlayerPrefs.GetString("gamescore").Length <= 6){
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString("gamescore"));
 					}else{
@@ -605,8 +605,8 @@ public partial class GameManager : MonoBehaviour
 				if(BigInteger.Parse(PlayerPrefs.GetString("gamescore"))>=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")))
 				{
 					commonCashMission();
-					mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));             
-					PlayerPrefs.SetString("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));             
+					PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString ());
 					if(PlayerPrefs.GetString("gamescore").Length <= 6){
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString("gamescore"));
 					}else{

@@ -19,8 +19,8 @@ public partial class GameManager : MonoBehaviour {
 				if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) >= BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"))) {
 
 					commonCashMission ();
-					mynumber = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 					// Six characters or fewer means the cash is at most 999999. That range is
 					// formatted with CalculationBelow, and anything longer with Calculations.
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
@@ -103,8 +103,8 @@ public partial class GameManager : MonoBehaviour {
 			} else if (PlayerPrefs.GetInt ("RunnerClick") == 1) {
 				if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) >= BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"))) {
 					commonCashMission ();
-					mynumber = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
 					} else {
@@ -171,8 +171,8 @@ public partial class GameManager : MonoBehaviour {
 			} else if (PlayerPrefs.GetInt ("RunnerClick") == 2) {
 				if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) >= BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"))) {
 					commonCashMission ();
-					mynumber = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
 					} else {
@@ -300,8 +300,8 @@ public partial class GameManager : MonoBehaviour {
 
 
 					commonCashMission ();
-					mynumber = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
 					} else {
@@ -366,8 +366,8 @@ public partial class GameManager : MonoBehaviour {
 			} else if (PlayerPrefs.GetInt ("ThrusterClick") == 1) {
 				if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) >= BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"))) {
 					commonCashMission ();
-					mynumber = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
 					} else {
@@ -432,8 +432,8 @@ public partial class GameManager : MonoBehaviour {
 			} else if (PlayerPrefs.GetInt ("ThrusterClick") == 2) {
 				if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) >= BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"))) {
 					commonCashMission ();
-					mynumber = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
 					} else {

@@ -32,9 +32,9 @@ public partial class GameManager : MonoBehaviour {
                     // This runs only on a successful purchase and before cash is deducted, so
                     // anything it reads from gamescore still sees the pre-purchase total.
                     commonCashMission();
-                    // mynumber keeps the new cash total after the method returns.
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
-                    PlayerPrefs.SetString("gamescore", mynumber + "");
+                    // scoreAfterPurchase keeps the new cash total after the method returns.
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase + "");
 
                     // The formatter is chosen by the length of the saved total: up to six
                     // characters goes to CalculationBelow, longer to Calculations. The total is
@@ -159,8 +159,8 @@ public partial class GameManager : MonoBehaviour {
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
-                    PlayerPrefs.SetString("gamescore", mynumber + "");
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase + "");
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -265,8 +265,8 @@ public partial class GameManager : MonoBehaviour {
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
-                    PlayerPrefs.SetString("gamescore", mynumber + "");
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase + "");
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -459,8 +459,8 @@ public partial class GameManager : MonoBehaviour {
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
-                    PlayerPrefs.SetString("gamescore", mynumber + "");
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase + "");
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -561,8 +561,8 @@ public partial class GameManager : MonoBehaviour {
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
-                    PlayerPrefs.SetString("gamescore", mynumber + "");
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase + "");
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -663,8 +663,8 @@ public partial class GameManager : MonoBehaviour {
                 if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")))
                 {
                     commonCashMission();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
-                    PlayerPrefs.SetString("gamescore", mynumber + "");
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase + "");
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {

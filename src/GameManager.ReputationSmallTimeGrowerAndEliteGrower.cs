@@ -34,8 +34,8 @@ public partial class GameManager : MonoBehaviour
 
                     // The comparison above guarantees the result is zero or more, so the stored
                     // score never goes negative.
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     // A non-negative integer of at most 6 digits is at most 999999. Those values
                     // go through CalculationBelow and larger ones through Calculations.
@@ -170,8 +170,8 @@ public partial class GameManager : MonoBehaviour
 
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -286,8 +286,8 @@ public partial class GameManager : MonoBehaviour
 
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -497,8 +497,8 @@ public partial class GameManager : MonoBehaviour
 
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -613,8 +613,8 @@ public partial class GameManager : MonoBehaviour
 
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -726,8 +726,8 @@ public partial class GameManager : MonoBehaviour
 
                     commonCashMission();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {

@@ -22,8 +22,8 @@ public partial class GameManager : MonoBehaviour
 
                 // Both values are read again from PlayerPrefs, and the comparison above guarantees
                 // the result is zero or more.
-                mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice0"));
-                PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice0"));
+                PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                 // Chooses the formatter by the digit count of the new balance. Up to six digits
                 // ("999999") goes through CalculationBelow, and seven or more ("1000000") through
@@ -144,8 +144,8 @@ public partial class GameManager : MonoBehaviour
 			if (System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) >= System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice0"))) {
 				commonCashMission ();
 
-				mynumber = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice0"));
-				PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+				scoreAfterPurchase = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice0"));
+				PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 
 				if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 					gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
@@ -348,8 +348,8 @@ public partial class GameManager : MonoBehaviour
             {
                 commonCashMission();
 
-                mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+                scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
@@ -453,8 +453,8 @@ public partial class GameManager : MonoBehaviour
                 commonCashMission();
 
 
-				mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+				scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));
@@ -559,8 +559,8 @@ public partial class GameManager : MonoBehaviour
                 commonCashMission();
 
 
-					mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
-					PlayerPrefs.SetString ("gamescore", mynumber.ToString ());
+					scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
+					PlayerPrefs.SetString ("gamescore", scoreAfterPurchase.ToString ());
 
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 						gameScoreLabel.text = "$ " + CalculationBelow (PlayerPrefs.GetString ("gamescore"));

@@ -37,8 +37,8 @@ public partial class GameManager : MonoBehaviour {
 
                     // The balance cannot go negative here, because the check above requires
                     // gamescore ≥ price.
-                    mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     // Choose the label formatter by digit count of the new balance. Example:
                     // 999999 (6 chars) goes to CalculationBelow, and 1000000 (7 chars) goes to
@@ -187,8 +187,8 @@ public partial class GameManager : MonoBehaviour {
                 {
                     commonCashMission();
 
-                    mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
@@ -318,8 +318,8 @@ public partial class GameManager : MonoBehaviour {
                 {
                     commonCashMission();
 
-                    mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -549,8 +549,8 @@ public partial class GameManager : MonoBehaviour {
                 {
                     commonCashMission();
 
-                    mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -679,8 +679,8 @@ public partial class GameManager : MonoBehaviour {
                 {
                     commonCashMission();
 
-                    mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
@@ -809,8 +809,8 @@ public partial class GameManager : MonoBehaviour {
                     commonCashMission();
 
 
-                    mynumber = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
-                    PlayerPrefs.SetString("gamescore", mynumber.ToString());
+                    scoreAfterPurchase = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
+                    PlayerPrefs.SetString("gamescore", scoreAfterPurchase.ToString());
 
                     if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {

@@ -308,8 +308,8 @@ public partial class GameManager : MonoBehaviour
 			// The score and reward are decimal strings held as BigInteger so they can exceed the
 			// range of long. A missing or non-numeric string makes Parse throw, leaving the label
 			// and flag steps of this block undone after resetGame and the bonus have already run.
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue36")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue36")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
             // Scores of six characters or fewer go through CalculationBelow, and longer ones
             // through Calculations. For example, a score of 500000 plus a reward of 700000 gives
@@ -336,8 +336,8 @@ public partial class GameManager : MonoBehaviour
 			BongsEarnedLabel.text = "50";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue30"));
 
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue30")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue30")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -358,8 +358,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 20);
 			BongsEarnedLabel.text = "20";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue15"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue15")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue15")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -378,8 +378,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 30);
 			BongsEarnedLabel.text = "30";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue21"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue21")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue21")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -398,8 +398,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 45);
 			BongsEarnedLabel.text = "45";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue27"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue27")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue27")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -418,8 +418,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 15);
 			BongsEarnedLabel.text = "15";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue12"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue12")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue12")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -438,8 +438,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 55);
 			BongsEarnedLabel.text = "55";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue33"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue33")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue33")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -458,8 +458,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 25);
 			BongsEarnedLabel.text = "25";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue18"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue18")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue18")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -478,8 +478,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 40);
 			BongsEarnedLabel.text = "40";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue24"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue24")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue24")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -498,8 +498,8 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("totalbongs", PlayerPrefs.GetInt ("totalbongs") + 10);
 			BongsEarnedLabel.text = "10";
 			BongsCoinsEarnedLabel.text = Calculations (PlayerPrefs.GetString ("finalprestigebongvalue9"));
-			bongtempmynumber5 = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue9")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString ("gamescore", bongtempmynumber5.ToString());
+			scoreWithRestartReward = BigInteger.Parse(PlayerPrefs.GetString("finalprestigebongvalue9")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString ("gamescore", scoreWithRestartReward.ToString());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
 				gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));

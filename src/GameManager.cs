@@ -2,20 +2,20 @@ using UnityEngine;
 
 public partial class GameManager : MonoBehaviour
 {
-    System.Numerics.BigInteger bongtempmynumber5 = 0;
-    System.Numerics.BigInteger calculatedvalueBelow = 0;
-    System.Numerics.BigInteger calculatedvalue = 0;
-    System.Numerics.BigInteger collectFarmmynumber3 = 0;
-    System.Numerics.BigInteger crazyBoost = 0;
-    System.Numerics.BigInteger doublefarmproductionPerSecond = 0;
-    System.Numerics.BigInteger doublefarmproductioncapacity = 0;
-    System.Numerics.BigInteger doublefarmproductionearnedvalue = 0;
-    System.Numerics.BigInteger extraBoost = 0;
-    System.Numerics.BigInteger mynumber = 0;
-    System.Numerics.BigInteger tempindicateearth = 0;
-    System.Numerics.BigInteger tempmynumber62 = 0;
-    System.Numerics.BigInteger tempmynumber64 = 0;
-    System.Numerics.BigInteger tempmynumbertemp3 = 0;
+    System.Numerics.BigInteger scoreWithRestartReward = 0;
+    System.Numerics.BigInteger valueLengthBelow = 0;
+    System.Numerics.BigInteger valueLength = 0;
+    System.Numerics.BigInteger collectBonus = 0;
+    System.Numerics.BigInteger scoreWithBestDeal = 0;
+    System.Numerics.BigInteger doubledTotalCapacity = 0;
+    System.Numerics.BigInteger doubledTotalHrs = 0;
+    System.Numerics.BigInteger doubledEarnedValue = 0;
+    System.Numerics.BigInteger scoreWithStarterPack = 0;
+    System.Numerics.BigInteger scoreAfterPurchase = 0;
+    System.Numerics.BigInteger newLevelIndicate = 0;
+    System.Numerics.BigInteger collectBonusForLevel = 0;
+    System.Numerics.BigInteger newFbiScore = 0;
+    System.Numerics.BigInteger minuteBonusForLevel = 0;
     public Camera mycamera;
     public static GameManager instance;
     public GameObject[] BaneJacksonAniSpite;
