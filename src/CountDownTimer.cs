@@ -133,12 +133,12 @@ public class CountDownTimer : MonoBehaviour
                          tempcapacityperhrs1 =BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + tempcapacityperhrs+ tempmynumber3+tempmynumber5;
                       PlayerPrefs.SetString("earnedvalue",tempcapacityperhrs1.ToString());
 
-                        BigInteger tempearnedvalue= BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse("125"));
-                        BigInteger valueedone=  BigInteger.Divide(tempearnedvalue, BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")));
+                        BigInteger scaledEarned= BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse("125"));
+                        BigInteger barWidth=  BigInteger.Divide(scaledEarned, BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")));
                        // The bar scale runs from 0 to 125 as earned value goes from 0 to capacity.
                        // For example, 400 of 1000 gives 50. int.Parse throws if the ratio exceeds
                        // int range.
-                       GameManager.instance.farmindicator.transform.localScale = new Vector3(int.Parse( valueedone.ToString()), 1, 1);  
+                       GameManager.instance.farmindicator.transform.localScale = new Vector3(int.Parse( barWidth.ToString()), 1, 1);  
 
                  
                 counterValue = 0;

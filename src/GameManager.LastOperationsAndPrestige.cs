@@ -390,15 +390,15 @@ public partial class GameManager : MonoBehaviour
         {
             // Integer division drops the fraction. For example, tatalreput 199 at 20 percent gives
             // 3980 / 100 = 39, so it becomes 238.
-            BigInteger reputationvalue1 = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("20"));
+            BigInteger reputationTimesPercent = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("20"));
 
-            BigInteger remainderreputation1 = BigInteger.Divide(reputationvalue1, BigInteger.Parse("100"));
+            BigInteger reputationBonus = BigInteger.Divide(reputationTimesPercent, BigInteger.Parse("100"));
 
-            BigInteger per1reputation = BigInteger.Parse(tatalreput) + remainderreputation1;
+            BigInteger boostedReputation = BigInteger.Parse(tatalreput) + reputationBonus;
 
             // The boosted value is saved back, so each call compounds on the already boosted total
             // rather than on a base value.
-            PlayerPrefs.SetString("tatalreput",per1reputation.ToString());
+            PlayerPrefs.SetString("tatalreput",boostedReputation.ToString());
 
             // The re-read keeps the field and the saved string identical.
             tatalreput = PlayerPrefs.GetString("tatalreput");
@@ -406,38 +406,38 @@ public partial class GameManager : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
         {
-            BigInteger reputationvalue1 = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("15"));
+            BigInteger reputationTimesPercent = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("15"));
 
-            BigInteger remainderreputation1 = BigInteger.Divide(reputationvalue1, BigInteger.Parse("100"));
+            BigInteger reputationBonus = BigInteger.Divide(reputationTimesPercent, BigInteger.Parse("100"));
 
-            BigInteger per1reputation = BigInteger.Parse(tatalreput) + remainderreputation1;
+            BigInteger boostedReputation = BigInteger.Parse(tatalreput) + reputationBonus;
 
-            PlayerPrefs.SetString("tatalreput", per1reputation.ToString());
+            PlayerPrefs.SetString("tatalreput", boostedReputation.ToString());
 
             tatalreput = PlayerPrefs.GetString("tatalreput");
         }
         else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
         {
-            BigInteger reputationvalue1 = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("10"));
+            BigInteger reputationTimesPercent = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("10"));
 
-            BigInteger remainderreputation1 = BigInteger.Divide(reputationvalue1, BigInteger.Parse("100"));
+            BigInteger reputationBonus = BigInteger.Divide(reputationTimesPercent, BigInteger.Parse("100"));
 
-            BigInteger per1reputation = BigInteger.Parse(tatalreput) + remainderreputation1;
+            BigInteger boostedReputation = BigInteger.Parse(tatalreput) + reputationBonus;
 
-            PlayerPrefs.SetString("tatalreput", per1reputation.ToString());
+            PlayerPrefs.SetString("tatalreput", boostedReputation.ToString());
 
             tatalreput = PlayerPrefs.GetString("tatalreput");
         }
         else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
         {
             // At 5 percent, any value below 20 gains nothing: 19 * 5 / 100 = 0.
-            BigInteger reputationvalue1 = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("5"));
+            BigInteger reputationTimesPercent = BigInteger.Multiply(BigInteger.Parse(tatalreput), BigInteger.Parse("5"));
 
-            BigInteger remainderreputation1 = BigInteger.Divide(reputationvalue1, BigInteger.Parse("100"));
+            BigInteger reputationBonus = BigInteger.Divide(reputationTimesPercent, BigInteger.Parse("100"));
 
-            BigInteger per1reputation = BigInteger.Parse(tatalreput) + remainderreputation1;
+            BigInteger boostedReputation = BigInteger.Parse(tatalreput) + reputationBonus;
 
-            PlayerPrefs.SetString("tatalreput", per1reputation.ToString());
+            PlayerPrefs.SetString("tatalreput", boostedReputation.ToString());
 
             tatalreput = PlayerPrefs.GetString("tatalreput");
         }

@@ -42,8 +42,8 @@ public partial class GameManager : MonoBehaviour {
             }
 
             // The level is kept as a decimal string and shown unformatted on its label.
-            BigInteger mynumber14 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel14")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel14", mynumber14.ToString());
+            BigInteger operationsLevel14 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel14")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel14", operationsLevel14.ToString());
             OperationsLevel[14].text = PlayerPrefs.GetString("operationsLevel14");
 
             // The flag key is built after the level increment, so it names the level just reached.
@@ -83,9 +83,9 @@ public partial class GameManager : MonoBehaviour {
 
             // Hides boxes 0 through 28, then shows only this slot's box, so
             // OperationsTransperntBox needs at least 29 entries.
-            for(int his=0; his < 29; his++)
+            for(int i=0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[14].gameObject.SetActive(true);
@@ -134,8 +134,8 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber15 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel15")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel15", mynumber15.ToString());
+            BigInteger operationsLevel15 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel15")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel15", operationsLevel15.ToString());
             OperationsLevel[15].text = PlayerPrefs.GetString("operationsLevel15");
 
             if (PlayerPrefs.GetInt("O16.earth.lvl_" + PlayerPrefs.GetString("operationsLevel15")) == 0)
@@ -145,10 +145,9 @@ public partial class GameManager : MonoBehaviour {
                 PlayerPrefs.SetInt("O16.earth.lvl_" + PlayerPrefs.GetString("operationsLevel15"), 1);
             }
 
-            // The local totalhrs here holds the totalcapacity sum, credited with the benefit from
-            // before this click.
-            BigInteger totalhrs = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit15"));
-            PlayerPrefs.SetString("totalcapacity", totalhrs.ToString());
+            // totalcapacity is credited with the benefit from before this click.
+            BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit15"));
+            PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
 
             commonlabeloperationvalues();
 
@@ -160,9 +159,9 @@ public partial class GameManager : MonoBehaviour {
             BigInteger operationsPrice15 = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice15")) * BigInteger.Parse("2");
             PlayerPrefs.SetString("operationsPrice15", operationsPrice15.ToString());
             OperationsPrice[15].text = Calculations(PlayerPrefs.GetString("operationsPrice15"));
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[15].gameObject.SetActive(true);
@@ -206,8 +205,8 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber16 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel16")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel16", mynumber16.ToString());
+            BigInteger operationsLevel16 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel16")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel16", operationsLevel16.ToString());
             OperationsLevel[16].text = PlayerPrefs.GetString("operationsLevel16");
 
             if (PlayerPrefs.GetInt("O17.earth.lvl_" + PlayerPrefs.GetString("operationsLevel16")) == 0)
@@ -231,9 +230,9 @@ public partial class GameManager : MonoBehaviour {
             BigInteger operationsPrice16 = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice16")) * BigInteger.Parse("2");
             PlayerPrefs.SetString("operationsPrice16", operationsPrice16.ToString());
             OperationsPrice[16].text = Calculations(PlayerPrefs.GetString("operationsPrice16"));
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[16].gameObject.SetActive(true);
@@ -277,8 +276,8 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber17 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel17")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel17", mynumber17.ToString());
+            BigInteger operationsLevel17 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel17")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel17", operationsLevel17.ToString());
             OperationsLevel[17].text = PlayerPrefs.GetString("operationsLevel17");
 
             if (PlayerPrefs.GetInt("O18.earth.lvl_" + PlayerPrefs.GetString("operationsLevel17")) == 0)
@@ -289,8 +288,8 @@ public partial class GameManager : MonoBehaviour {
             }
 
 
-            BigInteger totalhrs = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit17"));
-            PlayerPrefs.SetString("totalcapacity", totalhrs.ToString());
+            BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit17"));
+            PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
 
             commonlabeloperationvalues();
 
@@ -302,9 +301,9 @@ public partial class GameManager : MonoBehaviour {
             BigInteger operationsPrice17 = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice17")) * BigInteger.Parse("2");
             PlayerPrefs.SetString("operationsPrice17", operationsPrice17.ToString());
             OperationsPrice[17].text = Calculations(PlayerPrefs.GetString("operationsPrice17"));
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[17].gameObject.SetActive(true);
@@ -347,8 +346,8 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber18 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel18")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel18", mynumber18.ToString());
+            BigInteger operationsLevel18 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel18")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel18", operationsLevel18.ToString());
             OperationsLevel[18].text = PlayerPrefs.GetString("operationsLevel18");
 
 
@@ -377,9 +376,9 @@ public partial class GameManager : MonoBehaviour {
 
 
 
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[18].gameObject.SetActive(true);
@@ -424,8 +423,8 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber19 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel19")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel19", mynumber19.ToString());
+            BigInteger operationsLevel19 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel19")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel19", operationsLevel19.ToString());
             OperationsLevel[19].text = PlayerPrefs.GetString("operationsLevel19");
 
             if (PlayerPrefs.GetInt("O20.earth.lvl_" + PlayerPrefs.GetString("operationsLevel19")) == 0)
@@ -436,8 +435,8 @@ public partial class GameManager : MonoBehaviour {
             }
 
 
-            BigInteger totalhrs = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit19"));
-            PlayerPrefs.SetString("totalcapacity", totalhrs.ToString());
+            BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit19"));
+            PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
 
 
             commonlabeloperationvalues();
@@ -454,9 +453,9 @@ public partial class GameManager : MonoBehaviour {
 
 
 
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[19].gameObject.SetActive(true);
@@ -501,8 +500,8 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber20 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel20")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel20", mynumber20.ToString());
+            BigInteger operationsLevel20 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel20")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel20", operationsLevel20.ToString());
             OperationsLevel[20].text = PlayerPrefs.GetString("operationsLevel20");
 
             if (PlayerPrefs.GetInt("O21.earth.lvl_" + PlayerPrefs.GetString("operationsLevel20")) == 0)
@@ -531,9 +530,9 @@ public partial class GameManager : MonoBehaviour {
 
 
 
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[20].gameObject.SetActive(true);
@@ -578,9 +577,9 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber21 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel21")) + BigInteger.Parse("1");
+            BigInteger operationsLevel21 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel21")) + BigInteger.Parse("1");
 
-            PlayerPrefs.SetString("operationsLevel21", mynumber21.ToString());
+            PlayerPrefs.SetString("operationsLevel21", operationsLevel21.ToString());
             OperationsLevel[21].text = PlayerPrefs.GetString("operationsLevel21");
 
             if (PlayerPrefs.GetInt("O22.earth.lvl_" + PlayerPrefs.GetString("operationsLevel21")) ==0)
@@ -590,8 +589,8 @@ public partial class GameManager : MonoBehaviour {
                 PlayerPrefs.SetInt("O22.earth.lvl_" + PlayerPrefs.GetString("operationsLevel21"), 1);
             }
 
-            BigInteger totalhrs = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit21"));
-            PlayerPrefs.SetString("totalcapacity", totalhrs.ToString());
+            BigInteger totalcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit21"));
+            PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
 
 
             commonlabeloperationvalues();
@@ -605,9 +604,9 @@ public partial class GameManager : MonoBehaviour {
             BigInteger operationsPrice21 = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice21")) * BigInteger.Parse("2");
             PlayerPrefs.SetString("operationsPrice21", operationsPrice21.ToString());
             OperationsPrice[21].text = Calculations(PlayerPrefs.GetString("operationsPrice21"));
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[21].gameObject.SetActive(true);
@@ -651,8 +650,8 @@ public partial class GameManager : MonoBehaviour {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
 
-            BigInteger mynumber22 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel22")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel22", mynumber22.ToString());
+            BigInteger operationsLevel22 = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel22")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel22", operationsLevel22.ToString());
             OperationsLevel[22].text = PlayerPrefs.GetString("operationsLevel22");
 
             if (PlayerPrefs.GetInt("O23.earth.lvl_" + PlayerPrefs.GetString("operationsLevel22")) == 0)
@@ -677,9 +676,9 @@ public partial class GameManager : MonoBehaviour {
             BigInteger operationsPrice22 = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice22")) * BigInteger.Parse("2");
             PlayerPrefs.SetString("operationsPrice22", operationsPrice22.ToString());
             OperationsPrice[22].text = Calculations(PlayerPrefs.GetString("operationsPrice22"));
-            for (int his = 0; his < 29; his++)
+            for (int i = 0; i < 29; i++)
             {
-                OperationsTransperntBox[his].gameObject.SetActive(false);
+                OperationsTransperntBox[i].gameObject.SetActive(false);
             }
 
             OperationsTransperntBox[22].gameObject.SetActive(true);

@@ -15,15 +15,15 @@ public partial class GameManager : MonoBehaviour
         {
             // The cost is read before the price is raised below, so the player pays the price that
             // was shown. Example: total 30 and price 10 leave total 20 and price 15.
-            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue0");
-            PlayerPrefs.SetInt("totalbongs", x);
+            int remainingBongs = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue0");
+            PlayerPrefs.SetInt("totalbongs", remainingBongs);
             bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
-            int y = PlayerPrefs.GetInt("bongPriceValue0") + 5;
-            PlayerPrefs.SetInt("bongPriceValue0", y);
+            int newPrice = PlayerPrefs.GetInt("bongPriceValue0") + 5;
+            PlayerPrefs.SetInt("bongPriceValue0", newPrice);
             PrestigePrice[0].text = PlayerPrefs.GetInt("bongPriceValue0").ToString();
             // The bonus rises by 5 percentage points per purchase, in step with the price.
-            int z = PlayerPrefs.GetInt("bongPercentageValue0") + 5;
-            PlayerPrefs.SetInt("bongPercentageValue0", z);
+            int newPercentage = PlayerPrefs.GetInt("bongPercentageValue0") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue0", newPercentage);
             PrestigeLevelPercent[0].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue0").ToString()+"%";
             // Turning the bar off and on again reruns its OnDisable/OnEnable handlers, which
             // restarts anything they drive.
@@ -46,14 +46,14 @@ public partial class GameManager : MonoBehaviour
         }
         if (bongMenu2Bool == true)
         {
-            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue1");
-            PlayerPrefs.SetInt("totalbongs", x);
+            int remainingBongs = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue1");
+            PlayerPrefs.SetInt("totalbongs", remainingBongs);
             bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
-            int y = PlayerPrefs.GetInt("bongPriceValue1") + 5;
-            PlayerPrefs.SetInt("bongPriceValue1", y);
+            int newPrice = PlayerPrefs.GetInt("bongPriceValue1") + 5;
+            PlayerPrefs.SetInt("bongPriceValue1", newPrice);
             PrestigePrice[1].text = PlayerPrefs.GetInt("bongPriceValue1").ToString();
-            int z = PlayerPrefs.GetInt("bongPercentageValue1") + 5;
-            PlayerPrefs.SetInt("bongPercentageValue1", z);
+            int newPercentage = PlayerPrefs.GetInt("bongPercentageValue1") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue1", newPercentage);
             PrestigeLevelPercent[1].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue1").ToString()+"%";
             PrestigeBar[1].gameObject.SetActive(false);
             PrestigeBar[1].gameObject.SetActive(true);
@@ -68,14 +68,14 @@ public partial class GameManager : MonoBehaviour
         }
         if (bongMenu3Bool == true)
         {
-            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue2");
-            PlayerPrefs.SetInt("totalbongs", x);
+            int remainingBongs = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue2");
+            PlayerPrefs.SetInt("totalbongs", remainingBongs);
             bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
-            int y = PlayerPrefs.GetInt("bongPriceValue2") + 5;
-            PlayerPrefs.SetInt("bongPriceValue2", y);
+            int newPrice = PlayerPrefs.GetInt("bongPriceValue2") + 5;
+            PlayerPrefs.SetInt("bongPriceValue2", newPrice);
             PrestigePrice[2].text = PlayerPrefs.GetInt("bongPriceValue2").ToString();
-            int z = PlayerPrefs.GetInt("bongPercentageValue2") + 5;
-            PlayerPrefs.SetInt("bongPercentageValue2", z);
+            int newPercentage = PlayerPrefs.GetInt("bongPercentageValue2") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue2", newPercentage);
             PrestigeLevelPercent[2].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue2").ToString()+"%";
             PrestigeBar[2].gameObject.SetActive(false);
             PrestigeBar[2].gameObject.SetActive(true);
@@ -91,14 +91,14 @@ public partial class GameManager : MonoBehaviour
         if (bongMenu4Bool == true)
         
         {
-            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue3");
-            PlayerPrefs.SetInt("totalbongs", x);
+            int remainingBongs = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue3");
+            PlayerPrefs.SetInt("totalbongs", remainingBongs);
             bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
-            int y = PlayerPrefs.GetInt("bongPriceValue3") + 5;
-            PlayerPrefs.SetInt("bongPriceValue3", y);
+            int newPrice = PlayerPrefs.GetInt("bongPriceValue3") + 5;
+            PlayerPrefs.SetInt("bongPriceValue3", newPrice);
             PrestigePrice[3].text = PlayerPrefs.GetInt("bongPriceValue3").ToString();
-            int z = PlayerPrefs.GetInt("bongPercentageValue3") + 5;
-            PlayerPrefs.SetInt("bongPercentageValue3", z);
+            int newPercentage = PlayerPrefs.GetInt("bongPercentageValue3") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue3", newPercentage);
             PrestigeLevelPercent[3].text = "+ " + PlayerPrefs.GetInt("bongPercentageValue3").ToString() +"%";
             PrestigeBar[3].gameObject.SetActive(false);
             PrestigeBar[3].gameObject.SetActive(true);
@@ -116,14 +116,14 @@ public partial class GameManager : MonoBehaviour
         }
         if (bongMenu5Bool == true)
         {
-            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue4");
-            PlayerPrefs.SetInt("totalbongs", x);
+            int remainingBongs = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue4");
+            PlayerPrefs.SetInt("totalbongs", remainingBongs);
             bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
-            int y = PlayerPrefs.GetInt("bongPriceValue4") + 5;
-            PlayerPrefs.SetInt("bongPriceValue4", y);
+            int newPrice = PlayerPrefs.GetInt("bongPriceValue4") + 5;
+            PlayerPrefs.SetInt("bongPriceValue4", newPrice);
             PrestigePrice[4].text = PlayerPrefs.GetInt("bongPriceValue4").ToString();
-            int z = PlayerPrefs.GetInt("bongPercentageValue4") + 5;
-            PlayerPrefs.SetInt("bongPercentageValue4", z);
+            int newPercentage = PlayerPrefs.GetInt("bongPercentageValue4") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue4", newPercentage);
             // Upgrades 5 to 7 show "- " because their percentage is a reduction. The label sign is
             // the only difference in their display.
             PrestigeLevelPercent[4].text ="- "+ PlayerPrefs.GetInt("bongPercentageValue4").ToString()+"%";
@@ -144,31 +144,31 @@ public partial class GameManager : MonoBehaviour
             // or Parse throws.
             for (int i = 0; i < 29; i++)
             {
-                BigInteger strTerr, strTerrPer, strTerrPerSum, strTerrPerSumMul;
+                BigInteger priceTimesPercent, discount, discountedPrice, levelPrice;
                 // This reads the percentage already raised above, so the new discount level
                 // applies. Multiplying before dividing by 100 keeps precision. The division
                 // truncates, so the discount rounds down.
-                strTerr = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue4").ToString()));
-                strTerrPer = BigInteger.Divide(strTerr, BigInteger.Parse("100"));
-                strTerrPerSum = BigInteger.Parse(PlayerPrefs.GetString("territoriesPriceBong" + i)) - strTerrPer;
+                priceTimesPercent = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("territoriesPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue4").ToString()));
+                discount = BigInteger.Divide(priceTimesPercent, BigInteger.Parse("100"));
+                discountedPrice = BigInteger.Parse(PlayerPrefs.GetString("territoriesPriceBong" + i)) - discount;
                 // The price doubles per territory level. Example: base 1000 at 15% gives
                 // 1000*15/100 = 150 off, so 850, and level 3 gives 850*8 = 6800.
-                strTerrPerSumMul = strTerrPerSum * BigInteger.Pow(BigInteger.Parse("2"), int.Parse(PlayerPrefs.GetString("territoriesLevel" + i)));
-                PlayerPrefs.SetString("territoriesPrice" + i, strTerrPerSumMul.ToString());
+                levelPrice = discountedPrice * BigInteger.Pow(BigInteger.Parse("2"), int.Parse(PlayerPrefs.GetString("territoriesLevel" + i)));
+                PlayerPrefs.SetString("territoriesPrice" + i, levelPrice.ToString());
                 territoriesPrice[i].text = Calculations(PlayerPrefs.GetString("territoriesPrice" + i));
             }
             bongMenu5Bool = false;
         }
         if (bongMenu6Bool == true)
         {
-            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue5");
-            PlayerPrefs.SetInt("totalbongs", x);
+            int remainingBongs = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue5");
+            PlayerPrefs.SetInt("totalbongs", remainingBongs);
             bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
-            int y = PlayerPrefs.GetInt("bongPriceValue5") + 5;
-            PlayerPrefs.SetInt("bongPriceValue5", y);
+            int newPrice = PlayerPrefs.GetInt("bongPriceValue5") + 5;
+            PlayerPrefs.SetInt("bongPriceValue5", newPrice);
             PrestigePrice[5].text = PlayerPrefs.GetInt("bongPriceValue5").ToString();
-            int z = PlayerPrefs.GetInt("bongPercentageValue5") + 5;
-            PlayerPrefs.SetInt("bongPercentageValue5", z);
+            int newPercentage = PlayerPrefs.GetInt("bongPercentageValue5") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue5", newPercentage);
             PrestigeLevelPercent[5].text = "- "+ PlayerPrefs.GetInt("bongPercentageValue5").ToString()+"%";
             PrestigeBar[5].gameObject.SetActive(false);
             PrestigeBar[5].gameObject.SetActive(true);
@@ -185,14 +185,14 @@ public partial class GameManager : MonoBehaviour
         }
         if (bongMenu7Bool == true)
         {
-            int x = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue6");
-            PlayerPrefs.SetInt("totalbongs", x);
+            int remainingBongs = PlayerPrefs.GetInt("totalbongs") - PlayerPrefs.GetInt("bongPriceValue6");
+            PlayerPrefs.SetInt("totalbongs", remainingBongs);
             bongTotalValueLabel.text = PlayerPrefs.GetInt("totalbongs").ToString();
-            int y = PlayerPrefs.GetInt("bongPriceValue6") + 5;
-            PlayerPrefs.SetInt("bongPriceValue6", y);
+            int newPrice = PlayerPrefs.GetInt("bongPriceValue6") + 5;
+            PlayerPrefs.SetInt("bongPriceValue6", newPrice);
             PrestigePrice[6].text = PlayerPrefs.GetInt("bongPriceValue6").ToString();
-            int z = PlayerPrefs.GetInt("bongPercentageValue6") + 5;
-            PlayerPrefs.SetInt("bongPercentageValue6", z);
+            int newPercentage = PlayerPrefs.GetInt("bongPercentageValue6") + 5;
+            PlayerPrefs.SetInt("bongPercentageValue6", newPercentage);
             PrestigeLevelPercent[6].text = "- " + PlayerPrefs.GetInt("bongPercentageValue6").ToString()+"%";
             PrestigeBar[6].gameObject.SetActive(false);
             PrestigeBar[6].gameObject.SetActive(true);
@@ -209,12 +209,12 @@ public partial class GameManager : MonoBehaviour
             // "operationsLevel" + i. OperationsPrice needs at least 29 entries.
             for (int i = 0; i < 29; i++)
             {
-                BigInteger strTerr, strTerrPer, strTerrPerSum, strTerrPerSumMul;
-                strTerr = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("operationsPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue6").ToString()));
-                strTerrPer = BigInteger.Divide(strTerr, BigInteger.Parse("100"));
-                strTerrPerSum = BigInteger.Parse(PlayerPrefs.GetString("operationsPriceBong" + i)) - strTerrPer;
-                strTerrPerSumMul = strTerrPerSum * BigInteger.Pow(BigInteger.Parse("2"), int.Parse(PlayerPrefs.GetString("operationsLevel" + i)));
-                PlayerPrefs.SetString("operationsPrice" + i, strTerrPerSumMul.ToString());
+                BigInteger priceTimesPercent, discount, discountedPrice, levelPrice;
+                priceTimesPercent = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("operationsPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue6").ToString()));
+                discount = BigInteger.Divide(priceTimesPercent, BigInteger.Parse("100"));
+                discountedPrice = BigInteger.Parse(PlayerPrefs.GetString("operationsPriceBong" + i)) - discount;
+                levelPrice = discountedPrice * BigInteger.Pow(BigInteger.Parse("2"), int.Parse(PlayerPrefs.GetString("operationsLevel" + i)));
+                PlayerPrefs.SetString("operationsPrice" + i, levelPrice.ToString());
                 OperationsPrice[i].text = Calculations(PlayerPrefs.GetString("operationsPrice" + i));
             }
             bongMenu7Bool = false;
@@ -262,9 +262,9 @@ public partial class GameManager : MonoBehaviour
     {
         // Multiplying before dividing by 100 keeps precision, and the division rounds down.
         // Example: an income of 1000 at 15% gives 1000*15/100 = 150 more, so 1150.
-        BigInteger territoryremainder = BigInteger.Divide(BigInteger.Multiply(BigInteger.Parse(territorytotal), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue3").ToString())), BigInteger.Parse("100"));
+        BigInteger territoryBonus = BigInteger.Divide(BigInteger.Multiply(BigInteger.Parse(territorytotal), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue3").ToString())), BigInteger.Parse("100"));
 
-        territoryincome = BigInteger.Parse(territorytotal) + territoryremainder;
+        territoryincome = BigInteger.Parse(territorytotal) + territoryBonus;
     }
 
     /// <summary>

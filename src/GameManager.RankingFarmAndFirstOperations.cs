@@ -151,14 +151,14 @@ public partial class GameManager : MonoBehaviour
         {
         	// The bar's full width is 125 scale units: earned * 125 / capacity, with integer
         	// division. Example: earned 300, capacity 1000 gives 37500 / 1000 = 37.
-        	BigInteger farmFloat = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse("125"));
+        	BigInteger scaledEarned = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse("125"));
 
-	        BigInteger vv = BigInteger.Divide(farmFloat, BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")));
+	        BigInteger barWidth = BigInteger.Divide(scaledEarned, BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")));
 
 	        // int.Parse on the ratio's text throws OverflowException if the ratio leaves int
 	        // range. Earnings above capacity push the ratio past 125 until the block below resets
 	        // it.
-	        farmindicator.transform.localScale = new Vector3(int.Parse(vv.ToString()), 1f, 1f);
+	        farmindicator.transform.localScale = new Vector3(int.Parse(barWidth.ToString()), 1f, 1f);
 	        // Once full, stored earnings are clamped to capacity and written back, so anything
 	        // above capacity is discarded before it can be collected.
 	        if (BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) >= BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")))
@@ -318,8 +318,8 @@ public partial class GameManager : MonoBehaviour
             }
 
 
-            BigInteger tempvariprefcoin = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel0")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel0", tempvariprefcoin.ToString());
+            BigInteger newLevel = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel0")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel0", newLevel.ToString());
             OperationsLevel[0].text = PlayerPrefs.GetString("operationsLevel0");
             // The analytics event fires only the first time a level is reached. A PlayerPrefs flag
             // whose key equals the event name remembers it across sessions. The key uses the level
@@ -331,17 +331,17 @@ public partial class GameManager : MonoBehaviour
             }
             // totalhrs grows by the current benefit before the benefit is raised, so each purchase
             // adds the amount shown at the time of buying.
-            BigInteger tempprefhrs = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit0"));
-            PlayerPrefs.SetString("totalhrs", tempprefhrs.ToString());
+            BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit0"));
+            PlayerPrefs.SetString("totalhrs", newTotal.ToString());
             commonlabeloperationvalues();
             // Every O1 level adds 200 more to the next purchase's hourly gain.
-            BigInteger TempOperationBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit0")) + BigInteger.Parse("200");
-            PlayerPrefs.SetString("operationsBenifit0", TempOperationBenifit.ToString());
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit0")) + BigInteger.Parse("200");
+            PlayerPrefs.SetString("operationsBenifit0", newBenefit.ToString());
             OperationsBenifit[0].text = Calculations(PlayerPrefs.GetString("operationsBenifit0"));
 
             // Price doubles on every purchase. Example: 100, then 200, then 400.
-            BigInteger prefprice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice0")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("operationsPrice0", prefprice.ToString());
+            BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice0")) * BigInteger.Parse("2");
+            PlayerPrefs.SetString("operationsPrice0", newPrice.ToString());
             OperationsPrice[0].text = Calculations(PlayerPrefs.GetString("operationsPrice0"));
 
 
@@ -382,8 +382,8 @@ public partial class GameManager : MonoBehaviour
 
             }
 
-            BigInteger tempvariprefcoin = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel1")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel1", tempvariprefcoin.ToString());
+            BigInteger newLevel = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel1")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel1", newLevel.ToString());
             OperationsLevel[1].text = PlayerPrefs.GetString("operationsLevel1");
 
             if (PlayerPrefs.GetInt("O2.earth.lvl_" + PlayerPrefs.GetString("operationsLevel1")) == 0)
@@ -393,16 +393,16 @@ public partial class GameManager : MonoBehaviour
             }
             // O2 raises storage capacity rather than hourly output. Its benefit then grows by 1500
             // per level.
-            BigInteger tempvariprefcapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1"));
-            PlayerPrefs.SetString("totalcapacity", tempvariprefcapacity.ToString());
+            BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1"));
+            PlayerPrefs.SetString("totalcapacity", newTotal.ToString());
 
             commonlabeloperationvalues();
-            BigInteger TempOperationBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1")) + BigInteger.Parse("1500");
-            PlayerPrefs.SetString("operationsBenifit1", TempOperationBenifit.ToString());
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1")) + BigInteger.Parse("1500");
+            PlayerPrefs.SetString("operationsBenifit1", newBenefit.ToString());
             OperationsBenifit[1].text = Calculations(PlayerPrefs.GetString("operationsBenifit1"));
 
-            BigInteger prefprice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice1")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("operationsPrice1", prefprice.ToString());
+            BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice1")) * BigInteger.Parse("2");
+            PlayerPrefs.SetString("operationsPrice1", newPrice.ToString());
             OperationsPrice[1].text = Calculations(PlayerPrefs.GetString("operationsPrice1"));
 
 
@@ -436,8 +436,8 @@ public partial class GameManager : MonoBehaviour
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
 
             }
-            BigInteger tempvariprefcoin = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel2")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel2", tempvariprefcoin.ToString());
+            BigInteger newLevel = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel2")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel2", newLevel.ToString());
             OperationsLevel[2].text = PlayerPrefs.GetString("operationsLevel2");
             if (PlayerPrefs.GetInt("O3.earth.lvl_" + PlayerPrefs.GetString("operationsLevel2")) == 0)
             {
@@ -445,16 +445,16 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetInt("O3.earth.lvl_" + PlayerPrefs.GetString("operationsLevel2"), 1);
             }
             // O3 raises hourly output. Its benefit grows by 7000 per level.
-            BigInteger tempprefhrs = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit2"));
-            PlayerPrefs.SetString("totalhrs", tempprefhrs.ToString());
+            BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit2"));
+            PlayerPrefs.SetString("totalhrs", newTotal.ToString());
             commonlabeloperationvalues();
 
-            BigInteger TempOperationBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit2")) + BigInteger.Parse("7000");
-            PlayerPrefs.SetString("operationsBenifit2", TempOperationBenifit.ToString());
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit2")) + BigInteger.Parse("7000");
+            PlayerPrefs.SetString("operationsBenifit2", newBenefit.ToString());
             OperationsBenifit[2].text = Calculations(PlayerPrefs.GetString("operationsBenifit2"));
 
-            BigInteger prefprice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice2")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("operationsPrice2", prefprice.ToString());
+            BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice2")) * BigInteger.Parse("2");
+            PlayerPrefs.SetString("operationsPrice2", newPrice.ToString());
             OperationsPrice[2].text = Calculations(PlayerPrefs.GetString("operationsPrice2"));
 
             for (var i = 0; i < 29; i++)
@@ -487,8 +487,8 @@ public partial class GameManager : MonoBehaviour
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
 
             }
-            BigInteger tempvariprefcoin = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel3")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel3", tempvariprefcoin.ToString());
+            BigInteger newLevel = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel3")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel3", newLevel.ToString());
             OperationsLevel[3].text = PlayerPrefs.GetString("operationsLevel3");
             if (PlayerPrefs.GetInt("O4.earth.lvl_" + PlayerPrefs.GetString("operationsLevel3")) == 0)
             {
@@ -496,15 +496,15 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetInt("O4.earth.lvl_" + PlayerPrefs.GetString("operationsLevel3"), 1);
             }
             // O4 writes to totalcapacity, not totalhrs. Its benefit grows by 6000 per level.
-            BigInteger tempprefhrs = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3"));
-            PlayerPrefs.SetString("totalcapacity", tempprefhrs.ToString());
+            BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3"));
+            PlayerPrefs.SetString("totalcapacity", newTotal.ToString());
             commonlabeloperationvalues();
-            BigInteger TempOperationBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3")) + BigInteger.Parse("6000");
-            PlayerPrefs.SetString("operationsBenifit3", TempOperationBenifit.ToString());
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3")) + BigInteger.Parse("6000");
+            PlayerPrefs.SetString("operationsBenifit3", newBenefit.ToString());
             OperationsBenifit[3].text = Calculations(PlayerPrefs.GetString("operationsBenifit3"));
 
-            BigInteger prefprice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice3")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("operationsPrice3", prefprice.ToString());
+            BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice3")) * BigInteger.Parse("2");
+            PlayerPrefs.SetString("operationsPrice3", newPrice.ToString());
             OperationsPrice[3].text = Calculations(PlayerPrefs.GetString("operationsPrice3"));
 
             for (var i = 0; i < 29; i++)
@@ -539,8 +539,8 @@ public partial class GameManager : MonoBehaviour
 
             }
 
-            BigInteger tempvariprefcoin = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel4")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("operationsLevel4", tempvariprefcoin.ToString());
+            BigInteger newLevel = BigInteger.Parse(PlayerPrefs.GetString("operationsLevel4")) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("operationsLevel4", newLevel.ToString());
             OperationsLevel[4].text = PlayerPrefs.GetString("operationsLevel4");
             if (PlayerPrefs.GetInt("O5.earth.lvl_" + PlayerPrefs.GetString("operationsLevel4")) == 0)
             {
@@ -548,16 +548,16 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetInt("O5.earth.lvl_" + PlayerPrefs.GetString("operationsLevel4"), 1);
             }
             // O5 raises hourly output. Its benefit grows by 28000 per level.
-            BigInteger tempprefhrs = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit4"));
-            PlayerPrefs.SetString("totalhrs", tempprefhrs.ToString());
+            BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit4"));
+            PlayerPrefs.SetString("totalhrs", newTotal.ToString());
             commonlabeloperationvalues();
-            BigInteger TempOperationBenifit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit4")) + BigInteger.Parse("28000");
-            PlayerPrefs.SetString("operationsBenifit4", TempOperationBenifit.ToString());
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit4")) + BigInteger.Parse("28000");
+            PlayerPrefs.SetString("operationsBenifit4", newBenefit.ToString());
             OperationsBenifit[4].text = Calculations(PlayerPrefs.GetString("operationsBenifit4"));
 
 
-            BigInteger prefprice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice4")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("operationsPrice4", prefprice.ToString());
+            BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("operationsPrice4")) * BigInteger.Parse("2");
+            PlayerPrefs.SetString("operationsPrice4", newPrice.ToString());
             OperationsPrice[4].text = Calculations(PlayerPrefs.GetString("operationsPrice4"));
 
             for (var i = 0; i < 29; i++)

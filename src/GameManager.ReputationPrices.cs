@@ -706,13 +706,13 @@ BigInteger newPrice = basePrice * 2;
         // Parse throws.
         for (int i = 0; i < 29; i++)
         {
-            BigInteger strRep, strRepPer, strRepPerSum;
+            BigInteger priceTimesPercent, discount, discountedPrice;
             // The discount rounds down, as for territories and operations. Example: base 400 at
             // 15% gives 400*15/100 = 60 off, so 340, and Junkie's step 1 then doubles it to 680.
-            strRep = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue5").ToString()));
-            strRepPer = BigInteger.Divide(strRep, BigInteger.Parse("100"));
-            strRepPerSum = BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + i)) - strRepPer;
-            PlayerPrefs.SetString("reputationPrice" + i, strRepPerSum.ToString());
+            priceTimesPercent = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + i)), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue5").ToString()));
+            discount = BigInteger.Divide(priceTimesPercent, BigInteger.Parse("100"));
+            discountedPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + i)) - discount;
+            PlayerPrefs.SetString("reputationPrice" + i, discountedPrice.ToString());
         }
         // Called once, right after every price was set back to its discounted base, so each
         // ladder step is applied exactly once.
