@@ -26,64 +26,64 @@ public partial class GameManager : MonoBehaviour {
 				
 				PlayerPrefs.SetInt ("noFbiOnpurchase", 1);
 				
-				BigInteger totalcost0 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
-				PlayerPrefs.SetString ("territoriesBenifit0", totalcost0.ToString());
-				BigInteger totalcost1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
-				PlayerPrefs.SetString ("territoriesBenifit1", totalcost1.ToString());
-				BigInteger totalcost2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2"));
-				PlayerPrefs.SetString ("territoriesBenifit2", totalcost2.ToString());
-				BigInteger totalcost3 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3"));
-				PlayerPrefs.SetString ("territoriesBenifit3", totalcost3.ToString());
-				BigInteger totalcost4 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4"));
-				PlayerPrefs.SetString ("territoriesBenifit4", totalcost4.ToString());
-				BigInteger totalcost5 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
-				PlayerPrefs.SetString ("territoriesBenifit5", totalcost5.ToString());
-				BigInteger totalcost6 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6"));
-				PlayerPrefs.SetString ("territoriesBenifit6", totalcost6.ToString());
-				BigInteger totalcost7 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
-				PlayerPrefs.SetString ("territoriesBenifit7", totalcost7.ToString());
-				BigInteger totalcost8 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8"));
-				PlayerPrefs.SetString ("territoriesBenifit8", totalcost8.ToString());
-				BigInteger totalcost9 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
-				PlayerPrefs.SetString ("territoriesBenifit9", totalcost9.ToString());
-				BigInteger totalcost10 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10"));
-				PlayerPrefs.SetString ("territoriesBenifit10", totalcost10.ToString());
-				BigInteger totalcost11 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit11")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit11"));
-				PlayerPrefs.SetString ("territoriesBenifit11", totalcost11.ToString());
-				BigInteger totalcost12 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit12")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit12"));
-				PlayerPrefs.SetString ("territoriesBenifit12", totalcost12.ToString());
-				BigInteger totalcost13 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit13")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit13"));
-				PlayerPrefs.SetString ("territoriesBenifit13", totalcost13.ToString());
-				BigInteger totalcost14 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14"));
-				PlayerPrefs.SetString ("territoriesBenifit14", totalcost14.ToString());
-				BigInteger totalcost15 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15"));
-				PlayerPrefs.SetString ("territoriesBenifit15", totalcost15.ToString());
-				BigInteger totalcost16 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
-				PlayerPrefs.SetString ("territoriesBenifit16", totalcost16.ToString());
-				BigInteger totalcost17 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
-				PlayerPrefs.SetString ("territoriesBenifit17", totalcost17.ToString());
-				BigInteger totalcost18 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18"));
-				PlayerPrefs.SetString ("territoriesBenifit18", totalcost18.ToString());
-				BigInteger totalcost19 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19"));
-				PlayerPrefs.SetString ("territoriesBenifit19", totalcost19.ToString());
-				BigInteger totalcost20 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
-				PlayerPrefs.SetString ("territoriesBenifit20", totalcost20.ToString());
-				BigInteger totalcost21 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21"));
-				PlayerPrefs.SetString ("territoriesBenifit21", totalcost21.ToString());
-				BigInteger totalcost22 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22"));
-				PlayerPrefs.SetString ("territoriesBenifit22", totalcost22.ToString());
-				BigInteger totalcost23 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23"));
-				PlayerPrefs.SetString ("territoriesBenifit23", totalcost23.ToString());
-				BigInteger totalcost24 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24"));
-				PlayerPrefs.SetString ("territoriesBenifit24", totalcost24.ToString());
-				BigInteger totalcost25 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
-				PlayerPrefs.SetString ("territoriesBenifit25", totalcost25.ToString());
-				BigInteger totalcost26 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit26"));
-				PlayerPrefs.SetString ("territoriesBenifit26", totalcost26.ToString());
-				BigInteger totalcost27 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
-				PlayerPrefs.SetString ("territoriesBenifit27", totalcost27.ToString());
-				BigInteger totalcost28 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
-				PlayerPrefs.SetString ("territoriesBenifit28", totalcost28.ToString());
+				BigInteger doubledBenefit0 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit0"));
+				PlayerPrefs.SetString ("territoriesBenifit0", doubledBenefit0.ToString());
+				BigInteger doubledBenefit1 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit1"));
+				PlayerPrefs.SetString ("territoriesBenifit1", doubledBenefit1.ToString());
+				BigInteger doubledBenefit2 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit2"));
+				PlayerPrefs.SetString ("territoriesBenifit2", doubledBenefit2.ToString());
+				BigInteger doubledBenefit3 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit3"));
+				PlayerPrefs.SetString ("territoriesBenifit3", doubledBenefit3.ToString());
+				BigInteger doubledBenefit4 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit4"));
+				PlayerPrefs.SetString ("territoriesBenifit4", doubledBenefit4.ToString());
+				BigInteger doubledBenefit5 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit5"));
+				PlayerPrefs.SetString ("territoriesBenifit5", doubledBenefit5.ToString());
+				BigInteger doubledBenefit6 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit6"));
+				PlayerPrefs.SetString ("territoriesBenifit6", doubledBenefit6.ToString());
+				BigInteger doubledBenefit7 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit7"));
+				PlayerPrefs.SetString ("territoriesBenifit7", doubledBenefit7.ToString());
+				BigInteger doubledBenefit8 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit8"));
+				PlayerPrefs.SetString ("territoriesBenifit8", doubledBenefit8.ToString());
+				BigInteger doubledBenefit9 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit9"));
+				PlayerPrefs.SetString ("territoriesBenifit9", doubledBenefit9.ToString());
+				BigInteger doubledBenefit10 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit10"));
+				PlayerPrefs.SetString ("territoriesBenifit10", doubledBenefit10.ToString());
+				BigInteger doubledBenefit11 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit11")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit11"));
+				PlayerPrefs.SetString ("territoriesBenifit11", doubledBenefit11.ToString());
+				BigInteger doubledBenefit12 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit12")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit12"));
+				PlayerPrefs.SetString ("territoriesBenifit12", doubledBenefit12.ToString());
+				BigInteger doubledBenefit13 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit13")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit13"));
+				PlayerPrefs.SetString ("territoriesBenifit13", doubledBenefit13.ToString());
+				BigInteger doubledBenefit14 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit14"));
+				PlayerPrefs.SetString ("territoriesBenifit14", doubledBenefit14.ToString());
+				BigInteger doubledBenefit15 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit15"));
+				PlayerPrefs.SetString ("territoriesBenifit15", doubledBenefit15.ToString());
+				BigInteger doubledBenefit16 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit16"));
+				PlayerPrefs.SetString ("territoriesBenifit16", doubledBenefit16.ToString());
+				BigInteger doubledBenefit17 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit17"));
+				PlayerPrefs.SetString ("territoriesBenifit17", doubledBenefit17.ToString());
+				BigInteger doubledBenefit18 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit18"));
+				PlayerPrefs.SetString ("territoriesBenifit18", doubledBenefit18.ToString());
+				BigInteger doubledBenefit19 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit19"));
+				PlayerPrefs.SetString ("territoriesBenifit19", doubledBenefit19.ToString());
+				BigInteger doubledBenefit20 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit20"));
+				PlayerPrefs.SetString ("territoriesBenifit20", doubledBenefit20.ToString());
+				BigInteger doubledBenefit21 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21"));
+				PlayerPrefs.SetString ("territoriesBenifit21", doubledBenefit21.ToString());
+				BigInteger doubledBenefit22 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22"));
+				PlayerPrefs.SetString ("territoriesBenifit22", doubledBenefit22.ToString());
+				BigInteger doubledBenefit23 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23"));
+				PlayerPrefs.SetString ("territoriesBenifit23", doubledBenefit23.ToString());
+				BigInteger doubledBenefit24 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24"));
+				PlayerPrefs.SetString ("territoriesBenifit24", doubledBenefit24.ToString());
+				BigInteger doubledBenefit25 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
+				PlayerPrefs.SetString ("territoriesBenifit25", doubledBenefit25.ToString());
+				BigInteger doubledBenefit26 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit26")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit26"));
+				PlayerPrefs.SetString ("territoriesBenifit26", doubledBenefit26.ToString());
+				BigInteger doubledBenefit27 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
+				PlayerPrefs.SetString ("territoriesBenifit27", doubledBenefit27.ToString());
+				BigInteger doubledBenefit28 = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
+				PlayerPrefs.SetString ("territoriesBenifit28", doubledBenefit28.ToString());
 				
 				
 				//double multo Buildings 
@@ -147,8 +147,8 @@ public partial class GameManager : MonoBehaviour {
 				PlayerPrefs.SetString ("doubleterritoriesBenifit28", mul28.ToString());
 				
 				
-				BigInteger gamescoremulto1 = BigInteger.Parse(territorytotal) + (BigInteger.Parse(territorytotal));
-				PlayerPrefs.SetString ("territorytotal", gamescoremulto1.ToString());
+				BigInteger doubledTerritoryTotal = BigInteger.Parse(territorytotal) + (BigInteger.Parse(territorytotal));
+				PlayerPrefs.SetString ("territorytotal", doubledTerritoryTotal.ToString());
 				territorytotal = PlayerPrefs.GetString("territorytotal");
 				
 				FuntimerExtra();
@@ -157,11 +157,11 @@ public partial class GameManager : MonoBehaviour {
 				PlayerPrefs.SetInt ("noFbiOnpurchase", 1);
 				storewaitPopUp.SetActive(false);
 				
-				BigInteger capacity1 = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + (BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")));
-				BigInteger capacity2 = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + (BigInteger.Parse(PlayerPrefs.GetString("totalhrs")));
+				BigInteger doubledCapacity = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + (BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")));
+				BigInteger doubledHrs = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + (BigInteger.Parse(PlayerPrefs.GetString("totalhrs")));
 				
-				PlayerPrefs.SetString ("totalcapacity", capacity1.ToString());
-				PlayerPrefs.SetString ("totalhrs", capacity2.ToString());
+				PlayerPrefs.SetString ("totalcapacity", doubledCapacity.ToString());
+				PlayerPrefs.SetString ("totalhrs", doubledHrs.ToString());
 				
 				
 				BigInteger earned = BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + (BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")));

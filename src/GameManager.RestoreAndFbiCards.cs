@@ -170,8 +170,8 @@ public partial class GameManager : MonoBehaviour {
 		Prime31.IAP.purchaseConsumableProduct (productId, (success, error) => {
 			Debug.Log ("purchasing product " + productId + " result: " + success);
 			if (success) {
-				int a = PlayerPrefs.GetInt ("wildcards") + 5;
-				PlayerPrefs.SetInt ("wildcards", a);
+				int newWildcards = PlayerPrefs.GetInt ("wildcards") + 5;
+				PlayerPrefs.SetInt ("wildcards", newWildcards);
 				wildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				storewaitPopUp.SetActive (false);
 				Analytics.CustomEvent ("5pcs.earth.success");
@@ -192,8 +192,8 @@ public partial class GameManager : MonoBehaviour {
 		Prime31.IAP.purchaseConsumableProduct (productId, (success, error) => {
 			Debug.Log ("purchasing product " + productId + " result: " + success);
 			if (success) {
-				int a = PlayerPrefs.GetInt ("wildcards") + 20;
-				PlayerPrefs.SetInt ("wildcards", a);
+				int newWildcards = PlayerPrefs.GetInt ("wildcards") + 20;
+				PlayerPrefs.SetInt ("wildcards", newWildcards);
 				wildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				storewaitPopUp.SetActive (false);
 				Analytics.CustomEvent ("20pcs.earth.success");
