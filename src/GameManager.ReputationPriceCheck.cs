@@ -28,8 +28,8 @@ public partial class GameManager : MonoBehaviour
                 else if (PlayerPrefs.GetInt("StudentClick") == 1)
                 {
                     // A count of 1 doubles the price, so "150" is stored back as "300".
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice0")) * 2;
-                    PlayerPrefs.SetString("reputationPrice0", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice0")) * 2;
+                    PlayerPrefs.SetString("reputationPrice0", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("StudentClick") == 0)
                 {
@@ -38,8 +38,8 @@ public partial class GameManager : MonoBehaviour
                     // parse as an integer. Otherwise Parse throws and every block after this one
                     // is skipped for the call, while the blocks before it have already written
                     // their new prices.
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice0"));
-                    PlayerPrefs.SetString("reputationPrice0", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice0"));
+                    PlayerPrefs.SetString("reputationPrice0", basePrice.ToString());
                 }
 
                 // From here on every type has four states: 0 keeps the price, 1 doubles it, 2
@@ -54,30 +54,28 @@ public partial class GameManager : MonoBehaviour
                 {
                     // Needs a plain integer string. The "-" marker or any other text makes Parse
                     // throw here.
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
-                    BigInteger ab = BigInteger.Parse("25");
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
                     // Multiplying by 25 before dividing by 10 keeps precision. 7 becomes 175 and
                     // then 17, whereas dividing first would give 0 and then 0.
-                    BigInteger c = BigInteger.Multiply( a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
                     // BigInteger.Divide truncates toward zero, so odd prices lose the half: 101 *
                     // 25 = 2525, and 2525 / 10 = 252 instead of 252.5. Even prices come out exact,
                     // so 100 becomes 250.
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice1", d.ToString());
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice1", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("JunkieClick") == 1)
                 {
                     // A count of 1 doubles the price, so 1250 becomes 2500.
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1")) * 2;
-                    PlayerPrefs.SetString("reputationPrice1", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1")) * 2;
+                    PlayerPrefs.SetString("reputationPrice1", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("JunkieClick") == 0)
                 {
                     // The same round trip as for reputationPrice0: the value stays the same and
                     // the text is normalized.
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
-                    PlayerPrefs.SetString("reputationPrice1", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1"));
+                    PlayerPrefs.SetString("reputationPrice1", basePrice.ToString());
                 }
 
 
@@ -90,22 +88,20 @@ public partial class GameManager : MonoBehaviour
                 else if (PlayerPrefs.GetInt("LocalHippyClick") == 2)
                 {
                     // The rounding matches the other 2.5x branches: 35 becomes 875 / 10 = 87.
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice2", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice2", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("LocalHippyClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2")) * 2;
-                    PlayerPrefs.SetString("reputationPrice2", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2")) * 2;
+                    PlayerPrefs.SetString("reputationPrice2", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("LocalHippyClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
-                    PlayerPrefs.SetString("reputationPrice2", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2"));
+                    PlayerPrefs.SetString("reputationPrice2", basePrice.ToString());
                 }
 
 
@@ -117,22 +113,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("InternClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice3", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice3", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("InternClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3")) * 2;
-                    PlayerPrefs.SetString("reputationPrice3", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3")) * 2;
+                    PlayerPrefs.SetString("reputationPrice3", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("InternClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
-                    PlayerPrefs.SetString("reputationPrice3", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3"));
+                    PlayerPrefs.SetString("reputationPrice3", basePrice.ToString());
                 }
 
 
@@ -144,22 +138,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("RunnerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice4", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice4", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("RunnerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4")) * 2;
-                    PlayerPrefs.SetString("reputationPrice4", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4")) * 2;
+                    PlayerPrefs.SetString("reputationPrice4", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("RunnerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4"));
-                    PlayerPrefs.SetString("reputationPrice4", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4"));
+                    PlayerPrefs.SetString("reputationPrice4", basePrice.ToString());
                 }
 
 
@@ -170,22 +162,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("ThrusterClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice5", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice5", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("ThrusterClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5")) * 2;
-                    PlayerPrefs.SetString("reputationPrice5", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5")) * 2;
+                    PlayerPrefs.SetString("reputationPrice5", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("ThrusterClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5"));
-                    PlayerPrefs.SetString("reputationPrice5", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5"));
+                    PlayerPrefs.SetString("reputationPrice5", basePrice.ToString());
                 }
 
 
@@ -198,22 +188,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("DeliveryBoyClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice6", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice6", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DeliveryBoyClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6")) * 2;
-                    PlayerPrefs.SetString("reputationPrice6", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6")) * 2;
+                    PlayerPrefs.SetString("reputationPrice6", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DeliveryBoyClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
-                    PlayerPrefs.SetString("reputationPrice6", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6"));
+                    PlayerPrefs.SetString("reputationPrice6", basePrice.ToString());
                 }
 
 
@@ -224,22 +212,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("CandymanClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice7", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice7", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("CandymanClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7")) * 2;
-                    PlayerPrefs.SetString("reputationPrice7", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7")) * 2;
+                    PlayerPrefs.SetString("reputationPrice7", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("CandymanClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
-                    PlayerPrefs.SetString("reputationPrice7", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
+                    PlayerPrefs.SetString("reputationPrice7", basePrice.ToString());
                 }
 
 
@@ -250,22 +236,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("PusherClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice8", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice8", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("PusherClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")) * 2;
-                    PlayerPrefs.SetString("reputationPrice8", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")) * 2;
+                    PlayerPrefs.SetString("reputationPrice8", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("PusherClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));
-                    PlayerPrefs.SetString("reputationPrice8", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));
+                    PlayerPrefs.SetString("reputationPrice8", basePrice.ToString());
                 }
 
 
@@ -277,22 +261,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("BagmanClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice9", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice9", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("BagmanClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")) * 2;
-                    PlayerPrefs.SetString("reputationPrice9", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")) * 2;
+                    PlayerPrefs.SetString("reputationPrice9", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("BagmanClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));
-                    PlayerPrefs.SetString("reputationPrice9", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));
+                    PlayerPrefs.SetString("reputationPrice9", basePrice.ToString());
                 }
 
 
@@ -303,22 +285,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("SchwagDealerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice10", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice10", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("SchwagDealerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")) * 2;
-                    PlayerPrefs.SetString("reputationPrice10", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")) * 2;
+                    PlayerPrefs.SetString("reputationPrice10", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("SchwagDealerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
-                    PlayerPrefs.SetString("reputationPrice10", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
+                    PlayerPrefs.SetString("reputationPrice10", basePrice.ToString());
                 }
 
 
@@ -329,22 +309,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("StreetCornerSalesmanClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice11", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice11", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("StreetCornerSalesmanClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")) * 2;
-                    PlayerPrefs.SetString("reputationPrice11", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")) * 2;
+                    PlayerPrefs.SetString("reputationPrice11", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("StreetCornerSalesmanClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
-                    PlayerPrefs.SetString("reputationPrice11", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
+                    PlayerPrefs.SetString("reputationPrice11", basePrice.ToString());
                 }
 
 
@@ -355,22 +333,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("EliteSalesmanClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice12", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice12", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("EliteSalesmanClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")) * 2;
-                    PlayerPrefs.SetString("reputationPrice12", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")) * 2;
+                    PlayerPrefs.SetString("reputationPrice12", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("EliteSalesmanClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
-                    PlayerPrefs.SetString("reputationPrice12", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
+                    PlayerPrefs.SetString("reputationPrice12", basePrice.ToString());
                 }
 
 
@@ -381,22 +357,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("FriendlyStrangerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice13", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice13", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("FriendlyStrangerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")) * 2;
-                    PlayerPrefs.SetString("reputationPrice13", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")) * 2;
+                    PlayerPrefs.SetString("reputationPrice13", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("FriendlyStrangerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
-                    PlayerPrefs.SetString("reputationPrice13", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
+                    PlayerPrefs.SetString("reputationPrice13", basePrice.ToString());
                 }
 
                 // SmallTimeGrowerClick drives reputationPrice14.
@@ -406,22 +380,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("SmallTimeGrowerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice14", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice14", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("SmallTimeGrowerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14")) * 2;
-                    PlayerPrefs.SetString("reputationPrice14", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14")) * 2;
+                    PlayerPrefs.SetString("reputationPrice14", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("SmallTimeGrowerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
-                    PlayerPrefs.SetString("reputationPrice14", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
+                    PlayerPrefs.SetString("reputationPrice14", basePrice.ToString());
                 }
 
                 // EliteGrowerClick drives reputationPrice15.
@@ -431,22 +403,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("EliteGrowerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice15", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice15", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("EliteGrowerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15")) * 2;
-                    PlayerPrefs.SetString("reputationPrice15", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15")) * 2;
+                    PlayerPrefs.SetString("reputationPrice15", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("EliteGrowerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
-                    PlayerPrefs.SetString("reputationPrice15", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
+                    PlayerPrefs.SetString("reputationPrice15", basePrice.ToString());
                 }
 
                 // HustlerClick drives reputationPrice16.
@@ -456,22 +426,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("HustlerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice16", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice16", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("HustlerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16")) * 2;
-                    PlayerPrefs.SetString("reputationPrice16", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16")) * 2;
+                    PlayerPrefs.SetString("reputationPrice16", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("HustlerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
-                    PlayerPrefs.SetString("reputationPrice16", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
+                    PlayerPrefs.SetString("reputationPrice16", basePrice.ToString());
                 }
   
                 // EnterprenurClick drives reputationPrice17. The key is read exactly as spelled
@@ -482,22 +450,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("EnterprenurClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice17", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice17", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("EnterprenurClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17")) * 2;
-                    PlayerPrefs.SetString("reputationPrice17", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17")) * 2;
+                    PlayerPrefs.SetString("reputationPrice17", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("EnterprenurClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
-                    PlayerPrefs.SetString("reputationPrice17", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17"));
+                    PlayerPrefs.SetString("reputationPrice17", basePrice.ToString());
                 }
     
                 // VeteranClick drives reputationPrice18.
@@ -507,22 +473,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("VeteranClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice18", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice18", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("VeteranClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")) * 2;
-                    PlayerPrefs.SetString("reputationPrice18", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")) * 2;
+                    PlayerPrefs.SetString("reputationPrice18", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("VeteranClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
-                    PlayerPrefs.SetString("reputationPrice18", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18"));
+                    PlayerPrefs.SetString("reputationPrice18", basePrice.ToString());
                 }
    
                 // WeedConnoisseurClick drives reputationPrice19.
@@ -532,22 +496,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("WeedConnoisseurClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice19", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice19", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("WeedConnoisseurClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")) * 2;
-                    PlayerPrefs.SetString("reputationPrice19", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")) * 2;
+                    PlayerPrefs.SetString("reputationPrice19", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("WeedConnoisseurClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
-                    PlayerPrefs.SetString("reputationPrice19", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
+                    PlayerPrefs.SetString("reputationPrice19", basePrice.ToString());
                 }
 
                 // HighRollerClick drives reputationPrice20.
@@ -557,22 +519,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("HighRollerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice20", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice20", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("HighRollerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")) * 2;
-                    PlayerPrefs.SetString("reputationPrice20", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")) * 2;
+                    PlayerPrefs.SetString("reputationPrice20", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("HighRollerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
-                    PlayerPrefs.SetString("reputationPrice20", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
+                    PlayerPrefs.SetString("reputationPrice20", basePrice.ToString());
                 }
 
                 // ProfessionalClick drives reputationPrice21.
@@ -582,22 +542,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("ProfessionalClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice21", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice21", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("ProfessionalClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")) * 2;
-                    PlayerPrefs.SetString("reputationPrice21", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")) * 2;
+                    PlayerPrefs.SetString("reputationPrice21", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("ProfessionalClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
-                    PlayerPrefs.SetString("reputationPrice21", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
+                    PlayerPrefs.SetString("reputationPrice21", basePrice.ToString());
                 }
 
                 // MainstreamSellerClick drives reputationPrice22.
@@ -607,22 +565,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("MainstreamSellerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice22", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice22", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("MainstreamSellerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22")) * 2;
-                    PlayerPrefs.SetString("reputationPrice22", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22")) * 2;
+                    PlayerPrefs.SetString("reputationPrice22", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("MainstreamSellerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22"));
-                    PlayerPrefs.SetString("reputationPrice22", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22"));
+                    PlayerPrefs.SetString("reputationPrice22", basePrice.ToString());
                 }
 
                 // DrugTraffickerClick drives reputationPrice23.
@@ -632,22 +588,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("DrugTraffickerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice23", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice23", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DrugTraffickerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23")) * 2;
-                    PlayerPrefs.SetString("reputationPrice23", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23")) * 2;
+                    PlayerPrefs.SetString("reputationPrice23", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DrugTraffickerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23"));
-                    PlayerPrefs.SetString("reputationPrice23", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23"));
+                    PlayerPrefs.SetString("reputationPrice23", basePrice.ToString());
                 }
  
                 // DopePeddlerClick drives reputationPrice24.
@@ -657,22 +611,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("DopePeddlerClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice24", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice24", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DopePeddlerClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24")) * 2;
-                    PlayerPrefs.SetString("reputationPrice24", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24")) * 2;
+                    PlayerPrefs.SetString("reputationPrice24", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DopePeddlerClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24"));
-                    PlayerPrefs.SetString("reputationPrice24", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24"));
+                    PlayerPrefs.SetString("reputationPrice24", basePrice.ToString());
                 }
 
                 // FullTimeSupplierClick drives reputationPrice25.
@@ -682,22 +634,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("FullTimeSupplierClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice25", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice25", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("FullTimeSupplierClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25")) * 2;
-                    PlayerPrefs.SetString("reputationPrice25", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25")) * 2;
+                    PlayerPrefs.SetString("reputationPrice25", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("FullTimeSupplierClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25"));
-                    PlayerPrefs.SetString("reputationPrice25", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25"));
+                    PlayerPrefs.SetString("reputationPrice25", basePrice.ToString());
                 }
  
                 // KingpinClick drives reputationPrice26.
@@ -707,22 +657,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("KingpinClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice26", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice26", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("KingpinClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26")) * 2;
-                    PlayerPrefs.SetString("reputationPrice26", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26")) * 2;
+                    PlayerPrefs.SetString("reputationPrice26", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("KingpinClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26"));
-                    PlayerPrefs.SetString("reputationPrice26", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26"));
+                    PlayerPrefs.SetString("reputationPrice26", basePrice.ToString());
                 }
 
                 // DrugLordClick drives reputationPrice27.
@@ -732,22 +680,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("DrugLordClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice27", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice27", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DrugLordClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27")) * 2;
-                    PlayerPrefs.SetString("reputationPrice27", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27")) * 2;
+                    PlayerPrefs.SetString("reputationPrice27", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DrugLordClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27"));
-                    PlayerPrefs.SetString("reputationPrice27", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27"));
+                    PlayerPrefs.SetString("reputationPrice27", basePrice.ToString());
                 }
 
                 // DrugBaronClick drives reputationPrice28, the last pair. Its 2.5x branch
@@ -758,22 +704,20 @@ public partial class GameManager : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("DrugBaronClick") == 2)
                 {
-                    BigInteger a = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28"));
-                    BigInteger ab = BigInteger.Parse("25");
-                    BigInteger c = BigInteger.Multiply(a, ab);
-                    BigInteger abc = BigInteger.Parse("10");
-                    BigInteger d = BigInteger.Divide(c, abc);
-                    PlayerPrefs.SetString("reputationPrice28", d.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28"));
+                    BigInteger priceTimes25 = BigInteger.Multiply(basePrice, BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice28", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DrugBaronClick") == 1)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28")) * 2;
-                    PlayerPrefs.SetString("reputationPrice28", n.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28")) * 2;
+                    PlayerPrefs.SetString("reputationPrice28", newPrice.ToString());
                 }
                 else if (PlayerPrefs.GetInt("DrugBaronClick") == 0)
                 {
-                    BigInteger n = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28"));
-                    PlayerPrefs.SetString("reputationPrice28", n.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28"));
+                    PlayerPrefs.SetString("reputationPrice28", basePrice.ToString());
                 }
     }
 }

@@ -59,8 +59,8 @@ public partial class GameManager : MonoBehaviour
             // Multiplying by 50 before dividing by 10 keeps the division exact. 50·p is always a
             // multiple of 10, so nothing is truncated and the result is exactly 5·p. Example: 120
             // → 6000 → 600.
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice1")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice1", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("JunkieClick") == 1)
@@ -87,8 +87,8 @@ public partial class GameManager : MonoBehaviour
         else if(PlayerPrefs.GetInt("LocalHippyClick") == 2)
         {
             // Same exact fivefold step: 40 → 2000 → 200.
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice2")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice2", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("LocalHippyClick") == 1)
@@ -111,8 +111,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("InternClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice3")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice3", newPrice.ToString());
         }
             else if (PlayerPrefs.GetInt("InternClick") == 1)
@@ -133,8 +133,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if(PlayerPrefs.GetInt("RunnerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice4")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice4", newPrice.ToString());
         }
         else if(PlayerPrefs.GetInt("RunnerClick") == 1)
@@ -155,8 +155,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if(PlayerPrefs.GetInt("ThrusterClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice5")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice5", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("ThrusterClick") == 1)
@@ -179,8 +179,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("DeliveryBoyClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice6")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice6", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("DeliveryBoyClick") == 1)
@@ -203,8 +203,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if(PlayerPrefs.GetInt("CandymanClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice7", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("CandymanClick") == 1)
@@ -225,8 +225,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if(PlayerPrefs.GetInt("PusherClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice8", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("PusherClick") == 1)
@@ -247,8 +247,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("BagmanClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice9", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("BagmanClick") == 1)
@@ -270,8 +270,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if(PlayerPrefs.GetInt("SchwagDealerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice10", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("SchwagDealerClick") == 1)
@@ -292,8 +292,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if(PlayerPrefs.GetInt("StreetCornerSalesmanClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice11", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("StreetCornerSalesmanClick") == 1)
@@ -314,8 +314,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if(PlayerPrefs.GetInt("EliteSalesmanClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice12", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("EliteSalesmanClick") == 1)
@@ -336,8 +336,8 @@ public partial class GameManager : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("FriendlyStrangerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice13", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("FriendlyStrangerClick") == 1)
@@ -358,8 +358,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if(PlayerPrefs.GetInt("SmallTimeGrowerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice14", newPrice.ToString());
         }
         else if(PlayerPrefs.GetInt("SmallTimeGrowerClick") == 1)
@@ -380,8 +380,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("EliteGrowerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice15", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("EliteGrowerClick") == 1)
@@ -403,8 +403,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("HustlerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice16", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("HustlerClick") == 1)
@@ -428,8 +428,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("EnterprenurClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice17")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice17", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("EnterprenurClick") == 1)
@@ -450,8 +450,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("VeteranClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice18", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("VeteranClick") == 1)
@@ -472,8 +472,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("WeedConnoisseurClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice19", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("WeedConnoisseurClick") == 1)
@@ -496,8 +496,8 @@ BigInteger newPrice = basePrice * 2;
         {
             // A price that has already taken the fivefold step and is processed again grows
             // further. Example: 600 becomes 3000 on a second call with a count of 2.
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice20", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("HighRollerClick") == 1)
@@ -518,8 +518,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("ProfessionalClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice21", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("ProfessionalClick") == 1)
@@ -540,8 +540,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("MainstreamSellerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice22", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("MainstreamSellerClick") == 1)
@@ -562,8 +562,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("DrugTraffickerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice23")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice23", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("DrugTraffickerClick") == 1)
@@ -584,8 +584,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("DopePeddlerClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice24")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice24", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("DopePeddlerClick") == 1)
@@ -606,8 +606,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("FullTimeSupplierClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice25")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice25", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("FullTimeSupplierClick") == 1)
@@ -629,8 +629,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("KingpinClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice26")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice26", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("KingpinClick") == 1)
@@ -651,8 +651,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("DrugLordClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice27")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice27", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("DrugLordClick") == 1)
@@ -675,8 +675,8 @@ BigInteger newPrice = basePrice * 2;
         }
         else if (PlayerPrefs.GetInt("DrugBaronClick") == 2)
         {
-            BigInteger basePrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28")), BigInteger.Parse("50"));
-            BigInteger newPrice = BigInteger.Divide(basePrice, BigInteger.Parse("10"));
+            BigInteger priceTimes50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice28")), BigInteger.Parse("50"));
+            BigInteger newPrice = BigInteger.Divide(priceTimes50, BigInteger.Parse("10"));
             PlayerPrefs.SetString("reputationPrice28", newPrice.ToString());
         }
         else if (PlayerPrefs.GetInt("DrugBaronClick") == 1)
