@@ -17,12 +17,12 @@ public class CountDownTimer : MonoBehaviour
     int totaltimeDivide;
     public bool activatetimer = false;
 
-     BigInteger tempcapacityperhrs = 0;
-     BigInteger tempcapacityperhrs1 = 0;
-     BigInteger tempmynumber2=0;
-     BigInteger tempmynumber3 =0;
-     BigInteger tempmynumber4 = 0;
-     BigInteger tempmynumber5=0;
+     BigInteger amountPerMinute = 0;
+     BigInteger newEarnedValue = 0;
+     BigInteger earnedTimesPercent=0;
+     BigInteger minuteBonus =0;
+     BigInteger earnedTimesOperationPercent = 0;
+     BigInteger operationBonus=0;
     public bool newGamePopupNoValue;
     // True while time away is still to be credited: from launch, for the time since the last
     // session, and again from each pause. A focus that follows no pause credits nothing.
@@ -106,32 +106,32 @@ public class CountDownTimer : MonoBehaviour
                     {
                         // Bonus is a percentage of the current stored value, for example 1000 at
                         // 10 percent gives 100. If the bar value is zero, there is no bonus.
-                        tempmynumber2=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
-                        tempmynumber3=BigInteger.Divide(tempmynumber2,BigInteger.Parse("100"));
+                        earnedTimesPercent=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue2").ToString()));
+                        minuteBonus=BigInteger.Divide(earnedTimesPercent,BigInteger.Parse("100"));
                     }
                     else
                     {
-                        tempmynumber3=0;
+                        minuteBonus=0;
                     }
                     if (PlayerPrefs.GetInt("operationCapacityplusseventeen") == 1 || PlayerPrefs.GetInt("operationCapacityplusseven") == 1 || PlayerPrefs.GetInt("operationCapacityplustwo") == 1)
                     {
-                         tempmynumber4=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse(PlayerPrefs.GetInt("operationCapacityvalue").ToString()));
-                        tempmynumber5=BigInteger.Divide(tempmynumber4,BigInteger.Parse("100"));
+                         earnedTimesOperationPercent=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse(PlayerPrefs.GetInt("operationCapacityvalue").ToString()));
+                        operationBonus=BigInteger.Divide(earnedTimesOperationPercent,BigInteger.Parse("100"));
                     }
                     else
                     {
-                        tempmynumber5=0;
+                        operationBonus=0;
                     }
 
                    
 
                     // "totalhrs" divided by 60 is the amount per minute, for example 600 gives 10.
                     // Values below 60 give 0.
-                    tempcapacityperhrs = BigInteger.Divide(BigInteger.Parse(PlayerPrefs.GetString("totalhrs")), BigInteger.Parse("60")); 
+                    amountPerMinute = BigInteger.Divide(BigInteger.Parse(PlayerPrefs.GetString("totalhrs")), BigInteger.Parse("60")); 
 
                    
-                         tempcapacityperhrs1 =BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + tempcapacityperhrs+ tempmynumber3+tempmynumber5;
-                      PlayerPrefs.SetString("earnedvalue",tempcapacityperhrs1.ToString());
+                         newEarnedValue =BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + amountPerMinute+ minuteBonus+operationBonus;
+                      PlayerPrefs.SetString("earnedvalue",newEarnedValue.ToString());
 
                         BigInteger scaledEarned= BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")),BigInteger.Parse("125"));
                         BigInteger barWidth=  BigInteger.Divide(scaledEarned, BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")));
@@ -178,15 +178,15 @@ public class CountDownTimer : MonoBehaviour
             {
                     awayToCredit = false;
                     currentDate = System.DateTime.Now;
-                    long temp = Convert.ToInt64(PlayerPrefs.GetString("sysString"));
-                    oldDate = DateTime.FromBinary(temp);
+                    long savedTime = Convert.ToInt64(PlayerPrefs.GetString("sysString"));
+                    oldDate = DateTime.FromBinary(savedTime);
                     // The cast to int truncates seconds. A clock set backwards gives a negative
                     // gap, which adds nothing.
                     totaltimeDivide = (int)(currentDate - oldDate).TotalSeconds;
 
                     if ((BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) > 0) && (BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) > 0)) 
                     {
-                        tempcapacityperhrs = BigInteger.Divide(BigInteger.Parse(PlayerPrefs.GetString("totalhrs")), BigInteger.Parse("60")); 
+                        amountPerMinute = BigInteger.Divide(BigInteger.Parse(PlayerPrefs.GetString("totalhrs")), BigInteger.Parse("60")); 
 
                         if (totaltimeDivide > 60)
                         {
@@ -194,8 +194,8 @@ public class CountDownTimer : MonoBehaviour
                                 // Only whole minutes count, so 150 seconds away gives 2 minutes.
                                 // This path applies no percentage bonuses and no capacity clamp,
                                 // which is left to the next counter tick.
-                                tempcapacityperhrs1 =BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) +  tempcapacityperhrs * (totaltimeDivide / 60);
-                            PlayerPrefs.SetString("earnedvalue",tempcapacityperhrs1.ToString());
+                                newEarnedValue =BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) +  amountPerMinute * (totaltimeDivide / 60);
+                            PlayerPrefs.SetString("earnedvalue",newEarnedValue.ToString());
                         }
                         totaltimeDivide = 0;
                     }

@@ -462,10 +462,10 @@ public class CountDownTimerComment : MonoBehaviour
             // Convert.ToInt64 requires "sysStringcomment" to hold the number written by
             // GoToMinimize. Text that does not parse as a number throws here, before any territory
             // is credited.
-            long oldTemp = System.Convert.ToInt64(PlayerPrefs.GetString("sysStringcomment"));
+            long savedTime = System.Convert.ToInt64(PlayerPrefs.GetString("sysStringcomment"));
             // This local oldDate hides the field of the same name. The field is never assigned in
             // this class.
-            System.DateTime oldDate = System.DateTime.FromBinary(oldTemp);
+            System.DateTime oldDate = System.DateTime.FromBinary(savedTime);
             System.TimeSpan difference = currentDate.Subtract(oldDate);
             // The elapsed time is cut to whole seconds, so 899.9 seconds becomes 899. A clock set
             // back between pause and focus counts as no time away.

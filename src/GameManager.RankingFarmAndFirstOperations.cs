@@ -615,7 +615,7 @@ public partial class GameManager : MonoBehaviour
     /// </summary>
     public void CommonlevelCalucation()
     {
-        // An extra whose prestige upgrade is not bought stays 0, as tempmynumber3 in CountDownTimer
+        // An extra whose prestige upgrade is not bought stays 0, as minuteBonus in CountDownTimer
         // does.
         minuteBonusForLevel = 0;
         collectBonusForLevel = 0;

@@ -16,7 +16,7 @@ public class SpinWheelSubBonus : MonoBehaviour {
 
 	private bool spinning;
 	private float anglePerItem;
-	private int randomTime;
+	private int turns;
 	private int itemNumber;
 
 	public UILabel[] spinLabels;
@@ -25,41 +25,40 @@ public class SpinWheelSubBonus : MonoBehaviour {
 	public GameObject active;
 	public GameObject Deactive;
 
-	BigInteger tempvalue=0;
-	BigInteger tempvalue1=0;
+	BigInteger scoreWithPrize=0;
 
-	BigInteger tempmynumber1=0;
-     BigInteger tempmynumber2=0;
-     BigInteger tempmynumber3=0;
-     BigInteger tempmynumber4=0;
-     BigInteger tempmynumber5=0;
-     BigInteger tempmynumber6=0;
-     BigInteger tempmynumber7=0;
-     BigInteger tempmynumber8=0;
-	BigInteger tempmynumber9=0;
-     BigInteger tempmynumber10=0;
-     BigInteger tempmynumber11=0;
-     BigInteger tempmynumber12=0;
-	BigInteger tempmynumber13=0;
-     BigInteger tempmynumber14=0;
-     BigInteger tempmynumber15=0;
-     BigInteger tempmynumber16=0;
-	BigInteger tempmynumber17=0;
-     BigInteger tempmynumber18=0;
-
-	
-	string temp0;
-	string temp1;
-	string temp2;
-	string temp3;
-	string temp4;
-	string temp5;
-	string temp6;
-	string temp7;
-	string temp8;
+	BigInteger scoreTimesPercent0=0;
+     BigInteger prize0=0;
+     BigInteger scoreTimesPercent1=0;
+     BigInteger prize1=0;
+     BigInteger scoreTimesPercent2=0;
+     BigInteger prize2=0;
+     BigInteger scoreTimesPercent3=0;
+     BigInteger prize3=0;
+	BigInteger scoreTimesPercent4=0;
+     BigInteger prize4=0;
+     BigInteger scoreTimesPercent5=0;
+     BigInteger prize5=0;
+	BigInteger scoreTimesPercent6=0;
+     BigInteger prize6=0;
+     BigInteger scoreTimesPercent7=0;
+     BigInteger prize7=0;
+	BigInteger scoreTimesPercent8=0;
+     BigInteger prize8=0;
 
 	
-	 BigInteger calculatedvalueOne = 0;
+	string prizeText0;
+	string prizeText1;
+	string prizeText2;
+	string prizeText3;
+	string prizeText4;
+	string prizeText5;
+	string prizeText6;
+	string prizeText7;
+	string prizeText8;
+
+	
+	 BigInteger valueLength = 0;
 
 	
 	void Start () {
@@ -78,70 +77,70 @@ public class SpinWheelSubBonus : MonoBehaviour {
 
 		// Multiply by 100 then divide by 100 gives the whole score, so slot 0 pays 100 percent.
 		// Parse throws if "gamescore" is missing or not a number.
-		tempmynumber1=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("100"));
-     	tempmynumber2=BigInteger.Divide(tempmynumber1,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel0",tempmynumber2.ToString());
+		scoreTimesPercent0=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("100"));
+     	prize0=BigInteger.Divide(scoreTimesPercent0,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel0",prize0.ToString());
 		
-		temp0=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel0"));
-		spinLabels[0].text = CalculationsNewLine(temp0);
+		prizeText0=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel0"));
+		spinLabels[0].text = CalculationsNewLine(prizeText0);
 
-		tempmynumber3=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("2"));
+		scoreTimesPercent1=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("2"));
      	// Integer division truncates, so a score of 149 gives 149*2/100 = 2.
-     	tempmynumber4=BigInteger.Divide(tempmynumber3,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel1",tempmynumber4.ToString());
+     	prize1=BigInteger.Divide(scoreTimesPercent1,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel1",prize1.ToString());
 		
-		temp1=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel1"));
-		spinLabels[1].text = CalculationsNewLine(temp1);
+		prizeText1=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel1"));
+		spinLabels[1].text = CalculationsNewLine(prizeText1);
 
-		tempmynumber5=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("5"));
-     	tempmynumber6=BigInteger.Divide(tempmynumber5,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel2",tempmynumber6.ToString());
+		scoreTimesPercent2=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("5"));
+     	prize2=BigInteger.Divide(scoreTimesPercent2,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel2",prize2.ToString());
 		
-		temp2=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel2"));
-		spinLabels[2].text = CalculationsNewLine(temp2);
+		prizeText2=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel2"));
+		spinLabels[2].text = CalculationsNewLine(prizeText2);
 
-		tempmynumber7=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("15"));
-     	tempmynumber8=BigInteger.Divide(tempmynumber7,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel3",tempmynumber8.ToString());
+		scoreTimesPercent3=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("15"));
+     	prize3=BigInteger.Divide(scoreTimesPercent3,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel3",prize3.ToString());
 		
-		temp3=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel3"));
-		spinLabels[3].text = CalculationsNewLine(temp3);
+		prizeText3=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel3"));
+		spinLabels[3].text = CalculationsNewLine(prizeText3);
 
-		tempmynumber9=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("25"));
-     	tempmynumber10=BigInteger.Divide(tempmynumber9,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel4",tempmynumber10.ToString());
+		scoreTimesPercent4=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("25"));
+     	prize4=BigInteger.Divide(scoreTimesPercent4,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel4",prize4.ToString());
 
-		temp4=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel4"));
-		spinLabels[4].text = CalculationsNewLine(temp4);
+		prizeText4=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel4"));
+		spinLabels[4].text = CalculationsNewLine(prizeText4);
 
-		tempmynumber11=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("35"));
-     	tempmynumber12=BigInteger.Divide(tempmynumber11,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel5",tempmynumber12.ToString());
+		scoreTimesPercent5=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("35"));
+     	prize5=BigInteger.Divide(scoreTimesPercent5,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel5",prize5.ToString());
 		
-		temp5=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel5"));
-		spinLabels[5].text = CalculationsNewLine(temp5);
+		prizeText5=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel5"));
+		spinLabels[5].text = CalculationsNewLine(prizeText5);
 
-		tempmynumber13=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("45"));
-     	tempmynumber14=BigInteger.Divide(tempmynumber13,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel6",tempmynumber14.ToString());
+		scoreTimesPercent6=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("45"));
+     	prize6=BigInteger.Divide(scoreTimesPercent6,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel6",prize6.ToString());
 		
-		temp6=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel6"));
-		spinLabels[6].text = CalculationsNewLine(temp6);
+		prizeText6=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel6"));
+		spinLabels[6].text = CalculationsNewLine(prizeText6);
 
-		tempmynumber15=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("55"));
-     	tempmynumber16=BigInteger.Divide(tempmynumber15,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel7",tempmynumber16.ToString());
+		scoreTimesPercent7=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("55"));
+     	prize7=BigInteger.Divide(scoreTimesPercent7,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel7",prize7.ToString());
 
-		temp7=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel7"));
-		spinLabels[7].text = CalculationsNewLine(temp7);
+		prizeText7=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel7"));
+		spinLabels[7].text = CalculationsNewLine(prizeText7);
 
 		// Slot 8 pays 70 percent, for example a score of 1000 gives 700.
-		tempmynumber17=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("70"));
-     	tempmynumber18=BigInteger.Divide(tempmynumber17,BigInteger.Parse("100"));
-		PlayerPrefs.SetString("spinwheel8",tempmynumber18.ToString());
+		scoreTimesPercent8=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")),BigInteger.Parse("70"));
+     	prize8=BigInteger.Divide(scoreTimesPercent8,BigInteger.Parse("100"));
+		PlayerPrefs.SetString("spinwheel8",prize8.ToString());
 
-		temp8=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel8"));
-		spinLabels[8].text = CalculationsNewLine(temp8);
+		prizeText8=GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel8"));
+		spinLabels[8].text = CalculationsNewLine(prizeText8);
 
 	}
 
@@ -154,51 +153,51 @@ public class SpinWheelSubBonus : MonoBehaviour {
 	/// </summary>
 	public string CalculationsNewLine(string  givenValue)
      {
-         calculatedvalueOne = givenValue.Length; 
+         valueLength = givenValue.Length; 
         
          string[] splitted = new string[givenValue.Length];
          for (int i = 0; i < givenValue.Length; i++) {
             splitted[i] = givenValue[i].ToString(); 
          }
-         if (calculatedvalueOne == 1) {
+         if (valueLength == 1) {
 
             return splitted[0];
          }
-         else if (calculatedvalueOne == 2) {
+         else if (valueLength == 2) {
 
             return splitted[0] + "\n" + splitted[1];
          }
-         else if (calculatedvalueOne == 3) {
+         else if (valueLength == 3) {
 
             return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2];
          }
-         else if (calculatedvalueOne == 4) {
+         else if (valueLength == 4) {
 
             return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2] + "\n" + splitted[3];
          }
-         else if (calculatedvalueOne == 5) {
+         else if (valueLength == 5) {
             
              return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2] + "\n" + splitted[3] + "\n" + splitted[4];
          }
-         else if (calculatedvalueOne == 6) {
+         else if (valueLength == 6) {
             
             return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2] + "\n" + splitted[3] + "\n" + splitted[4] + "\n" + splitted[5];
          }
          
-         else if (calculatedvalueOne == 7) {
+         else if (valueLength == 7) {
            
             return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2] + "\n" + splitted[3] + "\n" + splitted[4] + "\n" + splitted[5] + "\n" + splitted[6];
          }
-         else if (calculatedvalueOne == 8) {
+         else if (valueLength == 8) {
            
             return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2] + "\n" + splitted[3] + "\n" + splitted[4] + "\n" + splitted[5] + "\n" + splitted[6] + "\n" + splitted[7];
          }
-         else if (calculatedvalueOne == 9) {
+         else if (valueLength == 9) {
             return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2] + "\n" + splitted[3] + "\n" + splitted[4] + "\n" + splitted[5] + "\n" + splitted[6] + "\n" + splitted[7] + "\n" + splitted[8];
          }
          
          
-         else if (calculatedvalueOne == 10) {
+         else if (valueLength == 10) {
           
             return splitted[0] + "\n" + splitted[1] + "\n" + splitted[2] + "\n" + splitted[3] + "\n" + splitted[4] + "\n" + splitted[5] + "\n" + splitted[6] + "\n" + splitted[7] + "\n" + splitted[8] + "\n" + splitted[9];
          }
@@ -216,14 +215,14 @@ public class SpinWheelSubBonus : MonoBehaviour {
 		if(!spinning){
 			if(!GameManager.instance.spinObjectBonusPopup.activeSelf){
 				// The upper bound is exclusive for ints, so 1 to 3 full turns.
-				randomTime = Random.Range(1, 4); 
+				turns = Random.Range(1, 4); 
 				itemNumber = Random.Range(0, prize.Count);
 				// The final angle is the full turns plus the chosen slot's offset. For example, 2
 				// turns and item 3 at 40 degrees gives 720 + 120 = 840.
-				float maxAngle = 360 * randomTime + (itemNumber * anglePerItem);
+				float maxAngle = 360 * turns + (itemNumber * anglePerItem);
 				// The duration scales with the turn count, 5, 10 or 15, but the timer runs at
 				// double speed, so real time is half that.
-				StartCoroutine(SpinTheWheel(5 * randomTime, maxAngle)); 
+				StartCoroutine(SpinTheWheel(5 * turns, maxAngle)); 
 				active.SetActive(false);
 				Deactive.SetActive(true);
 			}
@@ -268,8 +267,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 		// popup still opens.
 		if(prize[itemNumber]==10){
 
-            tempvalue = BigInteger.Parse(PlayerPrefs.GetString("spinwheel0")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-            PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+            scoreWithPrize = BigInteger.Parse(PlayerPrefs.GetString("spinwheel0")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+            PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 
 			// Scores up to 6 digits are shown raw, and longer ones go through the shared
 			// formatter.
@@ -286,8 +285,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel0"));
 		}
 		else if(prize[itemNumber]==90){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel1")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel1")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
@@ -300,8 +299,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel1"));
 		}
 		else if(prize[itemNumber]==80){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel2")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel2")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
@@ -314,8 +313,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel2"));
 		}
 		else if(prize[itemNumber]==70){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel3")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel3")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
@@ -328,8 +327,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel3"));
 		}
 		else if(prize[itemNumber]==60){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel4")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel4")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
@@ -342,8 +341,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel4"));
 		}
 		else if(prize[itemNumber]==50){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel5")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel5")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
@@ -356,8 +355,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel5"));
 		}
 		else if(prize[itemNumber]==40){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel6")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel6")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
@@ -370,8 +369,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel6"));
 		}
 		else if(prize[itemNumber]==30){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel7")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel7")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
@@ -384,8 +383,8 @@ public class SpinWheelSubBonus : MonoBehaviour {
 			totalEarnedValue.text="you earned $ "+GameManager.instance.Calculations(PlayerPrefs.GetString("spinwheel7"));
 		}
 		else if(prize[itemNumber]==20){
-			tempvalue=BigInteger.Parse(PlayerPrefs.GetString("spinwheel8")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
-			PlayerPrefs.SetString("gamescore", tempvalue.ToString());
+			scoreWithPrize=BigInteger.Parse(PlayerPrefs.GetString("spinwheel8")) +BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+			PlayerPrefs.SetString("gamescore", scoreWithPrize.ToString());
 				  if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
                 GameManager.instance.gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");

@@ -6,12 +6,12 @@ using UnityEngine;
 public class WeedFallAnimation : MonoBehaviour
 {
     public GameObject[] sprites;
-    int temp;
+    int weedType;
     // Use this for initialization
     void Start()
     {
         // Checks weed types 1 to 19. If several are unlocked, the last one wins, and with none,
-        // temp stays 0.
+        // weedType stays 0.
         for (int i = 0; i < 19; i++)
         {
             if (PlayerPrefs.GetInt("weedpart" + (i + 1)) == 1)
@@ -19,7 +19,7 @@ public class WeedFallAnimation : MonoBehaviour
                 for (int j = 0; j < 8; j++)
                 {
                     sprites[j] = Resources.Load("Particles/w" + i + "/0" + (j + 1)) as GameObject;
-                    temp = i;
+                    weedType = i;
                 }
             }
 
@@ -32,7 +32,7 @@ public class WeedFallAnimation : MonoBehaviour
         int random = Random.Range(0, 8);
         // Loads a random frame every frame, so a folder with fewer than 8 frames yields a null
         // sprite.
-        GetComponent<UI2DSprite>().sprite2D = Resources.Load<Sprite>("Particles/w" +temp + "/0" + (random + 1));
+        GetComponent<UI2DSprite>().sprite2D = Resources.Load<Sprite>("Particles/w" +weedType + "/0" + (random + 1));
 
         if (gameObject.transform.localPosition.x > 15)
         {

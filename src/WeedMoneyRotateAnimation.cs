@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class WeedMoneyRotateAnimation : MonoBehaviour {
 
-    int some;
+    int ticks;
 	// Use this for initialization
 	void Start () {
         InvokeRepeating("myobject", 1.0f, 1f);
@@ -20,6 +20,6 @@ public class WeedMoneyRotateAnimation : MonoBehaviour {
 
     void myobject()
     {
-        some = some + 1;
+        ticks = ticks + 1;
     }
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 public class WeedsmallAnimation3 : MonoBehaviour
 {
     public GameObject[] sprites;
-     int temp;
+     int weedType;
     // Use this for initialization
     void Start()
     {
@@ -17,7 +17,7 @@ public class WeedsmallAnimation3 : MonoBehaviour
                 for (int j = 0; j < 8; j++)
                 {
                     sprites[j] = Resources.Load("Particles/w" + i + "/0" + (j + 1)) as GameObject;
-                     temp = i;
+                     weedType = i;
                 }
             }
 
@@ -28,7 +28,7 @@ public class WeedsmallAnimation3 : MonoBehaviour
     void Update()
     {
         int random = Random.Range(0, 8);
-        GetComponent<UI2DSprite>().sprite2D = Resources.Load<Sprite>("Particles/w" +temp + "/0" + (random + 1));
+        GetComponent<UI2DSprite>().sprite2D = Resources.Load<Sprite>("Particles/w" +weedType + "/0" + (random + 1));
 
         if (gameObject.transform.localPosition.x > 15)
         {
