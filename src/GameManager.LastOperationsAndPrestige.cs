@@ -52,7 +52,7 @@ public partial class GameManager : MonoBehaviour
             // total.
             commonlabeloperationvalues();
             // operationsBenifit
-            BigInteger operationsBenifit23 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit23")) + (BigInteger.Parse("8800000000000000000000")));
+            BigInteger operationsBenifit23 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit23")) + (BigInteger.Parse(operationsStep[23])));
             PlayerPrefs.SetString("operationsBenifit23", operationsBenifit23.ToString());
             OperationsBenifit[23].text = Calculations(PlayerPrefs.GetString("operationsBenifit23"));
 
@@ -110,7 +110,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalhrs", totalhrs.ToString());
             commonlabeloperationvalues();
             // operationsBenifit
-            BigInteger operationsBenifit24 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit24")) + (BigInteger.Parse("7770000000000000000000")));
+            BigInteger operationsBenifit24 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit24")) + (BigInteger.Parse(operationsStep[24])));
             PlayerPrefs.SetString("operationsBenifit24", operationsBenifit24.ToString());
             OperationsBenifit[24].text = Calculations(PlayerPrefs.GetString("operationsBenifit24"));
             //operationsPrice
@@ -162,7 +162,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
             commonlabeloperationvalues();
             // operationsBenifit
-            BigInteger operationsBenifit25 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit25")) + (BigInteger.Parse("14000000000000000000000")));
+            BigInteger operationsBenifit25 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit25")) + (BigInteger.Parse(operationsStep[25])));
             PlayerPrefs.SetString("operationsBenifit25", operationsBenifit25.ToString());
             OperationsBenifit[25].text = Calculations(PlayerPrefs.GetString("operationsBenifit25"));
 
@@ -214,7 +214,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalhrs", totalhrs.ToString());
             commonlabeloperationvalues();
             // operationsBenifit
-            BigInteger operationsBenifit26 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit26")) + (BigInteger.Parse("200000000000000000000000")));
+            BigInteger operationsBenifit26 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit26")) + (BigInteger.Parse(operationsStep[26])));
             PlayerPrefs.SetString("operationsBenifit26", operationsBenifit26.ToString());
             OperationsBenifit[26].text = Calculations(PlayerPrefs.GetString("operationsBenifit26"));
             //operationsPrice
@@ -266,7 +266,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalcapacity", totalcapacity.ToString());
             commonlabeloperationvalues();
             // operationsBenifit
-            BigInteger operationsBenifit27 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit27")) + (BigInteger.Parse("400000000000000000000000")));
+            BigInteger operationsBenifit27 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit27")) + (BigInteger.Parse(operationsStep[27])));
             PlayerPrefs.SetString("operationsBenifit27", operationsBenifit27.ToString());
             OperationsBenifit[27].text = Calculations(PlayerPrefs.GetString("operationsBenifit27"));
 
@@ -318,7 +318,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalhrs", totalhrs.ToString());
             commonlabeloperationvalues();
             // operationsBenifit
-            BigInteger operationsBenifit28 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit28")) + (BigInteger.Parse("600000000000000000000000")));
+            BigInteger operationsBenifit28 = (BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit28")) + (BigInteger.Parse(operationsStep[28])));
             PlayerPrefs.SetString("operationsBenifit28", operationsBenifit28.ToString());
             OperationsBenifit[28].text = Calculations(PlayerPrefs.GetString("operationsBenifit28"));
 

@@ -81,7 +81,7 @@ public partial class GameManager : MonoBehaviour
                 
                     // The benefit grows linearly by a fixed step per level, 160000 for this slot.
                     // Each slot has its own step.
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit5")) + BigInteger.Parse("160000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit5")) + BigInteger.Parse(operationsStep[5]);
                     PlayerPrefs.SetString("operationsBenifit5", newBenefit.ToString());
                     OperationsBenifit[5].text = Calculations(PlayerPrefs.GetString("operationsBenifit5"));
                 
@@ -164,7 +164,7 @@ public partial class GameManager : MonoBehaviour
                 
                 commonlabeloperationvalues();
                 
-                BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit6")) + BigInteger.Parse("600000");
+                BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit6")) + BigInteger.Parse(operationsStep[6]);
                 PlayerPrefs.SetString("operationsBenifit6", newBenefit.ToString());
                 OperationsBenifit[6].text = Calculations(PlayerPrefs.GetString("operationsBenifit6"));
                 
@@ -243,7 +243,7 @@ public partial class GameManager : MonoBehaviour
                     commonlabeloperationvalues();
                    
 
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit7")) + BigInteger.Parse("1200000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit7")) + BigInteger.Parse(operationsStep[7]);
                     PlayerPrefs.SetString("operationsBenifit7", newBenefit.ToString());
                     OperationsBenifit[7].text = Calculations(PlayerPrefs.GetString("operationsBenifit7"));
                    
@@ -317,7 +317,7 @@ public partial class GameManager : MonoBehaviour
                     commonlabeloperationvalues();
                 
                 
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit8")) + BigInteger.Parse("3600000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit8")) + BigInteger.Parse(operationsStep[8]);
                     PlayerPrefs.SetString("operationsBenifit8", newBenefit.ToString());
                     OperationsBenifit[8].text = Calculations(PlayerPrefs.GetString("operationsBenifit8"));
                 
@@ -388,7 +388,7 @@ public partial class GameManager : MonoBehaviour
                     commonlabeloperationvalues();
                 
                 
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit9")) + BigInteger.Parse("56000000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit9")) + BigInteger.Parse(operationsStep[9]);
                     PlayerPrefs.SetString("operationsBenifit9", newBenefit.ToString());
                     OperationsBenifit[9].text = Calculations(PlayerPrefs.GetString("operationsBenifit9"));
                    
@@ -461,7 +461,7 @@ public partial class GameManager : MonoBehaviour
                 
                     // 1600000000 is still below the int maximum of 2147483647, but it is parsed as
                     // text like every other step, so the arithmetic stays in BigInteger.
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit10")) + BigInteger.Parse("1600000000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit10")) + BigInteger.Parse(operationsStep[10]);
                     PlayerPrefs.SetString("operationsBenifit10", newBenefit.ToString());
                     OperationsBenifit[10].text = Calculations(PlayerPrefs.GetString("operationsBenifit10"));
                    
@@ -534,7 +534,7 @@ public partial class GameManager : MonoBehaviour
                  
                     // 40000000000 is beyond the range of int. Parsing it from text gives a
                     // BigInteger directly, so no int or long conversion is involved.
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit11")) + BigInteger.Parse("40000000000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit11")) + BigInteger.Parse(operationsStep[11]);
                     PlayerPrefs.SetString("operationsBenifit11", newBenefit.ToString());
                     OperationsBenifit[11].text = Calculations(PlayerPrefs.GetString("operationsBenifit11"));
                     
@@ -604,7 +604,7 @@ public partial class GameManager : MonoBehaviour
                     commonlabeloperationvalues();
                 
                 
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit12")) + BigInteger.Parse("40000000000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit12")) + BigInteger.Parse(operationsStep[12]);
                     PlayerPrefs.SetString("operationsBenifit12", newBenefit.ToString());
                     OperationsBenifit[12].text = Calculations(PlayerPrefs.GetString("operationsBenifit12"));
                     
@@ -678,7 +678,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("totalcapacity", newTotal.ToString());
                     commonlabeloperationvalues();
                     
-                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit13")) + BigInteger.Parse("2400000000000");
+                    BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit13")) + BigInteger.Parse(operationsStep[13]);
                     PlayerPrefs.SetString("operationsBenifit13", newBenefit.ToString());
                     OperationsBenifit[13].text = Calculations(PlayerPrefs.GetString("operationsBenifit13"));
                    

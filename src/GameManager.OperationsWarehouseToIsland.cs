@@ -70,7 +70,7 @@ public partial class GameManager : MonoBehaviour {
 
             // Slot 14 adds a fixed 12000000000000 per level, so the benefit grows linearly while
             // the price doubles.
-            BigInteger operationsBenifit14 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit14")) + BigInteger.Parse("12000000000000");
+            BigInteger operationsBenifit14 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit14")) + BigInteger.Parse(operationsStep[14]);
             PlayerPrefs.SetString("operationsBenifit14", operationsBenifit14.ToString());
             OperationsBenifit[14].text = Calculations(PlayerPrefs.GetString("operationsBenifit14"));
 
@@ -152,7 +152,7 @@ public partial class GameManager : MonoBehaviour {
             commonlabeloperationvalues();
 
             // Same step of 12000000000000 per level as slot 14.
-            BigInteger operationsBenifit15 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit15")) + BigInteger.Parse("12000000000000");
+            BigInteger operationsBenifit15 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit15")) + BigInteger.Parse(operationsStep[15]);
             PlayerPrefs.SetString("operationsBenifit15", operationsBenifit15.ToString());
             OperationsBenifit[15].text = Calculations(PlayerPrefs.GetString("operationsBenifit15"));
 
@@ -223,7 +223,7 @@ public partial class GameManager : MonoBehaviour {
             commonlabeloperationvalues();
 
             // The step per level is 670000000000000.
-            BigInteger operationsBenifit16 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit16")) + BigInteger.Parse("670000000000000");
+            BigInteger operationsBenifit16 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit16")) + BigInteger.Parse(operationsStep[16]);
             PlayerPrefs.SetString("operationsBenifit16", operationsBenifit16.ToString());
             OperationsBenifit[16].text = Calculations(PlayerPrefs.GetString("operationsBenifit16"));
 
@@ -294,7 +294,7 @@ public partial class GameManager : MonoBehaviour {
             commonlabeloperationvalues();
 
             // The step per level is 7300000000000000.
-            BigInteger operationsBenifit17 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit17")) + BigInteger.Parse("7300000000000000");
+            BigInteger operationsBenifit17 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit17")) + BigInteger.Parse(operationsStep[17]);
             PlayerPrefs.SetString("operationsBenifit17", operationsBenifit17.ToString());
             OperationsBenifit[17].text = Calculations(PlayerPrefs.GetString("operationsBenifit17"));
 
@@ -366,7 +366,7 @@ public partial class GameManager : MonoBehaviour {
             commonlabeloperationvalues();
 
             // The step per level is 12000000000000000.
-            BigInteger operationsBenifit18 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit18")) + BigInteger.Parse("12000000000000000");
+            BigInteger operationsBenifit18 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit18")) + BigInteger.Parse(operationsStep[18]);
             PlayerPrefs.SetString("operationsBenifit18", operationsBenifit18.ToString());
             OperationsBenifit[18].text = Calculations(PlayerPrefs.GetString("operationsBenifit18"));
 
@@ -442,7 +442,7 @@ public partial class GameManager : MonoBehaviour {
             commonlabeloperationvalues();
 
             // The step per level is 67000000000000000.
-            BigInteger operationsBenifit19 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit19")) + BigInteger.Parse("67000000000000000");
+            BigInteger operationsBenifit19 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit19")) + BigInteger.Parse(operationsStep[19]);
             PlayerPrefs.SetString("operationsBenifit19", operationsBenifit19.ToString());
             OperationsBenifit[19].text = Calculations(PlayerPrefs.GetString("operationsBenifit19"));
 
@@ -519,7 +519,7 @@ public partial class GameManager : MonoBehaviour {
             commonlabeloperationvalues();
 
             // The step per level is 880000000000000000, still within the 64-bit long range.
-            BigInteger operationsBenifit20 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit20")) + BigInteger.Parse("880000000000000000");
+            BigInteger operationsBenifit20 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit20")) + BigInteger.Parse(operationsStep[20]);
             PlayerPrefs.SetString("operationsBenifit20", operationsBenifit20.ToString());
             OperationsBenifit[20].text = Calculations(PlayerPrefs.GetString("operationsBenifit20"));
 
@@ -597,7 +597,7 @@ public partial class GameManager : MonoBehaviour {
 
             // The step of 220000000000000000000 exceeds the 64-bit long range; BigInteger keeps it
             // exact when parsed and added.
-            BigInteger operationsBenifit21 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit21")) + BigInteger.Parse("220000000000000000000");
+            BigInteger operationsBenifit21 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit21")) + BigInteger.Parse(operationsStep[21]);
             PlayerPrefs.SetString("operationsBenifit21", operationsBenifit21.ToString());
             OperationsBenifit[21].text = Calculations(PlayerPrefs.GetString("operationsBenifit21"));
 
@@ -669,7 +669,7 @@ public partial class GameManager : MonoBehaviour {
             commonlabeloperationvalues();
 
             // The step per level is 3000000000000000000000.
-            BigInteger operationsBenifit22 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit22")) + BigInteger.Parse("3000000000000000000000");
+            BigInteger operationsBenifit22 = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit22")) + BigInteger.Parse(operationsStep[22]);
             PlayerPrefs.SetString("operationsBenifit22", operationsBenifit22.ToString());
             OperationsBenifit[22].text = Calculations(PlayerPrefs.GetString("operationsBenifit22"));
 

@@ -335,7 +335,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalhrs", newTotal.ToString());
             commonlabeloperationvalues();
             // Every O1 level adds 200 more to the next purchase's hourly gain.
-            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit0")) + BigInteger.Parse("200");
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit0")) + BigInteger.Parse(operationsStep[0]);
             PlayerPrefs.SetString("operationsBenifit0", newBenefit.ToString());
             OperationsBenifit[0].text = Calculations(PlayerPrefs.GetString("operationsBenifit0"));
 
@@ -397,7 +397,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalcapacity", newTotal.ToString());
 
             commonlabeloperationvalues();
-            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1")) + BigInteger.Parse("1500");
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit1")) + BigInteger.Parse(operationsStep[1]);
             PlayerPrefs.SetString("operationsBenifit1", newBenefit.ToString());
             OperationsBenifit[1].text = Calculations(PlayerPrefs.GetString("operationsBenifit1"));
 
@@ -449,7 +449,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetString("totalhrs", newTotal.ToString());
             commonlabeloperationvalues();
 
-            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit2")) + BigInteger.Parse("7000");
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit2")) + BigInteger.Parse(operationsStep[2]);
             PlayerPrefs.SetString("operationsBenifit2", newBenefit.ToString());
             OperationsBenifit[2].text = Calculations(PlayerPrefs.GetString("operationsBenifit2"));
 
@@ -499,7 +499,7 @@ public partial class GameManager : MonoBehaviour
             BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalcapacity")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3"));
             PlayerPrefs.SetString("totalcapacity", newTotal.ToString());
             commonlabeloperationvalues();
-            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3")) + BigInteger.Parse("6000");
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit3")) + BigInteger.Parse(operationsStep[3]);
             PlayerPrefs.SetString("operationsBenifit3", newBenefit.ToString());
             OperationsBenifit[3].text = Calculations(PlayerPrefs.GetString("operationsBenifit3"));
 
@@ -551,7 +551,7 @@ public partial class GameManager : MonoBehaviour
             BigInteger newTotal = BigInteger.Parse(PlayerPrefs.GetString("totalhrs")) + BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit4"));
             PlayerPrefs.SetString("totalhrs", newTotal.ToString());
             commonlabeloperationvalues();
-            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit4")) + BigInteger.Parse("28000");
+            BigInteger newBenefit = BigInteger.Parse(PlayerPrefs.GetString("operationsBenifit4")) + BigInteger.Parse(operationsStep[4]);
             PlayerPrefs.SetString("operationsBenifit4", newBenefit.ToString());
             OperationsBenifit[4].text = Calculations(PlayerPrefs.GetString("operationsBenifit4"));
 
