@@ -342,8 +342,8 @@ public partial class GameManager : MonoBehaviour
                     // Parsing and writing back leaves the value unchanged but rewrites it in
                     // BigInteger's own text form. reputationPrice7 must already hold a number, or
                     // Parse throws before the panel is set up.
-                    BigInteger reputationPriceIncreased = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
-                    PlayerPrefs.SetString("reputationPrice7", reputationPriceIncreased.ToString());
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice7"));
+                    PlayerPrefs.SetString("reputationPrice7", nextPrice.ToString());
                     reputationPrice[7].text = Calculations(PlayerPrefs.GetString("reputationPrice7"));
                     // The bonus branches below treat this first benefit text like those of the
                     // later levels.
@@ -733,8 +733,8 @@ public partial class GameManager : MonoBehaviour
                     reputationLevel[8].text = PlayerPrefs.GetString("reputationLevel8");
                     // As with upgrade 7, reputationPrice8 must already hold a number. Its value is
                     // written back unchanged.
-                    BigInteger reputationPriceIncreased = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));
-                    PlayerPrefs.SetString("reputationPrice8", reputationPriceIncreased.ToString());
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"));
+                    PlayerPrefs.SetString("reputationPrice8", nextPrice.ToString());
                     reputationPrice[8].text = Calculations(PlayerPrefs.GetString("reputationPrice8"));
                     PlayerPrefs.SetString("reputationBenifit8", "100M");
 

@@ -59,8 +59,8 @@ public void EliteSalesmanClick()
 
 
                     // Doubles the price for level 2. For example, 1,000 becomes 2,000.
-                    BigInteger result = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")) * 2;
-                    PlayerPrefs.SetString("reputationPrice12", result.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")) * 2;
+                    PlayerPrefs.SetString("reputationPrice12", newPrice.ToString());
                     reputationPrice[12].text = Calculations(PlayerPrefs.GetString("reputationPrice12"));
                     // This must be written before the bonus branch below, because that branch
                     // reads the benefit back from PlayerPrefs rather than from a local.
@@ -181,9 +181,9 @@ public void EliteSalesmanClick()
                     // times in integer math with truncation. A price of 2,000 becomes 5,000, and a
                     // price of 3 would become 7. From a base price P, the three levels cost P, 2P
                     // and 5P.
-                    BigInteger a = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")), BigInteger.Parse("25"));
-                    BigInteger b = BigInteger.Divide((a), BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice12", b.ToString());
+                    BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12")), BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice12", newPrice.ToString());
                     reputationPrice[12].text = Calculations(PlayerPrefs.GetString("reputationPrice12"));
                     PlayerPrefs.SetString("reputationBenifit12", "5T");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
@@ -372,8 +372,8 @@ public void EliteSalesmanClick()
                     // Parses reputationPrice13 and writes it back without changing the amount.
                     // That key must already hold integer text at this point, and the price is not
                     // raised here.
-                    BigInteger result = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
-                    PlayerPrefs.SetString("reputationPrice13", result.ToString());
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13"));
+                    PlayerPrefs.SetString("reputationPrice13", nextPrice.ToString());
                     reputationPrice[13].text = Calculations(PlayerPrefs.GetString("reputationPrice13"));
                     PlayerPrefs.SetString("reputationBenifit13", "10T");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
@@ -488,8 +488,8 @@ public void EliteSalesmanClick()
                     }
 
                     // Doubles the price for level 2. For example, 4,000 becomes 8,000.
-                    BigInteger result = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")) * 2;
-                    PlayerPrefs.SetString("reputationPrice13", result.ToString());
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")) * 2;
+                    PlayerPrefs.SetString("reputationPrice13", newPrice.ToString());
                     reputationPrice[13].text = Calculations(PlayerPrefs.GetString("reputationPrice13"));
                     // Must be stored before the bonus branch reads it back from PlayerPrefs.
                     PlayerPrefs.SetString("reputationBenifit13", "20T");
@@ -596,9 +596,9 @@ public void EliteSalesmanClick()
 
                     // Same 25-then-10 step as row 12, so 8,000 becomes 20,000. From a base P, the
                     // levels cost P, 2P and 5P.
-                    BigInteger a = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")), BigInteger.Parse("25"));
-                    BigInteger b = BigInteger.Divide((a), BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice13", b.ToString());
+                    BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice13")), BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice13", newPrice.ToString());
                     reputationPrice[13].text = Calculations(PlayerPrefs.GetString("reputationPrice13"));
                     PlayerPrefs.SetString("reputationBenifit13", "50T");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
@@ -780,8 +780,8 @@ public void EliteSalesmanClick()
                     reputationLevel[14].text = PlayerPrefs.GetString("reputationLevel14");
                     // reputationPrice14 must already hold integer text. Its amount is written back
                     // unchanged.
-                    BigInteger result = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
-                    PlayerPrefs.SetString("reputationPrice14", result.ToString());
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
+                    PlayerPrefs.SetString("reputationPrice14", nextPrice.ToString());
                     reputationPrice[14].text = Calculations(PlayerPrefs.GetString("reputationPrice14"));
                     PlayerPrefs.SetString("reputationBenifit14", "100T");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)

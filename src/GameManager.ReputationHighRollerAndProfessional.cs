@@ -50,8 +50,8 @@ public partial class GameManager : MonoBehaviour
             	}
 
                 // Buying level 1 doubles the price for level 2, for example 1000 becomes 2000.
-                BigInteger i = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")) * 2;
-                PlayerPrefs.SetString("reputationPrice20", i.ToString());
+                BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")) * 2;
+                PlayerPrefs.SetString("reputationPrice20", newPrice.ToString());
                 reputationPrice[20].text = Calculations(PlayerPrefs.GetString("reputationPrice20"));
 
 
@@ -114,9 +114,9 @@ public partial class GameManager : MonoBehaviour
 
                 // Hides the first 29 highlight boxes so that exactly one stays visible.
                 // reputationTransperntBox must have at least 29 entries.
-                for (int i_1 = 0; i_1 < 29; i_1++)
+                for (int i = 0; i < 29; i++)
                 {
-                    reputationTransperntBox[i_1].gameObject.SetActive(false);
+                    reputationTransperntBox[i].gameObject.SetActive(false);
                 }
                 // The highlight stays on tier 20 while it still has levels left to buy.
                 reputationTransperntBox[20].gameObject.SetActive(true);
@@ -167,11 +167,11 @@ public partial class GameManager : MonoBehaviour
 
                 // Buying level 2 multiplies the price by 2.5 using 25/10 in whole numbers. For
                 // example, 2000 becomes 5000.
-                BigInteger i = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")), BigInteger.Parse("25"));
+                BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20")), BigInteger.Parse("25"));
                 // Integer division truncates toward zero, so odd results lose their half. For
                 // example, 3 times 25 is 75, and 75 / 10 gives 7.
-                BigInteger j = BigInteger.Divide(i, BigInteger.Parse("10"));
-                PlayerPrefs.SetString("reputationPrice20", j.ToString());
+                BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                PlayerPrefs.SetString("reputationPrice20", newPrice.ToString());
                 reputationPrice[20].text = Calculations(PlayerPrefs.GetString("reputationPrice20"));
 
                 PlayerPrefs.SetString("reputationBenifit20", "500ab");
@@ -224,9 +224,9 @@ public partial class GameManager : MonoBehaviour
                     reputationBenifit[20].text = PlayerPrefs.GetString("reputationBenifit20");
                 }
 
-                for (int i_1 = 0; i_1 < 29; i_1++)
+                for (int i = 0; i < 29; i++)
                 {
-                    reputationTransperntBox[i_1].gameObject.SetActive(false);
+                    reputationTransperntBox[i].gameObject.SetActive(false);
                 }
                 reputationTransperntBox[20].gameObject.SetActive(true);
 
@@ -327,9 +327,9 @@ public partial class GameManager : MonoBehaviour
                     reputationBenifit[20].text = PlayerPrefs.GetString("reputationBenifit20");
                 }
 
-                for (int i_1 = 0; i_1 < 29; i_1++)
+                for (int i = 0; i < 29; i++)
                 {
-                    reputationTransperntBox[i_1].gameObject.SetActive(false);
+                    reputationTransperntBox[i].gameObject.SetActive(false);
                 }
                 // With tier 20 finished, the highlight moves to the next tier, 21.
                 reputationTransperntBox[21].gameObject.SetActive(true);
@@ -357,8 +357,8 @@ public partial class GameManager : MonoBehaviour
                 // The stored tier 21 price is parsed and written back unchanged, which keeps it in
                 // BigInteger's canonical decimal form. "reputationPrice21" must already hold a
                 // number here, or Parse throws after tier 20 has been charged and saved.
-                BigInteger i = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
-                PlayerPrefs.SetString("reputationPrice21", i.ToString());
+                BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21"));
+                PlayerPrefs.SetString("reputationPrice21", nextPrice.ToString());
                 reputationPrice[21].text = Calculations(PlayerPrefs.GetString("reputationPrice21"));
 
                 // This is the benefit shown for tier 21 before its first level is bought.
@@ -466,8 +466,8 @@ public partial class GameManager : MonoBehaviour
             	}
 
                 // Buying level 1 doubles the price, for example 4000 becomes 8000.
-                BigInteger i = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")) * 2;
-                PlayerPrefs.SetString("reputationPrice21", i.ToString());
+                BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")) * 2;
+                PlayerPrefs.SetString("reputationPrice21", newPrice.ToString());
                 reputationPrice[21].text = Calculations(PlayerPrefs.GetString("reputationPrice21"));
 
                 PlayerPrefs.SetString("reputationBenifit21", "2ac");
@@ -521,9 +521,9 @@ public partial class GameManager : MonoBehaviour
                 }
 
                 // Hides the first 29 highlight boxes so that only tier 21's box stays visible.
-                for (int i_1 = 0; i_1 < 29; i_1++)
+                for (int i = 0; i < 29; i++)
                 {
-                    reputationTransperntBox[i_1].gameObject.SetActive(false);
+                    reputationTransperntBox[i].gameObject.SetActive(false);
                 }
                 reputationTransperntBox[21].gameObject.SetActive(true);
 
@@ -572,9 +572,9 @@ public partial class GameManager : MonoBehaviour
                 // Multiplies by 25 and then divides by 10, which is 2.5 times in integer
                 // arithmetic. For example, 8000 becomes 20000, and an odd price such as 8001
                 // becomes 20002 after truncation.
-                BigInteger i = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")), BigInteger.Parse("25"));
-                BigInteger j = BigInteger.Divide(i, BigInteger.Parse("10"));
-                PlayerPrefs.SetString("reputationPrice21", j.ToString());
+                BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice21")), BigInteger.Parse("25"));
+                BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                PlayerPrefs.SetString("reputationPrice21", newPrice.ToString());
                 reputationPrice[21].text = Calculations(PlayerPrefs.GetString("reputationPrice21"));
 
                 PlayerPrefs.SetString("reputationBenifit21", "5ac");
@@ -627,9 +627,9 @@ public partial class GameManager : MonoBehaviour
                     reputationBenifit[21].text = PlayerPrefs.GetString("reputationBenifit21");
                 }
 
-                for (int i_1 = 0; i_1 < 29; i_1++)
+                for (int i = 0; i < 29; i++)
                 {
-                    reputationTransperntBox[i_1].gameObject.SetActive(false);
+                    reputationTransperntBox[i].gameObject.SetActive(false);
                 }
                 reputationTransperntBox[21].gameObject.SetActive(true);
 
@@ -726,9 +726,9 @@ public partial class GameManager : MonoBehaviour
                     reputationBenifit[21].text = PlayerPrefs.GetString("reputationBenifit21");
                 }
 
-                for (int i_1 = 0; i_1 < 29; i_1++)
+                for (int i = 0; i < 29; i++)
                 {
-                    reputationTransperntBox[i_1].gameObject.SetActive(false);
+                    reputationTransperntBox[i].gameObject.SetActive(false);
                 }
                 // With tier 21 finished, the highlight moves on to tier 22.
                 reputationTransperntBox[22].gameObject.SetActive(true);
@@ -754,8 +754,8 @@ public partial class GameManager : MonoBehaviour
                 // The price is parsed and rewritten unchanged, normalising its decimal text. It
                 // must already be numeric, or Parse throws after tier 21 has been charged and
                 // saved.
-                BigInteger i = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22"));
-                PlayerPrefs.SetString("reputationPrice22", i.ToString());
+                BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice22"));
+                PlayerPrefs.SetString("reputationPrice22", nextPrice.ToString());
                 reputationPrice[22].text = Calculations(PlayerPrefs.GetString("reputationPrice22"));
 
                 // This is the benefit shown for tier 22 before its first level is bought. It

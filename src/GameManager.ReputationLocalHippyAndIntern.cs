@@ -138,9 +138,9 @@ public partial class GameManager : MonoBehaviour
 					// Level 1 → 2 multiplies the price by 2.5 using integers. Multiplying by 25
 					// before dividing by 10 keeps the half, e.g. 2000 becomes 5000. Division
 					// truncates, so 333 becomes 832.
-					BigInteger intial=BigInteger.Multiply(BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice2")), BigInteger.Parse("25"));		
-					BigInteger intialcompletedvalue=BigInteger.Divide(intial,BigInteger.Parse("10"));
-					PlayerPrefs.SetString("reputationPrice2",intialcompletedvalue.ToString());
+					BigInteger priceTimes25=BigInteger.Multiply(BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice2")), BigInteger.Parse("25"));		
+					BigInteger newPrice=BigInteger.Divide(priceTimes25,BigInteger.Parse("10"));
+					PlayerPrefs.SetString("reputationPrice2",newPrice.ToString());
 					reputationPrice[2].text=Calculations(PlayerPrefs.GetString("reputationPrice2"));
 					
 					PlayerPrefs.SetString("reputationBenifit2","500");
@@ -272,8 +272,8 @@ public partial class GameManager : MonoBehaviour
 					reputationLevel[3].text=PlayerPrefs.GetString("reputationLevel3");
 					// Parse followed by ToString rewrites the stored rank-3 price in canonical
 					// integer form. It throws if the saved value is not an integer.
-					BigInteger inital = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice3"));		
-					PlayerPrefs.SetString("reputationPrice3",inital.ToString());
+					BigInteger nextPrice = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice3"));		
+					PlayerPrefs.SetString("reputationPrice3",nextPrice.ToString());
 					reputationPrice[3].text=Calculations(PlayerPrefs.GetString("reputationPrice3"));
 					
 					// Sets the starting benefit of rank 3, before its first level is bought.
@@ -436,9 +436,9 @@ public partial class GameManager : MonoBehaviour
 					
 					// Level 1 → 2 uses the same ×25 / 10 truncating step as rank 2, e.g. 4000
 					// becomes 10000.
-					BigInteger intial=BigInteger.Multiply(BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice3")), BigInteger.Parse("25"));		
-					BigInteger intialcompletedvalue=BigInteger.Divide(intial,BigInteger.Parse("10"));
-					PlayerPrefs.SetString("reputationPrice3",intialcompletedvalue.ToString());
+					BigInteger priceTimes25=BigInteger.Multiply(BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice3")), BigInteger.Parse("25"));		
+					BigInteger newPrice=BigInteger.Divide(priceTimes25,BigInteger.Parse("10"));
+					PlayerPrefs.SetString("reputationPrice3",newPrice.ToString());
 					reputationPrice[3].text=Calculations(PlayerPrefs.GetString("reputationPrice3"));
 					
 					
@@ -574,8 +574,8 @@ public partial class GameManager : MonoBehaviour
 					
 					// Rewrites the saved rank-4 price in canonical form. It throws if that value
 					// is not an integer.
-					BigInteger inital = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));		
-					PlayerPrefs.SetString("reputationPrice4",inital.ToString());
+					BigInteger nextPrice = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4"));		
+					PlayerPrefs.SetString("reputationPrice4",nextPrice.ToString());
 					reputationPrice[4].text=Calculations(PlayerPrefs.GetString("reputationPrice4"));
 					
 					// Sets the starting benefit shown for rank 4.

@@ -44,8 +44,8 @@ public partial class GameManager : MonoBehaviour
 
 					// Doubling after level 1, for example 2,000,000 becomes 4,000,000. Combined
 					// with the 2.5x step at level 2, the last level costs five times the first.
-					BigInteger value=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"))* 2;
-					PlayerPrefs.SetString("reputationPrice8",value.ToString());
+					BigInteger newPrice=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8"))* 2;
+					PlayerPrefs.SetString("reputationPrice8",newPrice.ToString());
 					reputationPrice[8].text=Calculations(PlayerPrefs.GetString("reputationPrice8"));
 
 					// The stored benefit text has no bonus in it. The suffix below is added only
@@ -151,11 +151,11 @@ public partial class GameManager : MonoBehaviour
 					// Price grows by 2.5x using integer math: multiply by 25, then divide by 10,
 					// which truncates. After the doubling at level 1 the price is 2P, so this
 					// gives exactly 5P. For example, 4,000,000 becomes 10,000,000.
-					BigInteger value=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")), BigInteger.Parse("25"));
+					BigInteger priceTimes25=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice8")), BigInteger.Parse("25"));
 
-					BigInteger  value1=BigInteger.Divide(value, BigInteger.Parse("10"));
+					BigInteger  newPrice=BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
 
-					PlayerPrefs.SetString("reputationPrice8",value1.ToString());
+					PlayerPrefs.SetString("reputationPrice8",newPrice.ToString());
 					reputationPrice[8].text=Calculations(PlayerPrefs.GetString("reputationPrice8"));
 
 					PlayerPrefs.SetString("reputationBenifit8","500M");
@@ -327,8 +327,8 @@ public partial class GameManager : MonoBehaviour
 					
 					// The price is written back unchanged, in BigInteger's own string form.
 					// reputationPrice9 must already hold a number, or Parse throws.
-					var value1=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));
-					PlayerPrefs.SetString("reputationPrice9",value1.ToString());
+					var nextPrice=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"));
+					PlayerPrefs.SetString("reputationPrice9",nextPrice.ToString());
 					reputationPrice[9].text=Calculations(PlayerPrefs.GetString("reputationPrice9"));
 					
 					// Starting benefit text for tier 9, decorated with the same bonus-bar suffix
@@ -431,8 +431,8 @@ public partial class GameManager : MonoBehaviour
 						PlayerPrefs.SetInt("R10.earth.lvl_1",1);
 					}
 
-					BigInteger value=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"))* 2;
-					PlayerPrefs.SetString("reputationPrice9",value.ToString());
+					BigInteger newPrice=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9"))* 2;
+					PlayerPrefs.SetString("reputationPrice9",newPrice.ToString());
 					reputationPrice[9].text=Calculations(PlayerPrefs.GetString("reputationPrice9"));
 
 					PlayerPrefs.SetString("reputationBenifit9","2B");
@@ -524,11 +524,11 @@ public partial class GameManager : MonoBehaviour
 						PlayerPrefs.SetInt("R10.earth.lvl_2",1);
 					}
 					// Same 2.5x step: 2P times 25, divided by 10, gives 5P with no remainder.
-					BigInteger value=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")), BigInteger.Parse("25"));
+					BigInteger priceTimes25=BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice9")), BigInteger.Parse("25"));
 
-					BigInteger  value1=BigInteger.Divide(value, BigInteger.Parse("10"));
+					BigInteger  newPrice=BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
 
-					PlayerPrefs.SetString("reputationPrice9",value1.ToString());
+					PlayerPrefs.SetString("reputationPrice9",newPrice.ToString());
 					reputationPrice[9].text=Calculations(PlayerPrefs.GetString("reputationPrice9"));
 
 					PlayerPrefs.SetString("reputationBenifit9","5B");
@@ -699,8 +699,8 @@ public partial class GameManager : MonoBehaviour
 					
 					// Rewrites tier 10's starting price unchanged. "reputationPrice10" must
 					// already hold a numeric string.
-					var value1=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
-					PlayerPrefs.SetString("reputationPrice10",value1.ToString());
+					var nextPrice=BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10"));
+					PlayerPrefs.SetString("reputationPrice10",nextPrice.ToString());
 					reputationPrice[10].text=Calculations(PlayerPrefs.GetString("reputationPrice10"));
 					
 					PlayerPrefs.SetString("reputationBenifit10","10B");

@@ -38,11 +38,11 @@ public partial class GameManager : MonoBehaviour {
 						UnityEngine.Analytics.Analytics.CustomEvent("R5.earth.lvl_1");
 						PlayerPrefs.SetInt ("R5.earth.lvl_1", 1);
 					}
-					BigInteger reducingcount;
+					BigInteger newPrice;
 					// The first purchase doubles the price for the next level. For example, 1000
 					// becomes 2000, and the 2.5x step at level 2 then makes it 5000.
-					reducingcount = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4")) * 2;
-					PlayerPrefs.SetString ("reputationPrice4", reducingcount.ToString ());
+					newPrice = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice4")) * 2;
+					PlayerPrefs.SetString ("reputationPrice4", newPrice.ToString ());
 					reputationPrice [4].text = Calculations (PlayerPrefs.GetString ("reputationPrice4"));
 					PlayerPrefs.SetString ("reputationBenifit4", "20K");
 					// bongBarValue0 values 1 to 4 add 5, 10, 15 or 20 percent to the label, 5
@@ -243,8 +243,8 @@ public partial class GameManager : MonoBehaviour {
 
 					// This parses the stored price and writes it back unchanged. It throws if
 					// reputationPrice5 is not a whole number.
-					BigInteger reducingcount1 = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
-					PlayerPrefs.SetString ("reputationPrice5", reducingcount1.ToString ());
+					BigInteger nextPrice = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5"));
+					PlayerPrefs.SetString ("reputationPrice5", nextPrice.ToString ());
 					reputationPrice [5].text = Calculations (PlayerPrefs.GetString ("reputationPrice5"));
 					PlayerPrefs.SetString ("reputationBenifit5", "100K");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
@@ -314,11 +314,11 @@ public partial class GameManager : MonoBehaviour {
 						UnityEngine.Analytics.Analytics.CustomEvent("R6.earth.lvl_1");
 						PlayerPrefs.SetInt ("R6.earth.lvl_1", 1);
 					}
-					BigInteger reducingcount;
+					BigInteger newPrice;
 					// As with item 4, the first purchase doubles the price. For example, 5000
 					// becomes 10000.
-					reducingcount = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5")) * 2;
-					PlayerPrefs.SetString ("reputationPrice5", reducingcount.ToString ());
+					newPrice = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice5")) * 2;
+					PlayerPrefs.SetString ("reputationPrice5", newPrice.ToString ());
 					reputationPrice [5].text = Calculations (PlayerPrefs.GetString ("reputationPrice5"));
 					PlayerPrefs.SetString ("reputationBenifit5", "200K");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
@@ -497,8 +497,8 @@ public partial class GameManager : MonoBehaviour {
 					// written back, which throws if reputationPrice6 is not a whole number.
 					PlayerPrefs.SetString ("reputationLevel6", "0");
 					reputationLevel [6].text = PlayerPrefs.GetString ("reputationLevel6");
-					BigInteger reducingcount = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice6"));
-					PlayerPrefs.SetString ("reputationPrice6", reducingcount.ToString ());
+					BigInteger nextPrice = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice6"));
+					PlayerPrefs.SetString ("reputationPrice6", nextPrice.ToString ());
 					reputationPrice [6].text = Calculations (PlayerPrefs.GetString ("reputationPrice6"));
 					PlayerPrefs.SetString ("reputationBenifit6", "1M");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {

@@ -64,8 +64,8 @@ public partial class GameManager : MonoBehaviour {
 
                     // The first purchase doubles the price. With a base of 1000, the three levels
                     // cost 1000, 2000 and then 5000 after the 2.5 step.
-                    BigInteger totalQty = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")) * 2;
-                    PlayerPrefs.SetString("reputationPrice10", totalQty + "");
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")) * 2;
+                    PlayerPrefs.SetString("reputationPrice10", newPrice + "");
                     reputationPrice[10].text = Calculations(PlayerPrefs.GetString("reputationPrice10"));
                     // The benefit is display text, not a number. It is saved before the label is
                     // built, and the label reads it back from PlayerPrefs.
@@ -183,9 +183,9 @@ public partial class GameManager : MonoBehaviour {
                     // Level 2 costs 2.5 times the level 1 price. The code multiplies by 25, then
                     // integer-divides by 10, and drops the remainder: 1000 becomes 2500, while
                     // 1001 becomes 2502, not 2502.5.
-                    BigInteger totalQty = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")), BigInteger.Parse("25"));
-                    BigInteger total = BigInteger.Divide(totalQty, BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice10", total + "");
+                    BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice10")), BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice10", newPrice + "");
                     reputationPrice[10].text = Calculations(PlayerPrefs.GetString("reputationPrice10"));
 
                     PlayerPrefs.SetString("reputationBenifit10", "50B");
@@ -368,8 +368,8 @@ public partial class GameManager : MonoBehaviour {
                     // The price of upgrade 11 is not set here. Its saved value is parsed and
                     // written back, which keeps the amount but stores it in BigInteger's own text
                     // form, and throws if the key is not an integer.
-                    BigInteger totalQty = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
-                    PlayerPrefs.SetString("reputationPrice11", totalQty + "");
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11"));
+                    PlayerPrefs.SetString("reputationPrice11", nextPrice + "");
                     reputationPrice[11].text = Calculations(PlayerPrefs.GetString("reputationPrice11"));
 
                     // This is the starting benefit shown for upgrade 11 at level 0.
@@ -478,8 +478,8 @@ public partial class GameManager : MonoBehaviour {
                         Analytics.CustomEvent("R12.earth.lvl_1");
                         PlayerPrefs.SetInt("R12.earth.lvl_1", 1);
                     }
-                    BigInteger totalQty = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")) * 2;
-                    PlayerPrefs.SetString("reputationPrice11", totalQty + "");
+                    BigInteger newPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")) * 2;
+                    PlayerPrefs.SetString("reputationPrice11", newPrice + "");
                     reputationPrice[11].text = Calculations(PlayerPrefs.GetString("reputationPrice11"));
                     PlayerPrefs.SetString("reputationBenifit11", "200B");
 
@@ -582,9 +582,9 @@ public partial class GameManager : MonoBehaviour {
                     }
                     // As for upgrade 10, the price is multiplied by 25 and integer-divided by 10,
                     // so a price of 3 becomes 7, not 7.5.
-                    BigInteger totalQty = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")), BigInteger.Parse("25"));
-                    BigInteger total = BigInteger.Divide(totalQty, BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice11", total + "");
+                    BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice11")), BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice11", newPrice + "");
                     reputationPrice[11].text = Calculations(PlayerPrefs.GetString("reputationPrice11"));
                     PlayerPrefs.SetString("reputationBenifit11", "500B");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
@@ -759,8 +759,8 @@ public partial class GameManager : MonoBehaviour {
                     reputationLevel[12].text = PlayerPrefs.GetString("reputationLevel12");
                     // The saved price of upgrade 12 is written back with its amount unchanged. The
                     // key must already hold an integer.
-                    BigInteger totalQty = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
-                    PlayerPrefs.SetString("reputationPrice12", totalQty + "");
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice12"));
+                    PlayerPrefs.SetString("reputationPrice12", nextPrice + "");
                     reputationPrice[12].text = Calculations(PlayerPrefs.GetString("reputationPrice12"));
                     PlayerPrefs.SetString("reputationBenifit12", "1T");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)

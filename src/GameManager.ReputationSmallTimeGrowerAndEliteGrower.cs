@@ -63,9 +63,9 @@ public partial class GameManager : MonoBehaviour
                         PlayerPrefs.SetInt("R15.earth.lvl_1", 1);
                     }
                     // After the first purchase the price doubles, for example 40000 becomes 80000.
-                    BigInteger num = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
-                    BigInteger num2 = num * 2;
-                    PlayerPrefs.SetString("reputationPrice14", num2.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14"));
+                    BigInteger newPrice = basePrice * 2;
+                    PlayerPrefs.SetString("reputationPrice14", newPrice.ToString());
                     reputationPrice[14].text = Calculations(PlayerPrefs.GetString("reputationPrice14"));
 
                     // The stored benefit holds only the base text. The boost suffix below is added
@@ -194,9 +194,9 @@ public partial class GameManager : MonoBehaviour
                     // After the second purchase the price is multiplied by 2.5 using integer math,
                     // truncating any half. For example 80000 becomes 200000, and 1001 becomes
                     // 2502.
-                    BigInteger num = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14")), BigInteger.Parse("25"));
-                    BigInteger num2 = BigInteger.Divide(num, BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice14", num2.ToString());
+                    BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice14")), BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice14", newPrice.ToString());
                     reputationPrice[14].text = Calculations(PlayerPrefs.GetString("reputationPrice14"));
 
                     PlayerPrefs.SetString("reputationBenifit14", "500T");
@@ -397,8 +397,8 @@ public partial class GameManager : MonoBehaviour
                     // The price of tier 15 must already be stored as a numeric string, or the
                     // parse throws. The value itself is set elsewhere. Parsing and writing it back
                     // stores it in canonical form, for example "0050" becomes "50".
-                    BigInteger num = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
-                    PlayerPrefs.SetString("reputationPrice15", num.ToString());
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
+                    PlayerPrefs.SetString("reputationPrice15", nextPrice.ToString());
                     reputationPrice[15].text = Calculations(PlayerPrefs.GetString("reputationPrice15"));
 
                     // Base benefit shown for tier 15 at level 0, with the same boost suffix rules
@@ -521,9 +521,9 @@ public partial class GameManager : MonoBehaviour
                         PlayerPrefs.SetInt("R16.earth.lvl_1", 1);
                     }
                     // First purchase doubles the price, for example 5000 becomes 10000.
-                    BigInteger num = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
-                    BigInteger num2 = num * 2;
-                    PlayerPrefs.SetString("reputationPrice15", num2.ToString());
+                    BigInteger basePrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15"));
+                    BigInteger newPrice = basePrice * 2;
+                    PlayerPrefs.SetString("reputationPrice15", newPrice.ToString());
                     reputationPrice[15].text = Calculations(PlayerPrefs.GetString("reputationPrice15"));
 
                     PlayerPrefs.SetString("reputationBenifit15", "2aa");
@@ -637,9 +637,9 @@ public partial class GameManager : MonoBehaviour
 
                     // Second purchase multiplies by 2.5 with truncating integer division, for
                     // example 10000 becomes 25000 and 333 becomes 832.
-                    BigInteger num = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15")), BigInteger.Parse("25"));
-                    BigInteger num2 = BigInteger.Divide(num, BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice15", num2.ToString());
+                    BigInteger priceTimes25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice15")), BigInteger.Parse("25"));
+                    BigInteger newPrice = BigInteger.Divide(priceTimes25, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice15", newPrice.ToString());
                     reputationPrice[15].text = Calculations(PlayerPrefs.GetString("reputationPrice15"));
 
                     PlayerPrefs.SetString("reputationBenifit15", "5aa");
@@ -832,8 +832,8 @@ public partial class GameManager : MonoBehaviour
                     reputationLevel[16].text = PlayerPrefs.GetString("reputationLevel16");
                     // The price of tier 16 must already hold a numeric string. It is re-stored in
                     // canonical integer form.
-                    BigInteger num = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
-                    PlayerPrefs.SetString("reputationPrice16", num.ToString());
+                    BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("reputationPrice16"));
+                    PlayerPrefs.SetString("reputationPrice16", nextPrice.ToString());
                     reputationPrice[16].text = Calculations(PlayerPrefs.GetString("reputationPrice16"));
 
                     // Base benefit shown for tier 16 at level 0.

@@ -51,11 +51,11 @@ public partial class GameManager : MonoBehaviour
                 }
                                  
 
-				BigInteger myvar0;
+				BigInteger newPrice;
 				// The next level costs double, for example 400 becomes 800. The price is stored
 				// back as a decimal string because PlayerPrefs has no big-integer type.
-				myvar0 = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice0")) * 2;
-				PlayerPrefs.SetString ("reputationPrice0", myvar0.ToString ());
+				newPrice = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice0")) * 2;
+				PlayerPrefs.SetString ("reputationPrice0", newPrice.ToString ());
 				reputationPrice [0].text = Calculations (PlayerPrefs.GetString ("reputationPrice0"));
 
 				PlayerPrefs.SetString ("reputationBenifit0", "5");
@@ -254,12 +254,12 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetString ("reputationLevel1", "0");
 				reputationLevel [1].text = PlayerPrefs.GetString ("reputationLevel1");
 
-				BigInteger myvar1;
+				BigInteger nextPrice;
 				// The price is not scaled here, so the first level of tier 1 costs its stored base
 				// price. Parsing and writing back stores it in BigInteger's canonical decimal
 				// form.
-				myvar1 = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice1"));
-				PlayerPrefs.SetString ("reputationPrice1", myvar1.ToString ());
+				nextPrice = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice1"));
+				PlayerPrefs.SetString ("reputationPrice1", nextPrice.ToString ());
 				reputationPrice [1].text = Calculations (PlayerPrefs.GetString ("reputationPrice1"));
 				PlayerPrefs.SetString ("reputationBenifit1", "10");
 
@@ -368,10 +368,10 @@ public partial class GameManager : MonoBehaviour
 
                     
 
-					BigInteger myvar1;
+					BigInteger newPrice;
 					// Level 2 costs twice what level 1 did, for example 3000 becomes 6000.
-					myvar1 =  System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice1")) * 2;
-					PlayerPrefs.SetString ("reputationPrice1", myvar1.ToString ());
+					newPrice =  System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice1")) * 2;
+					PlayerPrefs.SetString ("reputationPrice1", newPrice.ToString ());
 					reputationPrice [1].text = Calculations (PlayerPrefs.GetString ("reputationPrice1"));
 					PlayerPrefs.SetString ("reputationBenifit1", "20");
 
@@ -471,13 +471,13 @@ public partial class GameManager : MonoBehaviour
                         PlayerPrefs.SetInt("R2.earth.lvl_2", 1);
                     }
                     
-					BigInteger myvar1;
+					BigInteger priceTimes25;
 					// Raises the price by 2.5 times in integer arithmetic. It multiplies by 25
 					// first and then divides by 10, so the fraction is dropped only once. For
 					// example, 1001 becomes 25025 / 10 = 2502.
-					myvar1 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice1")),System.Numerics.BigInteger.Parse("25"));
-					BigInteger finalVar = System.Numerics.BigInteger.Divide (myvar1, System.Numerics.BigInteger.Parse ("10"));
-					PlayerPrefs.SetString ("reputationPrice1", finalVar.ToString ());
+					priceTimes25 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice1")),System.Numerics.BigInteger.Parse("25"));
+					BigInteger newPrice = System.Numerics.BigInteger.Divide (priceTimes25, System.Numerics.BigInteger.Parse ("10"));
+					PlayerPrefs.SetString ("reputationPrice1", newPrice.ToString ());
 					reputationPrice [1].text = Calculations (PlayerPrefs.GetString ("reputationPrice1"));
 					PlayerPrefs.SetString ("reputationBenifit1", "50");
 
@@ -663,11 +663,11 @@ public partial class GameManager : MonoBehaviour
 					reputationLevel [2].text = PlayerPrefs.GetString ("reputationLevel2");
 
 
-					BigInteger myvar1;
+					BigInteger nextPrice;
 					// As with tier 1, the first level of tier 2 costs its stored base price
 					// unscaled.
-					myvar1 = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice2"));
-					PlayerPrefs.SetString ("reputationPrice2", myvar1.ToString ());
+					nextPrice = System.Numerics.BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice2"));
+					PlayerPrefs.SetString ("reputationPrice2", nextPrice.ToString ());
 					reputationPrice [2].text = Calculations (PlayerPrefs.GetString ("reputationPrice2"));
 					PlayerPrefs.SetString ("reputationBenifit2", "100");
 

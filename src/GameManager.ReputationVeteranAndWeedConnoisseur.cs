@@ -74,8 +74,8 @@ public partial class GameManager : MonoBehaviour {
 
                     // Level-1 price doubles. Example: a price of 1000 becomes 2000, which the
                     // level-2 branch then raises to 5000.
-                    System.Numerics.BigInteger se = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")) * 2;
-                    PlayerPrefs.SetString("reputationPrice18", se.ToString());
+                    System.Numerics.BigInteger newPrice = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")) * 2;
+                    PlayerPrefs.SetString("reputationPrice18", newPrice.ToString());
                     reputationPrice[18].text = Calculations(PlayerPrefs.GetString("reputationPrice18"));
 
 
@@ -150,10 +150,10 @@ public partial class GameManager : MonoBehaviour {
                     // Clear the highlight on all 29 rows (indices 0–28) before setting one.
                     // reputationTransperntBox must therefore hold at least 29 entries, or this
                     // throws IndexOutOfRangeException.
-                    for (int i89 = 0; i89 < 29; i89++)
+                    for (int i = 0; i < 29; i++)
                     {
 
-                        reputationTransperntBox[i89].gameObject.SetActive(false);
+                        reputationTransperntBox[i].gameObject.SetActive(false);
                     }
 
                     reputationTransperntBox[18].gameObject.SetActive(true);
@@ -219,11 +219,11 @@ public partial class GameManager : MonoBehaviour {
                     // nothing is lost early. The price was doubled one step earlier, so it is even
                     // and 25/10 divides it exactly. Example: base 1000 → 2000 → 5000, so all three
                     // levels together cost 1000 + 2000 + 5000 = 8000, eight times the base.
-                    System.Numerics.BigInteger a = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")), System.Numerics.BigInteger.Parse("25"));
+                    System.Numerics.BigInteger priceTimes25 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice18")), System.Numerics.BigInteger.Parse("25"));
                     // Integer division truncates. It stays exact here only because the price is
                     // even after the level-1 doubling.
-                    System.Numerics.BigInteger d = System.Numerics.BigInteger.Divide(a, System.Numerics.BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice18", d.ToString());
+                    System.Numerics.BigInteger newPrice = System.Numerics.BigInteger.Divide(priceTimes25, System.Numerics.BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice18", newPrice.ToString());
                     reputationPrice[18].text = Calculations(PlayerPrefs.GetString("reputationPrice18"));
 
                     PlayerPrefs.SetString("reputationBenifit18", "5ab");
@@ -288,10 +288,10 @@ public partial class GameManager : MonoBehaviour {
 
 
 
-                    for (int i89 = 0; i89 < 29; i89++)
+                    for (int i = 0; i < 29; i++)
                     {
 
-                        reputationTransperntBox[i89].gameObject.SetActive(false);
+                        reputationTransperntBox[i].gameObject.SetActive(false);
                     }
 
                     reputationTransperntBox[18].gameObject.SetActive(true);
@@ -414,10 +414,10 @@ public partial class GameManager : MonoBehaviour {
                     }
 
 
-                    for (int i89 = 0; i89 < 29; i89++)
+                    for (int i = 0; i < 29; i++)
                     {
 
-                        reputationTransperntBox[i89].gameObject.SetActive(false);
+                        reputationTransperntBox[i].gameObject.SetActive(false);
                     }
 
                     // After the last level the highlight moves on to the next tier (19) instead of
@@ -451,8 +451,8 @@ public partial class GameManager : MonoBehaviour {
                     // throws FormatException if "reputationPrice19" is missing (GetString then
                     // returns "") or is not an integer, so that key must hold a number before tier
                     // 18 is finished.
-                    System.Numerics.BigInteger intege5 = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
-                    PlayerPrefs.SetString("reputationPrice19", intege5.ToString());
+                    System.Numerics.BigInteger nextPrice = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19"));
+                    PlayerPrefs.SetString("reputationPrice19", nextPrice.ToString());
                     reputationPrice[19].text = Calculations(PlayerPrefs.GetString("reputationPrice19"));
 
 
@@ -578,8 +578,8 @@ public partial class GameManager : MonoBehaviour {
 
                     // Level-1 price doubles, so the ×2.5 step at level 2 works on an even number
                     // and divides exactly.
-                    System.Numerics.BigInteger se = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")) * 2;
-                    PlayerPrefs.SetString("reputationPrice19", se.ToString());
+                    System.Numerics.BigInteger newPrice = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")) * 2;
+                    PlayerPrefs.SetString("reputationPrice19", newPrice.ToString());
                     reputationPrice[19].text = Calculations(PlayerPrefs.GetString("reputationPrice19"));
 
 
@@ -644,10 +644,10 @@ public partial class GameManager : MonoBehaviour {
                     }
 
 
-                    for (int i899 = 0; i899 < 29; i899++)
+                    for (int i = 0; i < 29; i++)
                     {
 
-                        reputationTransperntBox[i899].gameObject.SetActive(false);
+                        reputationTransperntBox[i].gameObject.SetActive(false);
                     }
 
 
@@ -706,9 +706,9 @@ public partial class GameManager : MonoBehaviour {
 
 
                     // Example: base 400 → 800 after level 1 → 800 × 25 / 10 = 2000 after level 2.
-                    System.Numerics.BigInteger a = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")), System.Numerics.BigInteger.Parse("25"));
-                    System.Numerics.BigInteger d = System.Numerics.BigInteger.Divide(a, System.Numerics.BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("reputationPrice19", d.ToString());
+                    System.Numerics.BigInteger priceTimes25 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice19")), System.Numerics.BigInteger.Parse("25"));
+                    System.Numerics.BigInteger newPrice = System.Numerics.BigInteger.Divide(priceTimes25, System.Numerics.BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("reputationPrice19", newPrice.ToString());
                     reputationPrice[19].text = Calculations(PlayerPrefs.GetString("reputationPrice19"));
 
                     PlayerPrefs.SetString("reputationBenifit19", "50ab");
@@ -773,10 +773,10 @@ public partial class GameManager : MonoBehaviour {
 
 
 
-                    for (int i899 = 0; i899 < 29; i899++)
+                    for (int i = 0; i < 29; i++)
                     {
 
-                        reputationTransperntBox[i899].gameObject.SetActive(false);
+                        reputationTransperntBox[i].gameObject.SetActive(false);
                     }
 
                     reputationTransperntBox[19].gameObject.SetActive(true);
@@ -902,10 +902,10 @@ public partial class GameManager : MonoBehaviour {
                         reputationBenifit[19].text = PlayerPrefs.GetString("reputationBenifit19");
                     }
 
-                    for (int i899 = 0; i899 < 29; i899++)
+                    for (int i = 0; i < 29; i++)
                     {
 
-                        reputationTransperntBox[i899].gameObject.SetActive(false);
+                        reputationTransperntBox[i].gameObject.SetActive(false);
                     }
 
                     // The highlight moves to tier 20, the tier unlocked below.
@@ -932,8 +932,8 @@ public partial class GameManager : MonoBehaviour {
                     // Same normalising round trip as for tier 19. "reputationPrice20" must already
                     // hold an integer string, or Parse throws at this point, after the purchase
                     // has been charged and saved.
-                    System.Numerics.BigInteger intege6 = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
-                    PlayerPrefs.SetString("reputationPrice20", intege6.ToString());
+                    System.Numerics.BigInteger nextPrice = System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("reputationPrice20"));
+                    PlayerPrefs.SetString("reputationPrice20", nextPrice.ToString());
                     reputationPrice[20].text = Calculations(PlayerPrefs.GetString("reputationPrice20"));
 
 
