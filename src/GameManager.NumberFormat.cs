@@ -26,7 +26,7 @@ public partial class GameManager : MonoBehaviour
 
 		if (valueLengthBelow > 3 && valueLengthBelow < 7) {
 
-			string[] abc = new string[givenValueBelow.Length];
+			string[] digits = new string[givenValueBelow.Length];
 
 
 
@@ -34,7 +34,7 @@ public partial class GameManager : MonoBehaviour
 			// sum their codes as an int.
 			for (int i = 0; i < givenValueBelow.Length; i++) {
 
-				abc [i] = givenValueBelow [i].ToString ();
+				digits [i] = givenValueBelow [i].ToString ();
 
 
 
@@ -45,14 +45,14 @@ public partial class GameManager : MonoBehaviour
 			if (valueLengthBelow == 4) {
 
 				// "1234" gives "1,234".
-				return abc [0] + "," + abc [1] +  abc [2] + abc [3];
+				return digits [0] + "," + digits [1] +  digits [2] + digits [3];
 
 
 
 			} else if (valueLengthBelow == 5) {
 
 				// "12345" gives "12,345".
-				return abc [0] + abc [1] + "," + abc [2] + abc [3] + abc [4];
+				return digits [0] + digits [1] + "," + digits [2] + digits [3] + digits [4];
 
 
 
@@ -60,7 +60,7 @@ public partial class GameManager : MonoBehaviour
 
 				// "123456" gives "123,456". Seven or more characters get no comma at all, since
 				// the outer check stops at six.
-				return abc [0] + abc [1] + abc [2] + "," + abc [3] + abc [4] + abc [5];
+				return digits [0] + digits [1] + digits [2] + "," + digits [3] + digits [4] + digits [5];
 
 
 
@@ -114,16 +114,16 @@ public partial class GameManager : MonoBehaviour
 
 			
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			// Each character becomes its own string because adding two chars in C# adds their
-			// numeric codes and yields an int, so abc[0] + abc[1] would give a number instead of
-			// two joined digits.
+			// numeric codes and yields an int, so digits[0] + digits[1] would give a number instead
+			// of two joined digits.
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -135,21 +135,21 @@ public partial class GameManager : MonoBehaviour
 
 				// Digits past the third are dropped, not rounded, so "1999" gives "1.99K" and
 				// "9999" gives "9.99K".
-				return abc [0] + "." + abc [1] +  abc [2] + "K";
+				return digits [0] + "." + digits [1] +  digits [2] + "K";
 
 
 
 			} else if (valueLength == 5) {
 
 				// With five digits two come before the point: "12345" gives "12.34K".
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "K";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "K";
 
 
 
 			} else if (valueLength == 6) {
 
 				// Six digits fill all three places, so no point is added: "123456" gives "123K".
-				return abc [0] + abc [1] + abc [2]  + "K";
+				return digits [0] + digits [1] + digits [2]  + "K";
 
 
 
@@ -161,13 +161,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -178,19 +178,19 @@ public partial class GameManager : MonoBehaviour
 			if (valueLength == 7) {
 
 				// Seven digits: "1234567" gives "1.23M".
-				return abc [0] + "." + abc [1] +  abc [2] + "M";
+				return digits [0] + "." + digits [1] +  digits [2] + "M";
 
 
 
 			} else if (valueLength == 8) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "M";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "M";
 
 
 
 			} else if (valueLength == 9) {
 
-				return abc [0] + abc [1] + abc [2]  + "M";
+				return digits [0] + digits [1] + digits [2]  + "M";
 
 
 
@@ -202,13 +202,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -219,19 +219,19 @@ public partial class GameManager : MonoBehaviour
 			if (valueLength == 10) {
 
 				// Ten digits: "1234567890" gives "1.23B".
-				return abc [0] + "." + abc [1] +  abc [2] + "B";
+				return digits [0] + "." + digits [1] +  digits [2] + "B";
 
 
 
 			} else if (valueLength == 11) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "B";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "B";
 
 
 
 			} else if (valueLength == 12) {
 
-				return abc [0] + abc [1] + abc [2]  + "B";
+				return digits [0] + digits [1] + digits [2]  + "B";
 
 
 
@@ -243,13 +243,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -260,19 +260,19 @@ public partial class GameManager : MonoBehaviour
 			if (valueLength == 13) {
 
 				// Thirteen digits: "1234567890123" gives "1.23T".
-				return abc [0] + "." + abc [1] +  abc [2] + "T";
+				return digits [0] + "." + digits [1] +  digits [2] + "T";
 
 
 
 			} else if (valueLength == 14) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "T";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "T";
 
 
 
 			} else if (valueLength == 15) {
 
-				return abc [0] + abc [1] + abc [2]  + "T";
+				return digits [0] + digits [1] + digits [2]  + "T";
 
 
 
@@ -286,13 +286,13 @@ public partial class GameManager : MonoBehaviour
 
 			// After T the suffixes are two letters, with AA starting at 16 digits.
 			// "1234567890123456" gives "1.23AA".
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -302,19 +302,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 16) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AA";
+				return digits [0] + "." + digits [1] +  digits [2] + "AA";
 
 
 
 			} else if (valueLength == 17) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AA";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AA";
 
 
 
 			} else if (valueLength == 18) {
 
-				return abc [0] + abc [1] + abc [2]  + "AA";
+				return digits [0] + digits [1] + digits [2]  + "AA";
 
 
 
@@ -326,13 +326,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -342,19 +342,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 19) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AB";
+				return digits [0] + "." + digits [1] +  digits [2] + "AB";
 
 
 
 			} else if (valueLength == 20) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AB";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AB";
 
 
 
 			} else if (valueLength == 21) {
 
-				return abc [0] + abc [1] + abc [2]  + "AB";
+				return digits [0] + digits [1] + digits [2]  + "AB";
 
 
 
@@ -366,13 +366,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -382,19 +382,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 22) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AC";
+				return digits [0] + "." + digits [1] +  digits [2] + "AC";
 
 
 
 			} else if (valueLength == 23) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AC";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AC";
 
 
 
 			} else if (valueLength == 24) {
 
-				return abc [0] + abc [1] + abc [2]  + "AC";
+				return digits [0] + digits [1] + digits [2]  + "AC";
 
 
 
@@ -406,13 +406,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -422,19 +422,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 25) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AD";
+				return digits [0] + "." + digits [1] +  digits [2] + "AD";
 
 
 
 			} else if (valueLength == 26) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AD";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AD";
 
 
 
 			} else if (valueLength == 27) {
 
-				return abc [0] + abc [1] + abc [2]  + "AD";
+				return digits [0] + digits [1] + digits [2]  + "AD";
 
 
 
@@ -446,13 +446,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -462,19 +462,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 28) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AE";
+				return digits [0] + "." + digits [1] +  digits [2] + "AE";
 
 
 
 			} else if (valueLength == 29) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AE";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AE";
 
 
 
 			} else if (valueLength == 30) {
 
-				return abc [0] + abc [1] + abc [2]  + "AE";
+				return digits [0] + digits [1] + digits [2]  + "AE";
 
 
 
@@ -486,13 +486,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -502,19 +502,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 31) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AF";
+				return digits [0] + "." + digits [1] +  digits [2] + "AF";
 
 
 
 			} else if (valueLength == 32) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AF";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AF";
 
 
 
 			} else if (valueLength == 33) {
 
-				return abc [0] + abc [1] + abc [2]  + "AF";
+				return digits [0] + digits [1] + digits [2]  + "AF";
 
 
 
@@ -526,13 +526,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -542,19 +542,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 34) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AG";
+				return digits [0] + "." + digits [1] +  digits [2] + "AG";
 
 
 
 			} else if (valueLength == 35) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AG";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AG";
 
 
 
 			} else if (valueLength == 36) {
 
-				return abc [0] + abc [1] + abc [2]  + "AG";
+				return digits [0] + digits [1] + digits [2]  + "AG";
 
 
 
@@ -566,13 +566,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -582,19 +582,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 37) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AH";
+				return digits [0] + "." + digits [1] +  digits [2] + "AH";
 
 
 
 			} else if (valueLength == 38) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AH";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AH";
 
 
 
 			} else if (valueLength == 39) {
 
-				return abc [0] + abc [1] + abc [2]  + "AH";
+				return digits [0] + digits [1] + digits [2]  + "AH";
 
 
 
@@ -606,13 +606,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -622,19 +622,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 40) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AI";
+				return digits [0] + "." + digits [1] +  digits [2] + "AI";
 
 
 
 			} else if (valueLength == 41) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AI";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AI";
 
 
 
 			} else if (valueLength == 42) {
 
-				return abc [0] + abc [1] + abc [2]  + "AI";
+				return digits [0] + digits [1] + digits [2]  + "AI";
 
 
 
@@ -646,13 +646,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -662,19 +662,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 43) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AJ";
+				return digits [0] + "." + digits [1] +  digits [2] + "AJ";
 
 
 
 			} else if (valueLength == 44) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AJ";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AJ";
 
 
 
 			} else if (valueLength == 45) {
 
-				return abc [0] + abc [1] + abc [2]  + "AJ";
+				return digits [0] + digits [1] + digits [2]  + "AJ";
 
 
 
@@ -686,13 +686,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -702,19 +702,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 46) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AK";
+				return digits [0] + "." + digits [1] +  digits [2] + "AK";
 
 
 
 			} else if (valueLength == 47) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AK";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AK";
 
 
 
 			} else if (valueLength == 48) {
 
-				return abc [0] + abc [1] + abc [2]  + "AK";
+				return digits [0] + digits [1] + digits [2]  + "AK";
 
 
 
@@ -726,13 +726,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -742,19 +742,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 49) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AL";
+				return digits [0] + "." + digits [1] +  digits [2] + "AL";
 
 
 
 			} else if (valueLength == 50) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AL";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AL";
 
 
 
 			} else if (valueLength == 51) {
 
-				return abc [0] + abc [1] + abc [2]  + "AL";
+				return digits [0] + digits [1] + digits [2]  + "AL";
 
 
 
@@ -766,13 +766,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -782,19 +782,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 52) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AM";
+				return digits [0] + "." + digits [1] +  digits [2] + "AM";
 
 
 
 			} else if (valueLength == 53) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AM";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AM";
 
 
 
 			} else if (valueLength == 54) {
 
-				return abc [0] + abc [1] + abc [2]  + "AM";
+				return digits [0] + digits [1] + digits [2]  + "AM";
 
 
 
@@ -806,13 +806,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -822,19 +822,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 55) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AN";
+				return digits [0] + "." + digits [1] +  digits [2] + "AN";
 
 
 
 			} else if (valueLength == 56) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AN";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AN";
 
 
 
 			} else if (valueLength == 57) {
 
-				return abc [0] + abc [1] + abc [2]  + "AN";
+				return digits [0] + digits [1] + digits [2]  + "AN";
 
 
 
@@ -846,13 +846,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -862,19 +862,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 58) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AO";
+				return digits [0] + "." + digits [1] +  digits [2] + "AO";
 
 
 
 			} else if (valueLength == 59) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AO";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AO";
 
 
 
 			} else if (valueLength == 60) {
 
-				return abc [0] + abc [1] + abc [2]  + "AO";
+				return digits [0] + digits [1] + digits [2]  + "AO";
 
 
 
@@ -886,13 +886,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -902,19 +902,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 61) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AP";
+				return digits [0] + "." + digits [1] +  digits [2] + "AP";
 
 
 
 			} else if (valueLength == 62) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AP";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AP";
 
 
 
 			} else if (valueLength == 63) {
 
-				return abc [0] + abc [1] + abc [2]  + "AP";
+				return digits [0] + digits [1] + digits [2]  + "AP";
 
 
 
@@ -926,13 +926,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -942,19 +942,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 64) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AQ";
+				return digits [0] + "." + digits [1] +  digits [2] + "AQ";
 
 
 
 			} else if (valueLength == 65) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AQ";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AQ";
 
 
 
 			} else if (valueLength == 66) {
 
-				return abc [0] + abc [1] + abc [2]  + "AQ";
+				return digits [0] + digits [1] + digits [2]  + "AQ";
 
 
 
@@ -966,13 +966,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -982,19 +982,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 67) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AR";
+				return digits [0] + "." + digits [1] +  digits [2] + "AR";
 
 
 
 			} else if (valueLength == 68) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AR";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AR";
 
 
 
 			} else if (valueLength == 69) {
 
-				return abc [0] + abc [1] + abc [2]  + "AR";
+				return digits [0] + digits [1] + digits [2]  + "AR";
 
 
 
@@ -1006,13 +1006,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1022,19 +1022,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 70) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AS";
+				return digits [0] + "." + digits [1] +  digits [2] + "AS";
 
 
 
 			} else if (valueLength == 71) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AS";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AS";
 
 
 
 			} else if (valueLength == 72) {
 
-				return abc [0] + abc [1] + abc [2]  + "AS";
+				return digits [0] + digits [1] + digits [2]  + "AS";
 
 
 
@@ -1046,13 +1046,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1062,19 +1062,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 73) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AT";
+				return digits [0] + "." + digits [1] +  digits [2] + "AT";
 
 
 
 			} else if (valueLength == 74) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AT";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AT";
 
 
 
 			} else if (valueLength == 75) {
 
-				return abc [0] + abc [1] + abc [2]  + "AT";
+				return digits [0] + digits [1] + digits [2]  + "AT";
 
 
 
@@ -1086,13 +1086,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1102,19 +1102,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 76) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AU";
+				return digits [0] + "." + digits [1] +  digits [2] + "AU";
 
 
 
 			} else if (valueLength == 77) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AU";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AU";
 
 
 
 			} else if (valueLength == 78) {
 
-				return abc [0] + abc [1] + abc [2]  + "AU";
+				return digits [0] + digits [1] + digits [2]  + "AU";
 
 
 
@@ -1126,13 +1126,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1142,19 +1142,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 79) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AV";
+				return digits [0] + "." + digits [1] +  digits [2] + "AV";
 
 
 
 			} else if (valueLength == 80) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AV";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AV";
 
 
 
 			} else if (valueLength == 81) {
 
-				return abc [0] + abc [1] + abc [2]  + "AV";
+				return digits [0] + digits [1] + digits [2]  + "AV";
 
 
 
@@ -1166,13 +1166,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1182,19 +1182,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 82) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AW";
+				return digits [0] + "." + digits [1] +  digits [2] + "AW";
 
 
 
 			} else if (valueLength == 83) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AW";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AW";
 
 
 
 			} else if (valueLength == 84) {
 
-				return abc [0] + abc [1] + abc [2]  + "AW";
+				return digits [0] + digits [1] + digits [2]  + "AW";
 
 
 
@@ -1206,13 +1206,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1222,19 +1222,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 85) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AX";
+				return digits [0] + "." + digits [1] +  digits [2] + "AX";
 
 
 
 			} else if (valueLength == 86) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AX";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AX";
 
 
 
 			} else if (valueLength == 87) {
 
-				return abc [0] + abc [1] + abc [2]  + "AX";
+				return digits [0] + digits [1] + digits [2]  + "AX";
 
 
 
@@ -1246,13 +1246,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1262,19 +1262,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 88) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AY";
+				return digits [0] + "." + digits [1] +  digits [2] + "AY";
 
 
 
 			} else if (valueLength == 89) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AY";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AY";
 
 
 
 			} else if (valueLength == 90) {
 
-				return abc [0] + abc [1] + abc [2]  + "AY";
+				return digits [0] + digits [1] + digits [2]  + "AY";
 
 
 
@@ -1286,13 +1286,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1302,19 +1302,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 91) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "AZ";
+				return digits [0] + "." + digits [1] +  digits [2] + "AZ";
 
 
 
 			} else if (valueLength == 92) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "AZ";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "AZ";
 
 
 
 			} else if (valueLength == 93) {
 
-				return abc [0] + abc [1] + abc [2]  + "AZ";
+				return digits [0] + digits [1] + digits [2]  + "AZ";
 
 
 
@@ -1328,13 +1328,13 @@ public partial class GameManager : MonoBehaviour
 
 			// BA follows AZ at 94 digits, so the second letter runs A to Z before the first letter
 			// advances. A new suffix after BI would need a group for lengths 121 to 123.
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1344,19 +1344,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 94) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BA";
+				return digits [0] + "." + digits [1] +  digits [2] + "BA";
 
 
 
 			} else if (valueLength == 95) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BA";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BA";
 
 
 
 			} else if (valueLength == 96) {
 
-				return abc [0] + abc [1] + abc [2]  + "BA";
+				return digits [0] + digits [1] + digits [2]  + "BA";
 
 
 
@@ -1368,13 +1368,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1384,19 +1384,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 97) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BB";
+				return digits [0] + "." + digits [1] +  digits [2] + "BB";
 
 
 
 			} else if (valueLength == 98) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BB";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BB";
 
 
 
 			} else if (valueLength == 99) {
 
-				return abc [0] + abc [1] + abc [2]  + "BB";
+				return digits [0] + digits [1] + digits [2]  + "BB";
 
 
 
@@ -1408,13 +1408,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1424,19 +1424,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 100) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BC";
+				return digits [0] + "." + digits [1] +  digits [2] + "BC";
 
 
 
 			} else if (valueLength == 101) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BC";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BC";
 
 
 
 			} else if (valueLength == 102) {
 
-				return abc [0] + abc [1] + abc [2]  + "BC";
+				return digits [0] + digits [1] + digits [2]  + "BC";
 
 
 
@@ -1448,13 +1448,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1464,19 +1464,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 103) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BD";
+				return digits [0] + "." + digits [1] +  digits [2] + "BD";
 
 
 
 			} else if (valueLength == 104) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BD";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BD";
 
 
 
 			} else if (valueLength == 105) {
 
-				return abc [0] + abc [1] + abc [2]  + "BD";
+				return digits [0] + digits [1] + digits [2]  + "BD";
 
 
 
@@ -1488,13 +1488,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1504,19 +1504,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 106) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BE";
+				return digits [0] + "." + digits [1] +  digits [2] + "BE";
 
 
 
 			} else if (valueLength == 107) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BE";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BE";
 
 
 
 			} else if (valueLength == 108) {
 
-				return abc [0] + abc [1] + abc [2]  + "BE";
+				return digits [0] + digits [1] + digits [2]  + "BE";
 
 
 
@@ -1528,13 +1528,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1544,19 +1544,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 109) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BF";
+				return digits [0] + "." + digits [1] +  digits [2] + "BF";
 
 
 
 			} else if (valueLength == 110) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BF";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BF";
 
 
 
 			} else if (valueLength == 111) {
 
-				return abc [0] + abc [1] + abc [2]  + "BF";
+				return digits [0] + digits [1] + digits [2]  + "BF";
 
 
 
@@ -1568,13 +1568,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1584,19 +1584,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 112) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BG";
+				return digits [0] + "." + digits [1] +  digits [2] + "BG";
 
 
 
 			} else if (valueLength == 113) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BG";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BG";
 
 
 
 			} else if (valueLength == 114) {
 
-				return abc [0] + abc [1] + abc [2]  + "BG";
+				return digits [0] + digits [1] + digits [2]  + "BG";
 
 
 
@@ -1608,13 +1608,13 @@ public partial class GameManager : MonoBehaviour
 
 
 
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1624,19 +1624,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 115) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BH";
+				return digits [0] + "." + digits [1] +  digits [2] + "BH";
 
 
 
 			} else if (valueLength == 116) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BH";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BH";
 
 
 
 			} else if (valueLength == 117) {
 
-				return abc [0] + abc [1] + abc [2]  + "BH";
+				return digits [0] + digits [1] + digits [2]  + "BH";
 
 
 
@@ -1649,13 +1649,13 @@ public partial class GameManager : MonoBehaviour
 
 
 			// BI is the last suffix, for 118 to 120 digits. Longer strings get no label.
-			string[] abc = new string[givenValue.Length];
+			string[] digits = new string[givenValue.Length];
 
 
 
 			for (int i = 0; i < givenValue.Length; i++) {
 
-				abc [i] = givenValue [i].ToString ();
+				digits [i] = givenValue [i].ToString ();
 
 
 
@@ -1665,19 +1665,19 @@ public partial class GameManager : MonoBehaviour
 
 			if (valueLength == 118) {
 
-				return abc [0] + "." + abc [1] +  abc [2] + "BI";
+				return digits [0] + "." + digits [1] +  digits [2] + "BI";
 
 
 
 			} else if (valueLength == 119) {
 
-				return abc [0] + abc [1] + "." + abc [2] + abc [3] + "BI";
+				return digits [0] + digits [1] + "." + digits [2] + digits [3] + "BI";
 
 
 
 			} else if (valueLength == 120) {
 
-				return abc [0] + abc [1] + abc [2]  + "BI";
+				return digits [0] + digits [1] + digits [2]  + "BI";
 
 
 
