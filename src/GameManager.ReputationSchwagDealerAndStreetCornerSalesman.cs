@@ -1,5 +1,4 @@
 using UnityEngine;
-using numtype = System.Int64;
 using UnityEngine.Analytics;
 using System;
 using System.Numerics;
